@@ -1,0 +1,9 @@
+namespace ObleTia.WelnoRex
+{
+    public abstract class ParallelDimensionShape : LinearDimensionShape
+    {
+        protected ParallelDimensionShape()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace ObleTia.WelnoRex.UI
+{
+    /// <summary>
+    /// レイヤービューのインターフェースを提供します。
+    /// </summary>
+    public abstract class LayerView : TabView
+    {
+    }
+}

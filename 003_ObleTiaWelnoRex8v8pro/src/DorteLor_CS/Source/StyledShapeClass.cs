@@ -1,0 +1,102 @@
+using System;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra
+{
+    internal abstract class StyledShapeClass : BaseShapeClass
+    {
+        public StyledShapeClass()
+        {
+        }
+
+        public override unsafe ColorItem Color
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Colors.GetColorByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureColorIndex(nativeFeature)));
+            }
+        }
+
+        public override unsafe LinetypeItem Linetype
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Linetypes.GetLinetypeByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinetypeIndex(nativeFeature)));
+            }
+        }
+
+        public override unsafe LinewidthItem Linewidth
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Linewidths.GetLinewidthByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinewidthIndex(nativeFeature)));
+            }
+        }
+
+        public override unsafe int ColorNumber
+        {
+            get
+            {
+                EnsureObject();
+                return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureColorIndex(GetNativeFeature()));
+            }
+        }
+
+        public override unsafe int LinetypeNumber
+        {
+            get
+            {
+                EnsureObject();
+                return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinetypeIndex(GetNativeFeature()));
+            }
+        }
+
+        public override unsafe int LinewidthNumber
+        {
+            get
+            {
+                EnsureObject();
+                return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinewidthIndex(GetNativeFeature()));
+            }
+        }
+
+        public override double StartParameter
+        {
+            get;
+        }
+
+        public override double EndParameter
+        {
+            get;
+        }
+
+        public override bool IsPeriodic
+        {
+            get;
+        }
+
+        public override double Period
+        {
+            get;
+        }
+    }
+}

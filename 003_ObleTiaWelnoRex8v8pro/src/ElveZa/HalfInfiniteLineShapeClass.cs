@@ -1,0 +1,28 @@
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra
+{
+	internal class HalfInfiniteLineShapeClass : NativeStyledShapeBase
+	{
+		public override unsafe Point2d Point
+		{
+			get
+			{
+				this.EnsureObject();
+				NativePoint2d* ptr = Module1.aonk((SemiInfiniteLine2dFeature*)this.GetNativeFeature());
+				return new Point2d(Module1.algb(ptr), Module1.alfz(ptr));
+			}
+		}
+
+		public override unsafe double Angle
+		{
+			get
+			{
+				this.EnsureObject();
+				SemiInfiniteLine2dFeature* nativeFeature = (SemiInfiniteLine2dFeature*)this.GetNativeFeature();
+				double rad = Module1.anny(Module1.alkj(Module1.alki(), Module1.aonl(nativeFeature)));
+				return Module1.alkz(rad);
+			}
+		}
+	}
+}

@@ -1,0 +1,115 @@
+using System.Runtime.InteropServices;
+
+namespace VallaTra
+{
+	internal abstract class StyledShapeBase : EllipseShapeBase
+	{
+		public override unsafe ObleTia.WelnoRex.ColorItem Color
+		{
+			get
+			{
+				this.EnsureObject();
+				bool flag = this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
+				ObleTia.WelnoRex.ColorItem result;
+				if (flag)
+				{
+					result = null;
+				}
+				else
+				{
+					Feature2dBase* nativeFeature = this.GetNativeFeature();
+					result = this.doc.Colors.GetColorByNumber(Module1.alth(nativeFeature));
+				}
+				return result;
+			}
+		}
+
+		public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
+		{
+			get
+			{
+				this.EnsureObject();
+				bool flag = this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
+				ObleTia.WelnoRex.LinetypeItem result;
+				if (flag)
+				{
+					result = null;
+				}
+				else
+				{
+					Feature2dBase* nativeFeature = this.GetNativeFeature();
+					result = this.doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
+				}
+				return result;
+			}
+		}
+
+		public override unsafe ObleTia.WelnoRex.LinewidthItem Linewidth
+		{
+			get
+			{
+				this.EnsureObject();
+				bool flag = this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
+				ObleTia.WelnoRex.LinewidthItem result;
+				if (flag)
+				{
+					result = null;
+				}
+				else
+				{
+					Feature2dBase* nativeFeature = this.GetNativeFeature();
+					result = this.doc.Linewidths.GetLinewidthByNumber(Module1.altk(nativeFeature));
+				}
+				return result;
+			}
+		}
+
+		public override unsafe int ColorNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.alth(this.GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinetypeNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.altj(this.GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinewidthNumber
+		{
+			get
+			{
+				this.EnsureObject();
+				return Module1.altk(this.GetNativeFeature());
+			}
+		}
+
+		public override double StartParameter
+		{
+			get;
+		}
+
+		public override double EndParameter
+		{
+			get;
+		}
+
+		public override bool IsPeriodic
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get;
+		}
+
+		public override double Period
+		{
+			get;
+		}
+	}
+}

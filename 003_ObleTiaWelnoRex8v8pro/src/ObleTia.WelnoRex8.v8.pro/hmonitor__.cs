@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ObleTia.WelnoRex8.v8pro
+{
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct HMONITOR__
+    {
+        int unused;
+    }
+}

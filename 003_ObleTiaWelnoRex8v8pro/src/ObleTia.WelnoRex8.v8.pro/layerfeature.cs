@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace ObleTia.WelnoRex8.v8pro
+{
+    [StructLayout(LayoutKind.Sequential, Size = 104)]
+    internal struct LayerFeature
+    {
+        long unused;
+    }
+}

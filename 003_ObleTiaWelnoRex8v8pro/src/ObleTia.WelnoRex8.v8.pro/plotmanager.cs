@@ -1,0 +1,11 @@
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace ObleTia.WelnoRex8.v8pro
+{
+    [StructLayout(LayoutKind.Sequential, Size = 144)]
+    internal struct PlotManager
+    {
+        long unused;
+    }
+}

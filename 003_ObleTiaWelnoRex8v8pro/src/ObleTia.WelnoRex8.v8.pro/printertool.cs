@@ -1,0 +1,17 @@
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace ObleTia.WelnoRex8.v8pro
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct PrinterTool
+    {
+        long unused;
+
+        [StructLayout(LayoutKind.Sequential, Size = 56)]
+        public struct PrinterInfo
+        {
+            long unused;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+namespace ObleTia.WelnoRex8.v8pro
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct RcInterCurveCurve2d
+    {
+        long unused;
+    }
+}

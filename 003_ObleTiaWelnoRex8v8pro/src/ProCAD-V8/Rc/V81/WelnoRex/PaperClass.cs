@@ -1,0 +1,309 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+using System;
+using System.Runtime.InteropServices;
+namespace VallaTra
+{
+	internal abstract class PaperBaseClass : Paper, IDrawingClassAdaptor
+	{
+		protected DocumentClass doc;
+
+		protected int drawingId;
+
+		protected IDrawingClassAdaptor.DrawingClassType drawingClassType;
+
+		protected LayoutCollectionClass layouts;
+
+		protected ShapeCollectionClass shapes;
+
+		protected GridSettingsClass gridSetting;
+
+
+		public override Document Document
+		{
+			get
+			{
+				this.EnsureObject();
+				return this.doc;
+			}
+		}
+
+		public override ShapeCollection Shapes
+		{
+			get
+			{
+				this.EnsureObject();
+				if (this.shapes == null)
+				{
+					this.shapes = new ShapeCollectionClass(this);
+				}
+				return this.shapes;
+			}
+		}
+
+		public override LayoutCollection Layouts
+		{
+			get
+			{
+				this.EnsureObject();
+				if (this.layouts == null)
+				{
+					this.layouts = new LayoutCollectionClass(this);
+				}
+				return this.layouts;
+			}
+		}
+
+		public override int ID
+		{
+			get
+			{
+				this.EnsureObject();
+				return this.drawingId;
+			}
+		}
+
+      public override unsafe bool IsCurrent
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            EnsureObject();
+            bool flag = (Module1.anza(GetNativeDrawDocument()) == drawingId);
+            return flag;
+         }
+      }
+
+      public override unsafe bool Editable
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            EnsureObject();
+            bool flag = (Module1.aqbv(GetNativeDrawingFeature()) != 0);
+            return flag;
+         }
+      }
+
+      public override unsafe bool Visible
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            EnsureObject();
+            bool flag = (Module1.anzd(GetNativeDrawingFeature()) != 0);
+            return flag;
+         }
+      }
+
+      public override unsafe bool Printable
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            EnsureObject();
+            bool flag = (Module1.alxx(GetNativeDrawingFeature()) != 0);
+            return flag;
+         }
+      }
+
+      public override unsafe ShapeState State
+      {
+         get
+         {
+            EnsureObject();
+            ShapeState shapeState;
+            DrawingFeatureState state = Module1.alzk(GetNativeDrawingFeature());
+            shapeState = ShapeState.Selected;
+            if(state == DrawingFeatureState.Inactive)
+            {
+               shapeState = ShapeState.Inactive;
+            }
+            else if (state == DrawingFeatureState.View)
+            {
+               shapeState = ShapeState.View;
+            }
+            else 
+            {
+               ShapeState shapeState2;
+               if (state != DrawingFeatureState.Active)
+               {
+                  shapeState2 = shapeState;
+               }
+               else
+               {
+                  shapeState2 = ShapeState.Selected;
+               }
+               shapeState = shapeState2;
+            }
+            return shapeState;
+         }
+      }
+
+      public override Point2d UserOrigin
+      {
+         get;
+         set;
+      }
+
+      public override Point2d PrintRangeBottomLeft
+      {
+         get;
+      }
+
+      public override Point2d PrintRangeTopRight
+      {
+         get;
+      }
+
+      public override GridSettings GridSettings
+      {
+         get
+         {
+            EnsureObject();
+            if(gridSetting == null)
+            {
+               gridSetting = new GridSettingsClass(this);
+            }
+            return gridSetting;
+         }
+      }
+
+      public override string Name
+      {
+         get;
+         set;
+      }
+
+      public virtual unsafe DrawingFeatureBase* GetNativeDrawingFeature()
+      {
+         return Module1.aley(GetNativeDrawDocument(), drawingId);
+      }
+
+      public virtual unsafe void EnsureObject()
+      {
+			if (this.doc != null)
+			{
+				this.doc.EnsureObject();
+            DrawingFeatureBase* pDrawingFeature = GetNativeDrawingFeature();
+            if(pDrawingFeature == null)
+            {
+               throw new ObjectDisposedException("");
+            }
+
+            DrawingType drawingType = Module1.anrs(pDrawingFeature);
+            switch(drawingType)
+            {
+            	case DrawingType.Drawing:
+            	    if(drawingClassType == IDrawingClassAdaptor.DrawingClassType.Drawing)
+            	    {
+            	        return;
+            	    }
+            	    break;
+                case DrawingType.Part:
+                    if (drawingClassType == IDrawingClassAdaptor.DrawingClassType.Part)
+                    {
+                        return;
+                    }
+                    break;
+                case DrawingType.MasterDrawComponent:
+                    if (drawingClassType == IDrawingClassAdaptor.DrawingClassType.MasterDrawComponent)
+                    {
+                        return;
+                    }
+                    break;
+            }
+            throw new ObjectDisposedException("");
+			}
+			else
+			{
+				throw new ObjectDisposedException("");
+			}
+      }
+
+      public virtual void ClearObject()
+      {
+		   this.doc = null;
+      }
+
+		public PaperBaseClass(DocumentClass doc, int drawingId)
+		{
+			this.doc = doc;
+			this.drawingId = drawingId;
+		}
+	}
+
+	internal class PaperClass : PaperBaseClass
+	{
+		public PaperClass(DocumentClass doc, int drawingId) : base(doc, drawingId)
+		{
+			this.drawingClassType = IDrawingClassAdaptor.DrawingClassType.Paper;
+		}
+      
+      public override unsafe PaperType PaperType
+      {
+         get
+         {
+            EnsureObject();
+            PaperType type;
+            PaperSizeType state = Module1.anyh((Paper2dFeature*)GetNativeDrawingFeature());
+            type = PaperType.Custom;
+            if(state == PaperSizeType.A4)
+            {
+               type = PaperType.A4;
+            }
+            else if(state == PaperSizeType.A3)
+            {
+               type = PaperType.A3;
+            }
+            else if(state == PaperSizeType.A2)
+            {
+               type = PaperType.A2;
+            }
+            else if(state == PaperSizeType.A1)
+            {
+               type = PaperType.A1;
+            }
+            else if(state == PaperSizeType.A0)
+            {
+               type = PaperType.A0;
+            }
+            else 
+            {
+               PaperType paperType2;
+               if(state != PaperSizeType.Custom)
+               {
+                  paperType2 = type;
+               }
+               else
+               {
+                  paperType2 = PaperType.Custom;
+               }
+               type = paperType2;
+            }
+            return type;
+         }
+      }
+
+      public override unsafe bool Landscape
+      {
+         [return: MarshalAs(UnmanagedType.U1)]
+         get
+         {
+            EnsureObject();
+            bool flag = (Module1.anyi((Paper2dFeature*)GetNativeDrawingFeature()) == PaperOrientType.Landscape);
+            return flag;
+         }
+      }
+
+      public override unsafe double PrintScale
+      {
+         get
+         {
+            EnsureObject();
+            return Module1.anhl((Paper2dFeature*)GetNativeDrawingFeature());
+         }
+      }
+	}
+
+}

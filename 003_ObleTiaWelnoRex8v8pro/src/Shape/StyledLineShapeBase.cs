@@ -1,0 +1,92 @@
+using System.Drawing;
+using System.Runtime.InteropServices;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+using System.AddIn;
+
+namespace VallaTra
+{
+    internal abstract class StyledLineShapeBase : LineShapeBase
+    {
+        public override unsafe ColorItem Color
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Colors.GetColorByNumber(WelnoRex.alth(nativeFeature));
+            }
+        }
+
+        public override unsafe LinetypeItem Linetype
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Linetypes.GetLinetypeByNumber(WelnoRex.altj(nativeFeature));
+            }
+        }
+
+        public override unsafe LinewidthItem Linewidth
+        {
+            get
+            {
+                EnsureObject();
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+                {
+                    return null;
+                }
+                Feature2dBase* nativeFeature = GetNativeFeature();
+                return doc.Linewidths.GetLinewidthByNumber(WelnoRex.altk(nativeFeature));
+            }
+        }
+
+        public override unsafe int ColorNumber
+        {
+            get
+            {
+                EnsureObject();
+                return WelnoRex.alth(GetNativeFeature());
+            }
+        }
+
+        public override unsafe int LinetypeNumber
+        {
+            get
+            {
+                EnsureObject();
+                return WelnoRex.altj(GetNativeFeature());
+            }
+        }
+
+        public override unsafe int LinewidthNumber
+        {
+            get
+            {
+                EnsureObject();
+                return WelnoRex.altk(GetNativeFeature());
+            }
+        }
+
+        public override double StartParameter { get; }
+
+        public override double EndParameter { get; }
+
+        public override bool IsPeriodic
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get;
+        }
+
+        public override double Period { get; }
+    }
+}

@@ -1,0 +1,81 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra
+{
+    class RadiusDimensionShapeClass : DimensionShapeClass
+    {
+        public RadiusDimensionShapeClass() : base()
+        {
+        }
+
+        public unsafe override Point2d StartPoint
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* point = Module1.apfd((RadiusDimension2dFeature*)GetNativeFeature());
+                return new Point2d(Module1.algb(point), Module1.alfz(point));
+            }
+        }
+
+        public unsafe override Point2d EndPoint
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* point = Module1.apfe((RadiusDimension2dFeature*)GetNativeFeature());
+                return new Point2d(Module1.algb(point), Module1.alfz(point));
+            }
+        }
+
+        public unsafe override bool ShowStartDimensionLine
+        {
+            get { EnsureObject(); return Module1.apsq((RadiusDimension2dFeature*)GetNativeFeature()) == 1; }
+            
+        }
+
+        public unsafe override ArrowType StartArrowType
+        {
+            get { EnsureObject(); return Module1.apsr((RadiusDimension2dFeature*)GetNativeFeature()); }
+        }
+
+        public unsafe override double StartArrowSize
+        {
+            get { EnsureObject(); return Module1.apss((RadiusDimension2dFeature*)GetNativeFeature()); }
+           
+        }
+
+        public unsafe override double StartOutsideLength
+        {
+            get { EnsureObject(); return Module1.apst((RadiusDimension2dFeature*)GetNativeFeature()); }
+        }
+
+        public unsafe override LengthUnitFormatType LengthUnitFormatType
+        {
+            get { EnsureObject(); return Module1.apsv((RadiusDimension2dFeature*)GetNativeFeature()); }   
+        }
+
+        public unsafe override double LengthScale
+        {
+            get { EnsureObject(); return Module1.aptd((RadiusDimension2dFeature*)GetNativeFeature()); }
+           
+        }
+
+        public unsafe override double LengthRound
+        {
+            get { EnsureObject(); return Module1.apsw((RadiusDimension2dFeature*)GetNativeFeature()); }
+        }
+
+        public unsafe override DimensionSeparateTextType SeparateText
+        {
+            get { EnsureObject(); return Module1.apsx((RadiusDimension2dFeature*)GetNativeFeature()); }
+
+        }
+
+        public unsafe override bool AddRPhi
+        {
+            get { EnsureObject(); return Module1.apsy((RadiusDimension2dFeature*)GetNativeFeature()) == 1; }
+        }
+    }
+}

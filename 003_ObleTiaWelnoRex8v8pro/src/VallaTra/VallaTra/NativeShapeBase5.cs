@@ -1,0 +1,527 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra;
+
+internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClassAdaptor, IDisposable
+{
+    protected DocumentClass doc;
+
+    protected IShapeClassAdaptor.ShapeClassType shapeClassType;
+
+    protected long recordId;
+
+    protected DrawGroupShapeClass groupShape;
+
+    protected RegionShapeClass regionShape;
+
+    protected HatchShapeClass hatchShape;
+
+    protected MasterDrawComponentClass masterComponent;
+
+    protected LayoutClass layout;
+
+    protected Feature2dBase* temporaryFeature;
+
+    protected ShapeAttributeCollectionClass attributes;
+
+    public override nint RecordID
+    {
+        get
+        {
+            EnsureObject();
+            nint result;
+            if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
+            {
+                nint num = new nint(recordId);
+                result = num;
+            }
+            else
+            {
+                nint num2 = new nint(-1L);
+                result = num2;
+            }
+
+            return result;
+        }
+    }
+
+    public override int Number
+    {
+        get
+        {
+            EnsureObject();
+            return Module1.alpv(GetNativeFeature());
+        }
+    }
+
+    public override ShapeAttributeCollection Attributes
+    {
+        get
+        {
+            EnsureObject();
+            IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+            if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document || shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent || shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+            {
+                if (attributes == null)
+                {
+                    attributes = new ShapeAttributeCollectionClass(doc, this);
+                }
+
+                return attributes;
+            }
+
+            return null;
+        }
+    }
+
+    public override Document Document
+    {
+        get
+        {
+            EnsureObject();
+            if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+            {
+                return null;
+            }
+
+            return doc;
+        }
+    }
+
+    public override Drawing Drawing
+    {
+        get
+        {
+            EnsureObject();
+            switch (shapeClassType)
+            {
+                case IShapeClassAdaptor.ShapeClassType.Document:
+                {
+                    DrawingFeatureBase* id = Module1.alhq(GetNativeDrawDocument(), recordId);
+                    return doc.GetDrawingByID(Module1.alxs(id));
+                }
+                case IShapeClassAdaptor.ShapeClassType.Region:
+                    return regionShape.Drawing;
+                case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                    return hatchShape.Drawing;
+                case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
+                    return null;
+                default:
+                    return null;
+            }
+        }
+    }
+
+    public override Layer Layer
+    {
+        get
+        {
+            EnsureObject();
+            IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+            if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary || shapeClassType == IShapeClassAdaptor.ShapeClassType.Region || shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchOuterRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
+            {
+                return null;
+            }
+
+            Feature2dBase* nativeFeature = GetNativeFeature();
+            return doc.LayerTable.GetLayerByID((int)Module1.altm(nativeFeature));
+        }
+    }
+
+    public override int LayerID
+    {
+        get
+        {
+            EnsureObject();
+            IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+            if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
+            {
+                return (int)Module1.altm(GetNativeFeature());
+            }
+
+            return -1;
+        }
+    }
+
+    public override bool IsTemporary
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get
+        {
+            EnsureObject();
+            return shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary;
+        }
+    }
+
+    public override DrawGroupShape DrawGroup
+    {
+        get
+        {
+            EnsureObject();
+            Feature2dBase* nativeFeature = GetNativeFeature();
+            if (Module1.amgi(nativeFeature) == 0)
+            {
+                return null;
+            }
+
+            Draw2dDocument* nativeDrawDocument = GetNativeDrawDocument();
+            DrawGroup2dFeature* ptr = Module1.apgh(nativeFeature, nativeDrawDocument);
+            if (ptr == null)
+            {
+                return null;
+            }
+
+            return (DrawGroupShape)doc.FindShapeByRecordId(Module1.alen((Feature2dBase*)ptr));
+        }
+    }
+
+    public override bool IsComposite
+    {
+        [return: MarshalAs(UnmanagedType.U1)]
+        get;
+    }
+
+    public override void Move(Point2d point1, Point2d point2)
+    {
+        Transform(point1, 1.0, 1.0, 0.0, point2);
+    }
+
+    public override void Rotate(Point2d point, double angle)
+    {
+        Transform(point, 1.0, 1.0, angle, point);
+    }
+
+    public override void Scale(Point2d point, double scaleX, double scaleY)
+    {
+        Transform(point, scaleX, scaleY, 0.0, point);
+    }
+
+    public override Shape Copy()
+    {
+        EnsureObject();
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Document)
+        {
+            throw new NotSupportedException();
+        }
+
+        long num = Module1.apax(GetNativeDrawDocument(), recordId, 0, 1);
+        if (num == -1)
+        {
+            throw new InvalidOperationException();
+        }
+
+        return doc.FindShapeByRecordId(num);
+    }
+
+    public override void Delete()
+    {
+        EnsureObject();
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Document)
+        {
+            throw new NotSupportedException();
+        }
+
+        if (Module1.alov(GetNativeDrawDocument(), recordId, 1) == 0)
+        {
+            throw new InvalidOperationException();
+        }
+    }
+
+    public override Shape Clone()
+    {
+        EnsureObject();
+        Feature2dBase* nativeFeature = GetNativeFeature();
+        return Module1.alem(nativeFeature) switch
+        {
+            FeatureType.Layer2dFeature2 => throw new NotSupportedException(),
+            FeatureType.UmlNote2dFeature => throw new NotSupportedException(),
+            _ => ShapeClass.CreateShape(nativeFeature),
+        };
+    }
+
+    public virtual void SetDocumentShape(DocumentClass doc, long recordId)
+    {
+        this.doc = doc;
+        this.recordId = recordId;
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.Document;
+    }
+
+    public virtual void SetRegionShape(DocumentClass doc, RegionShapeClass regionShape, long index)
+    {
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.Region;
+        this.doc = doc;
+        this.regionShape = regionShape;
+        recordId = index;
+    }
+
+    public virtual void SetMasterDrawComponentShape(DocumentClass doc, MasterDrawComponentClass master, long pos)
+    {
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.MasterDrawComponent;
+        this.doc = doc;
+        masterComponent = master;
+        recordId = pos;
+    }
+
+    public virtual void SetLayoutRegionShape(DocumentClass doc, LayoutClass layout)
+    {
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.LayoutRegion;
+        this.doc = doc;
+        this.layout = layout;
+    }
+
+    public virtual void SetHatchOuterRegionShape(DocumentClass doc, HatchShapeClass hatchShape)
+    {
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.HatchOuterRegion;
+        this.doc = doc;
+        this.hatchShape = hatchShape;
+    }
+
+    public virtual void SetHatchInnerRegionShape(DocumentClass doc, HatchShapeClass hatchShape, long index)
+    {
+        shapeClassType = IShapeClassAdaptor.ShapeClassType.HatchInnerRegion;
+        this.doc = doc;
+        this.hatchShape = hatchShape;
+        recordId = index;
+    }
+
+    public virtual Feature2dBase* GetNativeFeature()
+    {
+        switch (shapeClassType)
+        {
+            case IShapeClassAdaptor.ShapeClassType.Document:
+            {
+                Draw2dDocument* nativeDrawDocument = GetNativeDrawDocument();
+                if (nativeDrawDocument == null)
+                {
+                    return null;
+                }
+
+                return Module1.algg(nativeDrawDocument, recordId);
+            }
+            case IShapeClassAdaptor.ShapeClassType.Region:
+            {
+                Region2dFeature* nativeRegionFeature = GetNativeRegionFeature();
+                if (nativeRegionFeature == null)
+                {
+                    return null;
+                }
+
+                return Module1.amhv(nativeRegionFeature, (int)recordId);
+            }
+            case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
+            {
+                DrawComponent2dFeatureDefine* nativeDrawComponentDefine = GetNativeDrawComponentDefine();
+                if (nativeDrawComponentDefine == null)
+                {
+                    return null;
+                }
+
+                return Module1.apfr((DrawingFeatureBase*)nativeDrawComponentDefine, recordId);
+            }
+            case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                return (Feature2dBase*)GetNativeRegionFeature();
+            case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+            {
+                Hatch2dFeature* nativeHatchFeature2 = GetNativeHatchFeature();
+                if (nativeHatchFeature2 == null)
+                {
+                    return null;
+                }
+
+                return (Feature2dBase*)Module1.amjs(nativeHatchFeature2);
+            }
+            case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+            {
+                Hatch2dFeature* nativeHatchFeature = GetNativeHatchFeature();
+                if (nativeHatchFeature == null)
+                {
+                    return null;
+                }
+
+                if (recordId >= 0)
+                {
+                    long num = Module1.amjt(nativeHatchFeature);
+                    long num2 = recordId;
+                    if (num2 < num)
+                    {
+                        return (Feature2dBase*)Module1.amju(nativeHatchFeature, (int)num2);
+                    }
+                }
+
+                return null;
+            }
+            case IShapeClassAdaptor.ShapeClassType.Temporary:
+                return temporaryFeature;
+            default:
+                return null;
+        }
+    }
+
+    public virtual Feature2dBase* CopyNativeFeature()
+    {
+        return CopyNativeFeature(3);
+    }
+
+    public virtual Region2dFeature* GetNativeRegionFeature()
+    {
+        IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Region && shapeClassType != IShapeClassAdaptor.ShapeClassType.LayoutRegion)
+        {
+            return null;
+        }
+
+        if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
+        {
+            return (Region2dFeature*)((IShapeClassAdaptor)regionShape).GetNativeFeature();
+        }
+
+        if (shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion)
+        {
+            PartDrawingLayout* ptr = layout.GetNativeLayout();
+            if (ptr == null)
+            {
+                return null;
+            }
+
+            return Module1.apfq(ptr);
+        }
+
+        return null;
+    }
+
+    public virtual Hatch2dFeature* GetNativeHatchFeature()
+    {
+        IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && shapeClassType != IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
+        {
+            return null;
+        }
+
+        return (Hatch2dFeature*)((IShapeClassAdaptor)hatchShape).GetNativeFeature();
+    }
+
+    public virtual DrawComponent2dFeatureDefine* GetNativeDrawComponentDefine()
+    {
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
+        {
+            return null;
+        }
+
+        return masterComponent.GetNativeDrawComponent();
+    }
+
+    public virtual void EnsureObject()
+    {
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && GetNativeDrawDocument() == null)
+        {
+            throw new ObjectDisposedException("");
+        }
+
+        Feature2dBase* nativeFeature = GetNativeFeature();
+        if (nativeFeature == null)
+        {
+            throw new ObjectDisposedException("");
+        }
+
+        if (ShapeClass.GetShapeClassType(Module1.alem(nativeFeature)) != GetType())
+        {
+            throw new ObjectDisposedException("");
+        }
+    }
+
+    public virtual IShapeClassAdaptor.ShapeClassType GetClassType()
+    {
+        return shapeClassType;
+    }
+
+    public virtual void UpdateNativeFeature(Feature2dBase* feature)
+    {
+        UpdateNativeFeature(feature, 3);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    protected bool IsValidLayerID(int layerId)
+    {
+        bool result = false;
+        FeatureType num = Module1.alem(GetNativeFeature());
+        if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary)
+        {
+            LayerFeature* ptr = Module1.aopg(Module1.alwi(GetNativeDrawDocument()), layerId);
+            switch (num)
+            {
+                case FeatureType.Layer2dFeature:
+                case FeatureType.Layer2dFeature2:
+                    if (layerId == 0 || (ptr != null && Module1.aoda(ptr) == 0))
+                    {
+                        result = true;
+                    }
+
+                    break;
+                default:
+                    if (ptr != null && Module1.aoda(ptr) == 0)
+                    {
+                        result = true;
+                    }
+
+                    break;
+            }
+        }
+        else
+        {
+            switch (num)
+            {
+                case FeatureType.Layer2dFeature:
+                case FeatureType.Layer2dFeature2:
+                    if (layerId == 0 || layerId >= 1)
+                    {
+                        result = true;
+                    }
+
+                    break;
+                default:
+                    if (layerId >= 1)
+                    {
+                        result = true;
+                    }
+
+                    break;
+            }
+        }
+
+        return result;
+    }
+
+    [HandleProcessCorruptedStateExceptions]
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+        if (disposing)
+        {
+            DisposeManaged();
+        }
+        else
+        {
+            ashg();
+        }
+    }
+
+    public sealed override void Dispose()
+    {
+        Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+
+    public NativeShapeBase5()
+    {
+        temporaryFeature = null;
+    }
+
+    private void DisposeManaged()
+    {
+    }
+}

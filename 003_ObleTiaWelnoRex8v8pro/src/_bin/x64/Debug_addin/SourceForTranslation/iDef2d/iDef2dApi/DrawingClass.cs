@@ -1,0 +1,456 @@
+using VallaTra;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+using System;
+
+namespace VallaTra
+{
+    #region Drawing
+    internal abstract class PartDrawingBase : Part, IDrawingClassAdaptor
+    {
+        protected DocumentClass doc;
+        protected int drawingId;
+        protected IDrawingClassAdaptor.DrawingClassType drawingClassType;
+        protected LayoutCollectionClass layouts;
+        protected ShapeCollectionClass shapes;
+        protected GridSettingsClass gridSetting;
+
+        public PartDrawingBase(DocumentClass doc, int drawingId)
+        {
+            this.doc = doc;
+            this.drawingId = drawingId;
+        }
+
+        // Document
+        public override Document Document
+        {
+            get
+            {
+                EnsureObject();
+                return doc;
+            }
+        }
+
+        // ShapeCollection
+        public override ShapeCollection Shapes
+        {
+            get
+            {
+                EnsureObject();
+
+                if (shapes == null)
+                {
+                    shapes = new ShapeCollectionClass(this);
+                }
+
+                return shapes;
+            }
+        }
+
+        // LayoutCollection
+        public override LayoutCollection Layouts
+        {
+            get
+            {
+                EnsureObject();
+
+                if (layouts == null)
+                {
+                    layouts = new LayoutCollectionClass(this);
+                }
+
+                return layouts;
+            }
+        }
+
+        // ID
+        public override int ID
+        {
+            get
+            {
+                EnsureObject();
+                return drawingId;
+            }
+        }
+
+        // Name
+        public override string Name { get; set; }
+
+        // IsCurrent
+        public override unsafe bool IsCurrent
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.anza(GetNativeDrawDocument()) == drawingId;
+            }
+        }
+
+        // Editable
+        public override unsafe bool Editable
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.aqbv(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // Visible
+        public override unsafe bool Visible
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.anzd(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // Printable
+        public override unsafe bool Printable
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.alxx(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // State
+        public override unsafe ShapeState State
+        {
+            get
+            {
+                EnsureObject();
+
+                ShapeState ret = ShapeState.Deleted;
+
+                DrawingFeatureState state = Api.alzk(GetNativeDrawingFeature());
+
+                switch (state)
+                {
+                    case DrawingFeatureState.Normal:
+                        ret = ShapeState.Normal;
+                        break;
+
+                    case DrawingFeatureState.Temporary:
+                        ret = ShapeState.Temporary;
+                        break;
+
+                    case DrawingFeatureState.Deleted:
+                        ret = ShapeState.Deleted;
+                        break;
+                }
+
+                return ret;
+            }
+        }
+
+        //　UserOrigin
+        public override Point2d UserOrigin { get; set; }
+
+        // PrintRangeBottomLeft
+        public override Point2d PrintRangeBottomLeft { get; }
+
+        // PrintRangeTopRight
+        public override Point2d PrintRangeTopRight { get; }
+
+        // GridSettings
+        public override GridSettings GridSettings
+        {
+            get
+            {
+                EnsureObject();
+
+                if (gridSetting == null)
+                {
+                    gridSetting = new GridSettingsClass(this);
+                }
+
+                return gridSetting;
+            }
+        }
+
+        public virtual unsafe DrawingFeatureBase* GetNativeDrawingFeature()
+        {
+            return Api.aley(GetNativeDrawDocument(), drawingId);
+        }
+
+        public virtual unsafe void EnsureObject()
+        {
+            if (doc == null)
+            {
+                throw new ObjectDisposedException("");
+            }
+            doc.EnsureObject();
+
+            DrawingFeatureBase* drawingFeature = GetNativeDrawingFeature();
+
+            if (drawingFeature == null)
+            {
+                throw new ObjectDisposedException("");
+            }
+
+            DrawingType drawingType = Api.anrs(drawingFeature);
+
+            if (!((drawingType == DrawingType.SymbolicPart && drawingClassType == IDrawingClassAdaptor.DrawingClassType.Drawing)
+                || (drawingType == DrawingType.Part && drawingClassType == IDrawingClassAdaptor.DrawingClassType.Part)
+                || (drawingType == DrawingType.MasterDrawComponent && drawingClassType == IDrawingClassAdaptor.DrawingClassType.MasterDrawComponent)
+                ))
+            {
+                throw new ObjectDisposedException("");
+            }
+        }
+        public virtual void ClearObject()
+        {
+            doc = null;
+        }
+    }
+    #endregion
+
+    #region Part
+    internal class PartClass : PartDrawingBase
+    {
+        public PartClass(DocumentClass doc, int drawingId)
+            : base(doc, drawingId)
+        {
+            this.drawingClassType = IDrawingClassAdaptor.DrawingClassType.Part;
+        }
+    }
+    #endregion
+
+    #region Component
+    internal abstract class EditingDrawingBase : EditingMasterDrawComponent, IDrawingClassAdaptor
+    {
+        protected DocumentClass doc;
+        protected int drawingId;
+        protected IDrawingClassAdaptor.DrawingClassType drawingClassType;
+        protected LayoutCollectionClass layouts;
+        protected ShapeCollectionClass shapes;
+        protected GridSettingsClass gridSetting;
+
+        public EditingDrawingBase(DocumentClass doc, int drawingId)
+        {
+            this.doc = doc;
+            this.drawingId = drawingId;
+        }
+
+        // Document
+        public override Document Document
+        {
+            get
+            {
+                EnsureObject();
+                return doc;
+            }
+        }
+
+        // ShapeCollection
+        public override ShapeCollection Shapes
+        {
+            get
+            {
+                EnsureObject();
+
+                if (shapes == null)
+                {
+                    shapes = new ShapeCollectionClass(this);
+                }
+
+                return shapes;
+            }
+        }
+
+        // LayoutCollection
+        public override LayoutCollection Layouts
+        {
+            get
+            {
+                EnsureObject();
+
+                if (layouts == null)
+                {
+                    layouts = new LayoutCollectionClass(this);
+                }
+
+                return layouts;
+            }
+        }
+
+        // ID
+        public override int ID
+        {
+            get
+            {
+                EnsureObject();
+                return drawingId;
+            }
+        }
+
+        // Name
+        public override string Name { get; set; }
+
+        // IsCurrent
+        public override unsafe bool IsCurrent
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.anza(GetNativeDrawDocument()) == drawingId;
+            }
+        }
+
+        // Editable
+        public override unsafe bool Editable
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.aqbv(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // Visible
+        public override unsafe bool Visible
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.anzd(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // Printable
+        public override unsafe bool Printable
+        {
+            get
+            {
+                EnsureObject();
+
+                return Api.alxx(GetNativeDrawingFeature()) != 0;
+            }
+        }
+
+        // State
+        public override unsafe ShapeState State
+        {
+            get
+            {
+                EnsureObject();
+
+                ShapeState ret = ShapeState.Deleted;
+
+                DrawingFeatureState state = Api.alzk(GetNativeDrawingFeature());
+
+                switch (state)
+                {
+                    case DrawingFeatureState.Normal:
+                        ret = ShapeState.Normal;
+                        break;
+
+                    case DrawingFeatureState.Temporary:
+                        ret = ShapeState.Temporary;
+                        break;
+
+                    case DrawingFeatureState.Deleted:
+                        ret = ShapeState.Deleted;
+                        break;
+                }
+
+                return ret;
+            }
+        }
+
+        //　UserOrigin
+        public override Point2d UserOrigin { get; set; }
+
+        // PrintRangeBottomLeft
+        public override Point2d PrintRangeBottomLeft { get; }
+
+        // PrintRangeTopRight
+        public override Point2d PrintRangeTopRight { get; }
+
+        // GridSettings
+        public override GridSettings GridSettings
+        {
+            get
+            {
+                EnsureObject();
+
+                if (gridSetting == null)
+                {
+                    gridSetting = new GridSettingsClass(this);
+                }
+
+                return gridSetting;
+            }
+        }
+
+        public virtual unsafe DrawingFeatureBase* GetNativeDrawingFeature()
+        {
+            return Api.aley(GetNativeDrawDocument(), drawingId);
+        }
+
+        public virtual unsafe void EnsureObject()
+        {
+            if (doc == null)
+            {
+                throw new ObjectDisposedException("");
+            }
+            doc.EnsureObject();
+
+            DrawingFeatureBase* drawingFeature = GetNativeDrawingFeature();
+
+            if (drawingFeature == null)
+            {
+                throw new ObjectDisposedException("");
+            }
+
+            DrawingType drawingType = Api.anrs(drawingFeature);
+
+            if (!((drawingType == DrawingType.SymbolicPart && drawingClassType == IDrawingClassAdaptor.DrawingClassType.Drawing)
+                || (drawingType == DrawingType.Part && drawingClassType == IDrawingClassAdaptor.DrawingClassType.Part)
+                || (drawingType == DrawingType.MasterDrawComponent && drawingClassType == IDrawingClassAdaptor.DrawingClassType.MasterDrawComponent)
+                ))
+            {
+                throw new ObjectDisposedException("");
+            }
+        }
+        public virtual void ClearObject()
+        {
+            doc = null;
+        }
+    }
+
+    internal class EditingMasterDrawComponentClass : EditingDrawingBase
+    {
+        public EditingMasterDrawComponentClass(DocumentClass doc, int drawingId)
+            : base(doc, drawingId)
+        {
+            this.drawingClassType = IDrawingClassAdaptor.DrawingClassType.MasterDrawComponent;
+        }
+
+        public override unsafe MasterDrawComponent MasterDrawComponent
+        {
+            get
+            {
+                EnsureObject();
+
+                Draw2dDocument* doc1 = GetNativeDrawDocument();
+                DrawComponent2dFeatureDefine* drawComponent = (DrawComponent2dFeatureDefine*)GetNativeDrawingFeature();
+
+                int master_id = Api.anrv(drawComponent);
+
+                return ((MasterDrawComponentCollectionClass)doc.MasterDrawComponents).GetMasterDrawComponentByID(master_id);
+            }
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,110 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+using System.Runtime.InteropServices;
+
+namespace VallaTra
+{
+	internal abstract class StyledShapeBase2 : ShapeBase8
+	{
+		public override bool IsPeriodic { [return: MarshalAs(UnmanagedType.U1)] get; }
+
+		public override unsafe ColorItem Color
+		{
+			get
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Colors.GetColorByNumber((int)Module1.alth(nativeFeature));
+			}
+		}
+
+		public override unsafe LinetypeItem Linetype
+		{
+			get
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Linetypes.GetLinetypeByNumber((int)Module1.altj(nativeFeature));
+			}
+		}
+
+		public override unsafe LinewidthItem Linewidth
+		{
+			get
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+				{
+					return null;
+				}
+				Feature2dBase* nativeFeature = GetNativeFeature();
+				return doc.Linewidths.GetLinewidthByNumber((int)Module1.altk(nativeFeature));
+			}
+		}
+
+		public override unsafe int ColorNumber
+		{
+			get
+			{
+				EnsureObject();
+				return (int)Module1.alth(GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinetypeNumber
+		{
+			get
+			{
+				EnsureObject();
+				return (int)Module1.altj(GetNativeFeature());
+			}
+		}
+
+		public override unsafe int LinewidthNumber
+		{
+			get
+			{
+				EnsureObject();
+				return (int)Module1.altk(GetNativeFeature());
+			}
+		}
+
+		public override double StartParameter { get; }
+
+		public override double EndParameter { get; }
+
+		public override double Period { get; }
+	}
+	internal class InfiniteLineShapeClass : StyledShapeBase2
+	{
+		public override unsafe Point2d Point
+		{
+			get
+			{
+				EnsureObject();
+				NativePoint2d* position = Module1.aoni((InfiniteLine2dFeature*)GetNativeFeature());
+				Point2d result = new Point2d(Module1.algb(position), Module1.alfz(position));
+				return result;
+			}
+		}
+
+		public override unsafe double Angle
+		{
+			get
+			{
+				EnsureObject();
+				InfiniteLine2dFeature* lineFeature = (InfiniteLine2dFeature*)GetNativeFeature();
+				double num = Module1.anny(Module1.alkj(Module1.alki(), Module1.aonj(lineFeature)));
+				return Module1.alkz(num);
+			}
+		}
+	}
+}

@@ -1,0 +1,95 @@
+namespace VallaTra {
+        using System.AddIn;
+        using System.AddIn.Pipeline;
+        using System.Runtime.InteropServices;
+        using System.ServiceProcess;
+        using System.ServiceModel;
+        using System.Xml.Serialization;
+        using ObleTia.WelnoRex.Internal;
+        using ObleTia.WelnoRex.Geometry;
+
+        internal abstract class StyledShapeBase3 : VallaTra.ShapeBase11 {
+            public StyledShapeBase3() : base() {
+                return;
+            }
+            public override unsafe ObleTia.WelnoRex.ColorItem Color {
+                get {
+                    ObleTia.WelnoRex.ColorItem r;
+                    Feature2dBase* d;
+                    long l;
+                    this.EnsureObject();
+                    if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                        r = null;
+                        return r;
+                    }
+                    d = this.GetNativeFeature();
+                    l = NativeApi.GetColorNumber(d);
+                    r = (ObleTia.WelnoRex.ColorItem)this.doc.Colors.GetColorByNumber((int) l);
+                    return r;
+                }
+            }
+            public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype {
+                get {
+                    ObleTia.WelnoRex.LinetypeItem r;
+                    Feature2dBase* d;
+                    long l;
+                    this.EnsureObject();
+                    if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                        r = null;
+                        return r;
+                    }
+                    d = this.GetNativeFeature();
+                    l = NativeApi.GetLinetypeNumber(d);
+                    r = (ObleTia.WelnoRex.LinetypeItem)this.doc.Linetypes.GetLinetypeByNumber((int) l);
+                    return r;
+                }
+            }
+            public override unsafe ObleTia.WelnoRex.LinewidthItem Linewidth {
+                get {
+                    ObleTia.WelnoRex.LinewidthItem r;
+                    Feature2dBase* d;
+                    long l;
+                    this.EnsureObject();
+                    if (this.shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) {
+                        r = null;
+                        return r;
+                    }
+                    d = this.GetNativeFeature();
+                    l = NativeApi.GetLinewidthNumber(d);
+                    r = (ObleTia.WelnoRex.LinewidthItem)this.doc.Linewidths.GetLinewidthByNumber((int) l);
+                    return r;
+                }
+            }
+            public override unsafe int ColorNumber {
+                get {
+                    this.EnsureObject();
+                    return NativeApi.GetColorNumber(this.GetNativeFeature());
+                }
+            }
+            public override unsafe int LinetypeNumber {
+                get {
+                    this.EnsureObject();
+                    return NativeApi.GetLinetypeNumber(this.GetNativeFeature());
+                }
+            }
+            public override unsafe int LinewidthNumber {
+                get {
+                    this.EnsureObject();
+                    return NativeApi.GetLinewidthNumber(this.GetNativeFeature());
+                }
+            }
+            public abstract override double StartParameter {
+                get;
+            }
+            public abstract override double EndParameter {
+                get;
+            }
+            public abstract override bool IsPeriodic {
+                [return: MarshalAs(UnmanagedType.U1)]
+                get;
+            }
+            public abstract override double Period {
+                get;
+            }
+        }
+    }
