@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using DJ2Command;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Library;
-using ObleTia.WelnoRex.VstaIntegration;
+using VstaIntegration;
 internal partial class Module1
 {
     internal static unsafe int GetAccessibleChild(CFormView* d, tagVARIANT varChild, IDispatch** ppdispChild)

@@ -29,7 +29,7 @@ namespace VstaIntegration
         {
             get
             {
-                if (this.AddInStatus == VstaIntegration.AddInStatus.Loaded)
+                if (this.AddInStatus == VstaIntegration.AddInStatus.NoRuntime)
                 {
                     return true;
                 }

@@ -1,0 +1,15 @@
+using System;
+
+namespace ObleTia.WelnoRex.Command
+{
+    /// <summary>
+    /// コマンドのパラメータグループのコレクションを表します。
+    /// </summary>
+    public abstract class CommandParameterGroupCollection
+    {
+        /// <summary>
+        /// 指定したインデックスにあるパラメータグループを取得します。
+        /// </summary>
+        public abstract CommandParameterGroup this[Int32 index] { get; }
+    }
+}

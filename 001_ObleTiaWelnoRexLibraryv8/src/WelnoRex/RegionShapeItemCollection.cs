@@ -1,0 +1,45 @@
+using System.Collections;
+using System.Collections.Generic;
+
+namespace ObleTia.WelnoRex
+{
+    /// <summary>
+    /// 領域を構成する図形の集合のインターフェースを提供します。
+    /// </summary>
+    public abstract class RegionShapeItemCollection : IEnumerable<Shape>
+    {
+        #region プロパティ
+
+        /// <summary>
+        /// 指定したインデックスにある図形を取得します。
+        /// </summary>
+        /// <param name="index">取得する図形の 0 から始まるインデックス。</param>
+        /// <exception cref="System.ArgumentOutOfRangeException">
+        /// index が 0 未満か、Count 以上の場合。
+        /// </exception>
+        public abstract Shape this[int index] { get; }
+
+        /// <summary>
+        /// 図形の数を取得します。
+        /// </summary>
+        public abstract int Count { get; }
+        #endregion
+
+        #region IEnumerableインターフェースメンバ実装
+
+        /// <summary>
+        /// 図形を列挙する列挙子を返します。
+        /// </summary>
+        public IEnumerator<Shape> GetEnumerator()
+        {
+            for (int i = 0; i < Count; i++)
+                yield return this[i];
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+        #endregion
+    }
+}
