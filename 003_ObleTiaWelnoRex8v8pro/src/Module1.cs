@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DJ2Command;
 using ObleTia.WelnoRex;
-using ObleTia.WelnoRex.Library;
 using VstaIntegration;
 internal partial class Module1
 {

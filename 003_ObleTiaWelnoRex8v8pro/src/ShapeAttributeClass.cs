@@ -94,5 +94,49 @@ namespace VallaTra
 			if (item == null)
 				throw new ObjectDisposedException("");
 		}
+
+		public override unsafe string Name
+		{
+			get
+			{
+				this.EnsureObject();
+				if (this.GetAttributeClassType() == AttributeClassType.DrawComponent)
+					return GetFeatureAttributeName(this.GetNativeComponentDefineAttributeItem());
+				return GetFeatureAttributeName(this.GetNativeAttributeItem());
+			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+					throw new ArgumentNullException();
+				if (this.GetAttributeClassType() == AttributeClassType.DrawComponent)
+					throw new NotSupportedException();
+				FeatureAttributeItem* item = this.GetNativeAttributeItem();
+				if (SetFeatureAttribute(item, value, GetFeatureAttributeValue(item)) == 0)
+					throw new InvalidOperationException();
+			}
+		}
+
+		public override unsafe string Value
+		{
+			get
+			{
+				this.EnsureObject();
+				if (this.GetAttributeClassType() == AttributeClassType.DrawComponent)
+					return GetFeatureAttributeValue(this.GetNativeComponentDefineAttributeItem());
+				return GetFeatureAttributeValue(this.GetNativeAttributeItem());
+			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+					throw new ArgumentNullException();
+				if (this.GetAttributeClassType() == AttributeClassType.DrawComponent)
+					throw new NotSupportedException();
+				FeatureAttributeItem* item = this.GetNativeAttributeItem();
+				if (SetFeatureAttribute(item, GetFeatureAttributeName(item), value) == 0)
+					throw new InvalidOperationException();
+			}
+		}
 	}
 }

@@ -38,6 +38,15 @@ namespace VallaTra
 				}
 				return this.setting;
 			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				value.CopyTo(this.Settings);
+			}
 		}
 
 		public override Document Document

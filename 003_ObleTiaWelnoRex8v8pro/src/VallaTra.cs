@@ -1066,6 +1066,33 @@ namespace VallaTra
 			if (nativeCommand == null)
 				throw new ObjectDisposedException("");
 		}
+
+		public unsafe int CurrentParameterGroupIndex
+		{
+			get
+			{
+				EnsureObject();
+
+				return Module1.GetCurrentParameterGroup(nativeCommand);
+			}
+			set
+			{
+				EnsureObject();
+
+				if (value < 0 || value >= Module1.GetParameterGroupCount(nativeCommand))
+					throw new ArgumentOutOfRangeException();
+
+				Module1.SetCurrentParameterGroup(nativeCommand, value);
+			}
+		}
+
+		public unsafe void UpdateCurrentCommandWindow(int index)
+		{
+			EnsureObject();
+
+			if (index == Module1.GetCurrentParameterGroup(nativeCommand))
+				Module1.UpdateCommandWindow(nativeCommand);
+		}
 	}
 
 

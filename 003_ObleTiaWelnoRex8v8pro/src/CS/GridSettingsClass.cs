@@ -47,6 +47,15 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.aoit(GetNativeGridSetting());
             }
+            set
+            {
+                EnsureObject();
+                if (value < 1 || value > 3)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
+                Module1.SetGridUnit(GetNativeGridSetting(), value);
+            }
         }
 
         /// <summary>
@@ -65,6 +74,11 @@ namespace VallaTra
                 EnsureObject();
                 return (GridType)Module1.aois(GetNativeGridSetting()); 
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetGridType(GetNativeGridSetting(), value);
+            }
         }
 
         /// <summary>
@@ -80,6 +94,11 @@ namespace VallaTra
                 EnsureObject();
                 return (Module1.aoio(GetNativeGridSetting()) == 0 ? 1 : 0) != 0; 
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetGridUnbounded(GetNativeGridSetting(), value ? 0 : 1);
+            }
         }
 
         /// <summary>
@@ -94,6 +113,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return (Module1.amlk(GetNativeGridSetting()) == 0 ? 0 : 1) != 0; 
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetGridEnabled(GetNativeGridSetting(), value ? 1 : 0);
             }
         }
 

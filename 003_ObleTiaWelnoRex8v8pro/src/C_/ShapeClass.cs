@@ -58,7 +58,7 @@ namespace VallaTra
             }
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);
@@ -197,6 +197,15 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         /// <summary>
@@ -221,6 +230,26 @@ namespace VallaTra
                             Feature2dBase* feature = GetNativeFeature();
                             return Module1.altm(feature);
                         }
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
                 }
             }
         }

@@ -24,6 +24,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amtu((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowStartDimensionLine((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -35,6 +40,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amtw((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowEndDimensionLine((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -48,6 +58,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvh((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingStartArrowType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -59,6 +74,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amvf((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingEndArrowType((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -72,6 +92,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvg((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingStartArrowSize((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -83,6 +109,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amve((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingEndArrowSize((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -96,6 +128,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvd((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingArrowPosition((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double StartOutsideLength
@@ -104,6 +141,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amvc((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingStartOutsideLength((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -114,6 +157,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvb((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingEndOutsideLength((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool ExtendDimensionLine
@@ -123,6 +172,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amty((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingExtendDimensionLine((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool AlwaysDimensionLineInside
@@ -131,6 +185,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.ampw((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAlwaysDimensionLineInside((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -144,6 +203,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amuw((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingProjectionLineMode((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double StartProjectionLineLength
@@ -152,6 +216,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amuv((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingStartProjectionLineLength((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -162,6 +232,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amuu((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingEndProjectionLineLength((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double StartProjectionLineExtension
@@ -171,6 +247,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amuy((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingStartProjectionLineExtension((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double EndProjectionLineExtension
@@ -179,6 +261,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amux((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingEndProjectionLineExtension((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -194,6 +282,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amva((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowStartProjectionLine((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -205,6 +298,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amuz((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowEndProjectionLine((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -219,6 +317,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.alnq((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingArcDimensionProjectionLineRadialMode((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -230,6 +333,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amtg((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingUseTextColor((DimensionSetting*)GetNativeSetting(), value);
             }
         }
         // 치수 문자 부분
@@ -245,6 +353,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvm((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingLengthUnitFormatType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -256,6 +369,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwl((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingLengthScale((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -269,6 +388,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwk((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingLengthPrecision((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -281,6 +405,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwj((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingLengthRound((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe AngleUnitFormatType AngleUnitFormatType
@@ -289,6 +419,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amur((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAngleUnitFormatType((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -303,6 +438,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amup((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAnglePrecision((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -314,6 +454,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwi((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -327,6 +472,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvo((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowAboveZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -338,6 +488,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amvq((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowFeetZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -351,6 +506,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvs((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowInchZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -362,6 +522,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amvu((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowDegreeMinuteZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -375,6 +540,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amvw((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowMinuteSecondZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe DimensionSeparateTextType SeparateText
@@ -383,6 +553,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwh((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingSeparateText((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -393,6 +568,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwg((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAddRPhi((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -401,6 +581,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwf((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingDimensionTextVerticalPosition((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -411,6 +596,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwe((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingDimensionTextHorizontalPosition((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double DimensionTextDistance
@@ -419,6 +609,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.ampg((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingDimensionTextDistance((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -429,6 +625,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.alkh((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingDimensionTextAngleType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double DimensionTextAngle
@@ -437,6 +638,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwd((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingDimensionTextAngle((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -447,6 +654,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwc((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingDimensionTextFullWidth((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe ArcSymbolPositionType ArcSymbolPositionType
@@ -455,6 +667,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amub((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingArcSymbolPositionType((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -465,6 +682,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amui((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingToleranceType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double Tolerance1
@@ -473,6 +695,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxu((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingTolerance1((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -483,6 +711,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxt((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingTolerance2((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double ToleranceAngle1
@@ -491,6 +725,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxs((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingToleranceAngle1((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -501,6 +741,12 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxr((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingToleranceAngle2((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool ShowDimensionTextToleranceLimits
@@ -509,6 +755,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxq((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowDimensionTextToleranceLimits((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -520,6 +771,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxp((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingTolerancePrecision((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe int ToleranceAnglePrecision
@@ -528,6 +784,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxo((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingToleranceAnglePrecision((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -538,6 +799,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxn((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool ShowToleranceAboveZero
@@ -546,6 +812,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwn((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceAboveZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -556,6 +827,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwp((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceFeetZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool ShowToleranceInchZero
@@ -564,6 +840,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwr((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceInchZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -574,6 +855,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwt((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceDegreeMinuteZero((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe bool ShowToleranceMinuteSecondZero
@@ -582,6 +868,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amwv((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceMinuteSecondZero((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -592,6 +883,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amwx((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingShowToleranceMinusZeroMark((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double ToleranceTextSizeRatio
@@ -600,6 +896,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxm((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingToleranceTextSizeRatio((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -610,6 +912,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxl((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingToleranceVerticalArrangeType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -619,6 +926,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amxk((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingToleranceHorizontalArrangeType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
         public override unsafe bool ToleranceAddParenthesis
         {
@@ -626,6 +938,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amxj((DimensionSetting*)GetNativeSetting()) == 1 ? true :false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingToleranceAddParenthesis((DimensionSetting*)GetNativeSetting(), value);
             }
         }
         //내부 치수 
@@ -636,6 +953,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amrj((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingInsideTextType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double InsideTextSizeRatio
@@ -644,6 +966,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amrg((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingInsideTextSizeRatio((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -654,6 +982,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amrf((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingInsideTextVerticalArrangeType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -662,6 +995,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amre((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingInsideTextHorizontalArrangeType((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -673,6 +1011,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amrd((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingPostTextType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe double PostTextSizeRatio
@@ -681,6 +1024,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amra((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingPostTextSizeRatio((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -691,6 +1040,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amqz((DimensionSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingPostTextVerticalArrangeType((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -699,6 +1053,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amqy((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingPostTextHorizontalArrangeType((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -710,6 +1069,19 @@ namespace VallaTra
             EnsureObject();
             return doc.Colors.GetColorByNumber(Module1.amtp((DimensionSetting*)GetNativeSetting()));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingColorNumber((DimensionSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -718,6 +1090,19 @@ namespace VallaTra
             {
                 EnsureObject();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.amto((DimensionSetting*)GetNativeSetting()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingLinetypeNumber((DimensionSetting*)GetNativeSetting(), value.Number);
             }
         }
 
@@ -728,6 +1113,19 @@ namespace VallaTra
                 EnsureObject();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.amtn((DimensionSetting*)GetNativeSetting()));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingLinewidthNumber((DimensionSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         public override unsafe bool UseProjectionLineColor
@@ -736,6 +1134,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amtm((DimensionSetting*)GetNativeSetting()) == 1;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingUseProjectionLineColor((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -746,6 +1149,19 @@ namespace VallaTra
                 EnsureObject();
                 return doc.Colors.GetColorByNumber(Module1.amtl((DimensionSetting*)GetNativeSetting()));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingProjectionLineColorNumber((DimensionSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         public override unsafe bool UseProjectionLineLinetype
@@ -754,6 +1170,11 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amtk((DimensionSetting*)GetNativeSetting()) == 1;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingUseProjectionLineLinetype((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -764,6 +1185,19 @@ namespace VallaTra
                 EnsureObject();
                 return doc.Linetypes.GetLinetypeByNumber(Module1.amtj((DimensionSetting*)GetNativeSetting()));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingProjectionLineLinetypeNumber((DimensionSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         public override unsafe bool UseProjectionLineLinewidth
@@ -773,6 +1207,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amti((DimensionSetting*)GetNativeSetting()) == 1;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingUseProjectionLineLinewidth((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe LinewidthItem ProjectionLineLinewidth
@@ -781,6 +1220,19 @@ namespace VallaTra
             {
                 EnsureObject();
                 return doc.Linewidths.GetLinewidthByNumber(Module1.amth((DimensionSetting*)GetNativeSetting()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingProjectionLineLinewidthNumber((DimensionSetting*)GetNativeSetting(), value.Number);
             }
         }
 
@@ -795,6 +1247,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amsv((DimensionSetting*)GetNativeSetting()) == 1;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAutoArrowPosition((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>   
@@ -807,6 +1264,11 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.amsu((DimensionSetting*)GetNativeSetting()) == 1;
             }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingAutoDimensionTextHorizontalPosition((DimensionSetting*)GetNativeSetting(), value);
+            }
         }
 
         public override unsafe NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -815,6 +1277,215 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Module1.amst((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingNotSettledArrowPositionMode((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string FontName
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingFontName((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingFontName((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe ColorItem TextColor
+        {
+            get
+            {
+                EnsureObject();
+                return doc.Colors.GetColorByNumber(GetDimensionSettingTextColorNumber((DimensionSetting*)GetNativeSetting()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetDimensionSettingTextColorNumber((DimensionSetting*)GetNativeSetting(), value.Number);
+            }
+        }
+
+        public override unsafe bool Bold
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingBold((DimensionSetting*)GetNativeSetting()) == 1 ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetDimensionSettingBold((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe double Slant
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingSlant((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingSlant((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe double FontHeight
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingFontHeight((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingFontHeight((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe double WidthScale
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingWidthScale((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingWidthScale((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe double Spacing
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingSpacing((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetDimensionSettingSpacing((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string PreText
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingPreText((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingPreText((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string InsideText1
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingInsideText1((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingInsideText1((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string InsideTex2
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingInsideText2((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingInsideText2((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string PostText1
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingPostText1((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingPostText1((DimensionSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        public override unsafe string PostText2
+        {
+            get
+            {
+                EnsureObject();
+                return GetDimensionSettingPostText2((DimensionSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetDimensionSettingPostText2((DimensionSetting*)GetNativeSetting(), value);
             }
         }
 

@@ -19,6 +19,13 @@ namespace VallaTra
 Module1.antp
 (GetNativePlotSetting());
             }
+            set
+            {
+                EnsureObject();
+                if (value < 0)
+                    throw new ArgumentOutOfRangeException();
+                Module1.SetPlotPaperSizeKind(GetNativePlotSetting(), value);
+            }
         }
         unsafe public override bool Landscape
         {
@@ -30,6 +37,11 @@ Module1.antp
 Module1.anos
 (GetNativePlotSetting())==PaperOrientType.Landscape;
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotOrient(GetNativePlotSetting(), value ? PaperOrientType.Landscape : default(PaperOrientType));
+            }
         }
         unsafe public override PrintScaleMode ScaleMode
         {
@@ -39,6 +51,11 @@ Module1.anos
                 return 
 Module1.anov
 (GetNativePlotSetting());
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotScaleMode(GetNativePlotSetting(), value);
             }
         }
         unsafe public override double Scale
@@ -50,6 +67,14 @@ Module1.anov
 Module1.anow
 (GetNativePlotSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                if (value <= 0)
+                    throw new ArgumentException();
+                Module1.SetPlotScale(GetNativePlotSetting(), value);
+            }
         }
         unsafe public override PrintRange PrintRange
         {
@@ -59,6 +84,11 @@ Module1.anow
                 return 
 Module1.anox
 (GetNativePlotSetting());
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotRange(GetNativePlotSetting(), value);
             }
         }
         unsafe public override bool PrintBlackAndWhite
@@ -71,6 +101,11 @@ Module1.anox
 Module1.anoy
 (GetNativePlotSetting())==PlotConvertColorMode.BlackAndWhite;
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotColorMode(GetNativePlotSetting(), value ? PlotConvertColorMode.BlackAndWhite : default(PlotConvertColorMode));
+            }
         }
         unsafe public override bool PrintLinewidth
         {
@@ -81,6 +116,11 @@ Module1.anoy
                 return 
 Module1.anpa
 (GetNativePlotSetting())!=0;
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotLinewidth(GetNativePlotSetting(), value ? 1 : 0);
             }
         }
         unsafe public override bool PrintPointMarker
@@ -93,6 +133,11 @@ Module1.anpa
 Module1.anoz
 (GetNativePlotSetting())!=0;
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotPointMarker(GetNativePlotSetting(), value ? 1 : 0);
+            }
         }
         unsafe public override bool LineScaling
         {
@@ -104,6 +149,11 @@ Module1.anoz
 Module1.anpb
 (GetNativePlotSetting())!=0;
             }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotLineScaling(GetNativePlotSetting(), value ? 1 : 0);
+            }
         }
         unsafe public override OffsetMode OffsetMode
         {
@@ -113,6 +163,11 @@ Module1.anpb
                 return 
 Module1.anot
 (GetNativePlotSetting());
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotOffsetMode(GetNativePlotSetting(), value);
             }
         }
         unsafe public override double DotSize
@@ -124,6 +179,14 @@ Module1.anot
 Module1.anpc
 (GetNativePlotSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                if (value <= 0)
+                    throw new ArgumentException();
+                Module1.SetPlotDotSize(GetNativePlotSetting(), value);
+            }
         }
         unsafe public override bool PreferVisible
         {
@@ -134,6 +197,11 @@ Module1.anpc
                 return 
 Module1.anpd
 (GetNativePlotSetting())==PlotLayerDrawingMode.Visible;
+            }
+            set
+            {
+                EnsureObject();
+                Module1.SetPlotLayerDrawingMode(GetNativePlotSetting(), value ? PlotLayerDrawingMode.Visible : default(PlotLayerDrawingMode));
             }
         }
         unsafe public override IntPtr GetHdevmode()

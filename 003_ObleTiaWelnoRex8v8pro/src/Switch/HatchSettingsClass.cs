@@ -18,6 +18,11 @@ namespace VallaTra
 Module1.aoiz
 ((HatchSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetHatchSettingHatchType((HatchSetting*)GetNativeSetting(), value);
+            }
         }
         unsafe public override bool ShowRegion
         {
@@ -28,6 +33,11 @@ Module1.aoiz
                 return 
 Module1.aolc
 ((HatchSetting*)GetNativeSetting())!=0;
+            }
+            set
+            {
+                EnsureObject();
+                SetHatchSettingShowRegion((HatchSetting*)GetNativeSetting(), value);
             }
         }
         unsafe public override ObleTia.WelnoRex.ColorItem RegionColor
@@ -44,6 +54,19 @@ GetColorByNumber
 Module1.aold
 (feature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingRegionColorNumber((HatchSetting*)GetNativeSetting(), value.Number);
+            }
         }
         unsafe public override ObleTia.WelnoRex.LinetypeItem RegionLinetype
         {
@@ -58,6 +81,19 @@ GetLinetypeByNumber
 ((int)
 Module1.aole
 (feature));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingRegionLinetypeNumber((HatchSetting*)GetNativeSetting(), value.Number);
             }
         }
         unsafe public override ObleTia.WelnoRex.LinewidthItem RegionLinewidth
@@ -74,6 +110,19 @@ GetLinewidthByNumber
 Module1.aolf
 (feature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingRegionLinewidthNumber((HatchSetting*)GetNativeSetting(), value.Number);
+            }
         }
         unsafe public override ObleTia.WelnoRex.HatchPatternType PatternType
         {
@@ -83,6 +132,11 @@ Module1.aolf
                 return 
 Module1.aoky
 ((HatchSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                SetHatchSettingPatternType((HatchSetting*)GetNativeSetting(), value);
             }
         }
         unsafe public override ObleTia.WelnoRex.ColorItem ForegroundColor
@@ -99,6 +153,19 @@ GetColorByNumber
 Module1.aokz
 (feature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingForegroundColorNumber((HatchSetting*)GetNativeSetting(), value.Number);
+            }
         }
         unsafe public override ObleTia.WelnoRex.ColorItem BackgroundColor
         {
@@ -114,6 +181,19 @@ GetColorByNumber
 Module1.aokw
 (feature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingBackgroundColorNumber((HatchSetting*)GetNativeSetting(), value.Number);
+            }
         }
         unsafe public override float Transparency
         {
@@ -123,6 +203,12 @@ Module1.aokw
                 return 
 Module1.aola
 ((HatchSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetHatchSettingTransparency((HatchSetting*)GetNativeSetting(), value);
             }
         }
         unsafe public override bool ReverseColor
@@ -134,6 +220,40 @@ Module1.aola
                 return 
 Module1.aokx
 ((HatchSetting*)GetNativeSetting())!=0;
+            }
+            set
+            {
+                EnsureObject();
+                SetHatchSettingReverseColor((HatchSetting*)GetNativeSetting(), value);
+            }
+        }
+        unsafe public override ObleTia.WelnoRex.CustomHatch CustomHatch
+        {
+            get
+            {
+                EnsureObject();
+                int hatchId = GetHatchSettingCustomHatchID((HatchSetting*)GetNativeSetting());
+                foreach (ObleTia.WelnoRex.CustomHatch hatch in doc.CustomHatchs)
+                {
+                    if (hatch.ID == hatchId)
+                    {
+                        return hatch;
+                    }
+                }
+                return null;
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetHatchSettingCustomHatchID((HatchSetting*)GetNativeSetting(), value.ID);
             }
         }
         public override FeatureSettingType GetSettingType()

@@ -77,7 +77,7 @@ namespace VallaTra
 			{
 				throw new ArgumentNullException();
 			}
-			if ((object)((DrawingBaseClass)(DrawingClass)layer).Document == (object)doc)
+			if ((object)layer.Document == (object)doc)
 			{
 				int num = IndexOfID(layer.ID);
 				if (num != -1)
@@ -148,6 +148,30 @@ namespace VallaTra
 			{
 				throw new ObjectDisposedException("");
 			}
+		}
+
+		public override unsafe void RemoveAt(int index)
+		{
+			EnsureObject();
+			if (index < 0 || index >= Count)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			Draw2dDocument* nativeDrawDocument = GetNativeDrawDocument();
+			if (Module1.DeleteDrawing(nativeDrawDocument, Module1.alxs(Module1.alxz(nativeDrawDocument, index)), 1) == 0)
+			{
+				throw new InvalidOperationException();
+			}
+		}
+
+		protected unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			DocumentClass documentClass = doc;
+			if (documentClass != null)
+			{
+				return documentClass.GetNativeDrawDocument();
+			}
+			return null;
 		}
 	}
 }

@@ -112,5 +112,15 @@ namespace VallaTra
 				layerItemList.Remove(layerId);
 			}
 		}
+
+		public unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			DocumentClass documentClass = doc;
+			if (documentClass == null)
+			{
+				return null;
+			}
+			return documentClass.GetNativeDrawDocument();
+		}
 	}
 }

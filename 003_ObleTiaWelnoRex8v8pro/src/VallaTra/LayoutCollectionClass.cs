@@ -141,5 +141,29 @@ namespace VallaTra
 			}
 			((IDrawingClassAdaptor)drawing).EnsureObject();
 		}
+
+		protected unsafe DrawingFeatureBase* GetNativeDrawingFeature()
+		{
+			Drawing drawing = this.drawing;
+			if (drawing != null)
+			{
+				return ((IDrawingClassAdaptor)drawing).GetNativeDrawingFeature();
+			}
+			return null;
+		}
+
+		protected unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			Drawing drawing = this.drawing;
+			if (drawing != null)
+			{
+				DocumentClass documentClass = (DocumentClass)drawing.Document;
+				if (documentClass != null)
+				{
+					return documentClass.GetNativeDrawDocument();
+				}
+			}
+			return null;
+		}
 	}
 }

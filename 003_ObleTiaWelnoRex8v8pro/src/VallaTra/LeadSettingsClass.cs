@@ -118,6 +118,19 @@ namespace VallaTra
 				LeadSetting* nativeSetting = (LeadSetting*)GetNativeSetting();
 				return doc.Colors.GetColorByNumber((int)Module1.aosp(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetLeadSettingColorNumber((LeadSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -127,6 +140,19 @@ namespace VallaTra
 				EnsureObject();
 				LeadSetting* nativeSetting = (LeadSetting*)GetNativeSetting();
 				return doc.Linetypes.GetLinetypeByNumber((int)Module1.aoso(nativeSetting));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetLeadSettingLinetypeNumber((LeadSetting*)GetNativeSetting(), value.Number);
 			}
 		}
 
@@ -138,6 +164,19 @@ namespace VallaTra
 				LeadSetting* nativeSetting = (LeadSetting*)GetNativeSetting();
 				return doc.Linewidths.GetLinewidthByNumber((int)Module1.aosn(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetLeadSettingLinewidthNumber((LeadSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe ArrowType ArrowType
@@ -147,6 +186,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aosr((LeadSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingArrowType((LeadSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double ArrowSize
@@ -155,6 +199,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aosq((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingArrowSize((LeadSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -166,6 +216,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aose((LeadSetting*)GetNativeSetting()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingUseTextColor((LeadSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe LeadTextVerticalPosition TextVerticalPosition
@@ -174,6 +229,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aosl((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingTextVerticalPosition((LeadSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -184,6 +244,12 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aosk((LeadSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingTextVerticalDistance((LeadSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double TextLastpointDistance
@@ -192,6 +258,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aosj((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingTextLastpointDistance((LeadSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -202,6 +274,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aosi((LeadSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingTextAngleType((LeadSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double TextAngle
@@ -210,6 +287,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aosh((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingTextAngle((LeadSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -221,6 +304,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aosg((LeadSetting*)GetNativeSetting()) != 0;
 			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingTextUnderline((LeadSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double TextUnderlineExtension
@@ -229,6 +317,127 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aosf((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingTextUnderlineExtension((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe string FontName
+		{
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingFontName((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				SetLeadSettingFontName((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe ColorItem TextColor
+		{
+			get
+			{
+				EnsureObject();
+				return doc.Colors.GetColorByNumber(GetLeadSettingTextColorNumber((LeadSetting*)GetNativeSetting()));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetLeadSettingTextColorNumber((LeadSetting*)GetNativeSetting(), value.Number);
+			}
+		}
+
+		public override unsafe bool Bold
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingBold((LeadSetting*)GetNativeSetting()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				SetLeadSettingBold((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe double Slant
+		{
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingSlant((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingSlant((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe double FontHeight
+		{
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingFontHeight((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingFontHeight((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe double WidthScale
+		{
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingWidthScale((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingWidthScale((LeadSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe double Spacing
+		{
+			get
+			{
+				EnsureObject();
+				return GetLeadSettingSpacing((LeadSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetLeadSettingSpacing((LeadSetting*)GetNativeSetting(), value);
 			}
 		}
 

@@ -96,5 +96,15 @@ namespace VallaTra
 			}
 			throw new ObjectDisposedException("");
 		}
+
+		public unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			DocumentClass documentClass = doc;
+			if (documentClass == null)
+			{
+				return null;
+			}
+			return documentClass.GetNativeDrawDocument();
+		}
 	}
 }

@@ -118,6 +118,19 @@ namespace VallaTra
 				PointMarkerSetting* nativeSetting = (PointMarkerSetting*)GetNativeSetting();
 				return doc.Colors.GetColorByNumber((int)Module1.apdt(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetPointMarkerSettingColorNumber((PointMarkerSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe PointMarkerType MarkerType
@@ -126,6 +139,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apdu((PointMarkerSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				SetPointMarkerSettingMarkerType((PointMarkerSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -136,6 +154,12 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apdr((PointMarkerSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetPointMarkerSettingAngle((PointMarkerSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double Size
@@ -144,6 +168,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apds((PointMarkerSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetPointMarkerSettingSize((PointMarkerSetting*)GetNativeSetting(), value);
 			}
 		}
 

@@ -1,4 +1,5 @@
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
@@ -57,6 +58,31 @@ namespace VallaTra
 		public unsafe SelectionGroup* GetNativeSelectionGroup()
 		{
 			return Module1.alit(selectMgr.GetNativeSelectionManager(), index);
+		}
+
+		public override unsafe SelectionTypes SelectionType
+		{
+			get
+			{
+				EnsureObject();
+				return (SelectionTypes)Module1.GetSelectionGroupType(GetNativeSelectionGroup());
+			}
+		}
+
+		public override unsafe Point2d[] Points
+		{
+			get
+			{
+				EnsureObject();
+				SelectionGroup* nativeSelectionGroup = GetNativeSelectionGroup();
+				Point2d[] points = new Point2d[Module1.GetSelectionGroupPointCount(nativeSelectionGroup)];
+				for (int i = 0; i < points.Length; i++)
+				{
+					NativePoint2d* pt = Module1.GetSelectionGroupPoint(nativeSelectionGroup, i);
+					points[i] = new Point2d(Module1.algb(pt), Module1.alfz(pt));
+				}
+				return points;
+			}
 		}
 	}
 }

@@ -118,6 +118,19 @@ namespace VallaTra
 				TextSetting* nativeSetting = (TextSetting*)GetNativeSetting();
 				return doc.Colors.GetColorByNumber((int)Module1.alrc(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				SetTextSettingColorNumber((TextSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe bool Bold
@@ -128,6 +141,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.alra((TextSetting*)GetNativeSetting()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingBold((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double Slant
@@ -136,6 +154,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.alrb((TextSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetTextSettingSlant((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -147,6 +171,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aofz((TextSetting*)GetNativeSetting()) == TextOrientType.Vertical;
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingTextOrient((TextSetting*)GetNativeSetting(), value ? TextOrientType.Vertical : 0);
+			}
 		}
 
 		public override unsafe double FontHeight
@@ -155,6 +184,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.amtq((TextSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetTextSettingFontHeight((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -165,6 +200,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apnt((TextSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingAlignment((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double WidthScale
@@ -173,6 +213,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.amvi((TextSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetTextSettingWidthScale((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -183,6 +229,12 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.amvj((TextSetting*)GetNativeSetting());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetTextSettingSpacing((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe double LineSpacing
@@ -191,6 +243,12 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aofy((TextSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				SetTextSettingLineSpacing((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -202,6 +260,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apoa((TextSetting*)GetNativeSetting()) != 0;
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingOutline((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe bool VerticalReverse
@@ -211,6 +274,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apob((TextSetting*)GetNativeSetting()) != 0;
+			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingVerticalReverse((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -222,6 +290,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apoc((TextSetting*)GetNativeSetting()) != 0;
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingHorizontalReverse((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe bool Underline
@@ -231,6 +304,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apoe((TextSetting*)GetNativeSetting()) != 0;
+			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingUnderline((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 
@@ -242,6 +320,11 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apog((TextSetting*)GetNativeSetting()) != 0;
 			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingOverline((TextSetting*)GetNativeSetting(), value);
+			}
 		}
 
 		public override unsafe bool Strikeout
@@ -251,6 +334,29 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apoi((TextSetting*)GetNativeSetting()) != 0;
+			}
+			set
+			{
+				EnsureObject();
+				SetTextSettingStrikeout((TextSetting*)GetNativeSetting(), value);
+			}
+		}
+
+		public override unsafe string FontName
+		{
+			get
+			{
+				EnsureObject();
+				return GetTextSettingFontName((TextSetting*)GetNativeSetting());
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				SetTextSettingFontName((TextSetting*)GetNativeSetting(), value);
 			}
 		}
 

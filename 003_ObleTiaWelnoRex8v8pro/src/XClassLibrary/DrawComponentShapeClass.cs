@@ -156,6 +156,15 @@ Module1.altm
                         }
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
         unsafe public override int LayerID
         {
@@ -182,6 +191,26 @@ Module1.altm
 GetNativeFeature
 ());
                         }
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
                 }
             }
         }
@@ -613,7 +642,7 @@ asgb
             }
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
 Dispose
 (true);
@@ -654,6 +683,19 @@ doc
 (masterID);
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+                {
+                    throw new ArgumentException();
+                }
+                MasterID = value.ID;
+            }
         }
         unsafe public override Point2d Point
         {
@@ -671,6 +713,14 @@ Module1.algb
 Module1.alfz
 (point));
             }
+            set
+            {
+                EnsureObject();
+                unsafe
+                {
+                    SetDrawComponentPoint((DrawComponent2dFeature*)GetNativeFeature(), value.X, value.Y);
+                }
+            }
         }
         unsafe public override double Angle
         {
@@ -682,6 +732,14 @@ Module1.anwd
 ((DrawComponent2dFeature*)
 GetNativeFeature
 ());
+            }
+            set
+            {
+                EnsureObject();
+                unsafe
+                {
+                    SetDrawComponentAngle((DrawComponent2dFeature*)GetNativeFeature(), value);
+                }
             }
         }
         unsafe public override double ScaleX
@@ -695,6 +753,14 @@ Module1.anwe
 GetNativeFeature
 ());
             }
+            set
+            {
+                EnsureObject();
+                unsafe
+                {
+                    SetDrawComponentScale((DrawComponent2dFeature*)GetNativeFeature(), value, Module1.anwf((DrawComponent2dFeature*)GetNativeFeature()));
+                }
+            }
         }
         unsafe public override double ScaleY
         {
@@ -707,6 +773,14 @@ Module1.anwf
 GetNativeFeature
 ());
             }
+            set
+            {
+                EnsureObject();
+                unsafe
+                {
+                    SetDrawComponentScale((DrawComponent2dFeature*)GetNativeFeature(), Module1.anwe((DrawComponent2dFeature*)GetNativeFeature()), value);
+                }
+            }
         }
         unsafe public override int MasterID
         {
@@ -718,6 +792,25 @@ Module1.alpk
 ((DrawComponent2dFeature*)
 GetNativeFeature
 ());
+            }
+            set
+            {
+                EnsureObject();
+                unsafe
+                {
+                    if (SetDrawComponentMaster((DrawComponent2dFeature*)GetNativeFeature(), value) == 0)
+                    {
+                        throw new ArgumentException();
+                    }
+                }
+            }
+        }
+        public override void SetScale(double scale)
+        {
+            EnsureObject();
+            unsafe
+            {
+                SetDrawComponentScale((DrawComponent2dFeature*)GetNativeFeature(), scale, scale);
             }
         }
     }

@@ -1,4 +1,3 @@
-using ObleTia.WelnoRex.Draw2d;
 using ObleTia.WelnoRex;
 
 namespace VallaTra
@@ -42,6 +41,11 @@ namespace VallaTra
 
                 return Module1.alss((BalloonSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingBalloonType((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -54,6 +58,12 @@ namespace VallaTra
                 EnsureObject();
 
                 return Module1.alsr((BalloonSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetBalloonSettingSize((BalloonSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -69,6 +79,19 @@ namespace VallaTra
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Colors.GetColorByNumber(unchecked((int)Module1.alsq(setting)));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingColorNumber((BalloonSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         /// <summary>
@@ -82,6 +105,19 @@ namespace VallaTra
 
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linetypes.GetLinetypeByNumber(unchecked((int)Module1.alsp(setting)));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingLinetypeNumber((BalloonSetting*)GetNativeSetting(), value.Number);
             }
         }
 
@@ -97,6 +133,19 @@ namespace VallaTra
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linewidths.GetLinewidthByNumber(unchecked((int)Module1.also(setting)));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingLinewidthNumber((BalloonSetting*)GetNativeSetting(), value.Number);
+            }
         }
 
         /// <summary>
@@ -111,6 +160,11 @@ namespace VallaTra
 
                 return (Module1.alsk((BalloonSetting*)GetNativeSetting()) == 1) ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingUseTextColor((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -124,6 +178,11 @@ namespace VallaTra
 
                 return Module1.alsj((BalloonSetting*)GetNativeSetting());
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingArrowType((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -136,6 +195,12 @@ namespace VallaTra
                 EnsureObject();
 
                 return Module1.alsi((BalloonSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetBalloonSettingArrowSize((BalloonSetting*)GetNativeSetting(), value);
             }
         }
 
@@ -151,6 +216,11 @@ namespace VallaTra
 
                 return (Module1.alsh((BalloonSetting*)GetNativeSetting()) == 1) ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingUseLeadColor((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -164,6 +234,19 @@ namespace VallaTra
 
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Colors.GetColorByNumber(unchecked((int)Module1.alsg(setting)));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingLeadColorNumber((BalloonSetting*)GetNativeSetting(), value.Number);
             }
         }
 
@@ -179,6 +262,11 @@ namespace VallaTra
 
                 return (Module1.alsf((BalloonSetting*)GetNativeSetting()) == 1) ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingUseLeadLinetype((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -192,6 +280,19 @@ namespace VallaTra
 
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linetypes.GetLinetypeByNumber(unchecked((int)Module1.alse(setting)));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingLeadLinetypeNumber((BalloonSetting*)GetNativeSetting(), value.Number);
             }
         }
 
@@ -207,6 +308,11 @@ namespace VallaTra
 
                 return (Module1.alsd((BalloonSetting*)GetNativeSetting()) == 1) ? true : false;
             }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingUseLeadLinewidth((BalloonSetting*)GetNativeSetting(), value);
+            }
         }
 
         /// <summary>
@@ -220,6 +326,101 @@ namespace VallaTra
 
                 BalloonSetting* setting = (BalloonSetting*)GetNativeSetting();
                 return doc.Linewidths.GetLinewidthByNumber(unchecked((int)Module1.alsc(setting)));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingLeadLinewidthNumber((BalloonSetting*)GetNativeSetting(), value.Number);
+            }
+        }
+
+        /// <summary>
+        /// 文字のフォント名を取得または設定します。
+        /// </summary>
+        public override unsafe string FontName
+        {
+            get
+            {
+                EnsureObject();
+                return GetBalloonSettingFontName((BalloonSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                SetBalloonSettingFontName((BalloonSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        /// <summary>
+        /// 文字の色を取得または設定します。
+        /// </summary>
+        public override unsafe ObleTia.WelnoRex.ColorItem TextColor
+        {
+            get
+            {
+                EnsureObject();
+                return doc.Colors.GetColorByNumber(GetBalloonSettingTextColorNumber((BalloonSetting*)GetNativeSetting()));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                if (value.Document != doc)
+                {
+                    throw new System.ArgumentException();
+                }
+                SetBalloonSettingTextColorNumber((BalloonSetting*)GetNativeSetting(), value.Number);
+            }
+        }
+
+        /// <summary>
+        /// 文字を太字にするかを示す値を取得または設定します。
+        /// </summary>
+        public override unsafe bool Bold
+        {
+            [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                EnsureObject();
+                return (GetBalloonSettingBold((BalloonSetting*)GetNativeSetting()) == 1) ? true : false;
+            }
+            set
+            {
+                EnsureObject();
+                SetBalloonSettingBold((BalloonSetting*)GetNativeSetting(), value);
+            }
+        }
+
+        /// <summary>
+        /// 文字の傾きを取得または設定します。
+        /// </summary>
+        public override unsafe double Slant
+        {
+            get
+            {
+                EnsureObject();
+                return GetBalloonSettingSlant((BalloonSetting*)GetNativeSetting());
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                SetBalloonSettingSlant((BalloonSetting*)GetNativeSetting(), value);
             }
         }
 

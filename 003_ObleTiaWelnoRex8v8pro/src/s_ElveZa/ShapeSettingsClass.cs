@@ -176,6 +176,32 @@ namespace VallaTra
         {
             UpdateNativeSetting(setting, null);
         }
+
+        /// <summary>
+        /// 文書のネイティブオブジェクトに対するポインタを戻します。
+        /// </summary>
+        /// <returns>文書のネイティブオブジェクトに対するポインタ</returns>
+        public unsafe Draw2dDocument* GetNativeDrawDocument()
+        {
+            if (doc == null)
+            {
+                return null;
+            }
+            return doc.GetNativeDrawDocument();
+        }
+
+        /// <summary>
+        /// ネイティブ形状設定を別の形状設定の値で更新します。
+        /// </summary>
+        /// <param name="setting">コピー元のネイティブ形状設定に対するポインタ。</param>
+        /// <param name="pDoc">コピー元の文書のネイティブオブジェクトに対するポインタ。</param>
+        public virtual unsafe void UpdateNativeSetting(FeatureSettingBase* setting, Draw2dDocument* pDoc)
+        {
+            if (CopyFeatureSetting(GetNativeSetting(), setting) == 0)
+            {
+                throw new System.ArgumentException();
+            }
+        }
         #endregion
     }
 }

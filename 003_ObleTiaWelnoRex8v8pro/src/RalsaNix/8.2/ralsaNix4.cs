@@ -17,6 +17,19 @@ namespace VallaTra
 				GeneralFeatureSetting* nativeSetting = (GeneralFeatureSetting*)this.GetNativeSetting();
 				return this.doc.Colors.GetColorByNumber(NativeMethods.GetSettingColorNumber(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new System.ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new System.ArgumentException();
+				}
+				NativeMethods.SetSettingColorNumber((GeneralFeatureSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -27,6 +40,19 @@ namespace VallaTra
 				GeneralFeatureSetting* nativeSetting = (GeneralFeatureSetting*)this.GetNativeSetting();
 				return this.doc.Linetypes.GetLinetypeByNumber(NativeMethods.GetSettingLinetypeNumber(nativeSetting));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new System.ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new System.ArgumentException();
+				}
+				NativeMethods.SetSettingLinetypeNumber((GeneralFeatureSetting*)GetNativeSetting(), value.Number);
+			}
 		}
 
 		public override unsafe LinewidthItem Linewidth
@@ -36,6 +62,19 @@ namespace VallaTra
 				EnsureObject();
 				GeneralFeatureSetting* nativeSetting = (GeneralFeatureSetting*)this.GetNativeSetting();
 				return this.doc.Linewidths.GetLinewidthByNumber(NativeMethods.GetSettingLinewidthNumber(nativeSetting));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new System.ArgumentNullException();
+				}
+				if (value.Document != doc)
+				{
+					throw new System.ArgumentException();
+				}
+				NativeMethods.SetSettingLinewidthNumber((GeneralFeatureSetting*)GetNativeSetting(), value.Number);
 			}
 		}
 

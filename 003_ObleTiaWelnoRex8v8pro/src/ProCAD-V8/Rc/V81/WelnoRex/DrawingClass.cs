@@ -231,6 +231,16 @@ namespace VallaTra
 			this.doc = doc;
 			this.drawingId = drawingId;
 		}
+
+      public unsafe Draw2dDocument* GetNativeDrawDocument()
+      {
+         DocumentClass doc = this.doc;
+         if (doc == null)
+         {
+            return null;
+         }
+         return doc.GetNativeDrawDocument();
+      }
 	}
 
 	internal class DrawingClass : DrawingBaseClass
@@ -238,6 +248,116 @@ namespace VallaTra
 		private DrawingClass(DocumentClass doc, int drawingId) : base(doc, drawingId)
 		{
 		}
+
+      public override unsafe string Name
+      {
+         get
+         {
+            EnsureObject();
+            return Module1.GetDrawingName(GetNativeDrawingFeature());
+         }
+         set
+         {
+            EnsureObject();
+            if (value == null)
+            {
+               throw new ArgumentNullException();
+            }
+            if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, value, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe bool Printable
+      {
+         set
+         {
+            EnsureObject();
+            if (Module1.SetDrawingPrintable(GetNativeDrawDocument(), drawingId, value ? 1 : 0, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe ShapeState State
+      {
+         set
+         {
+            EnsureObject();
+            DrawingFeatureState state;
+            switch (value)
+            {
+               case ShapeState.Inactive:
+                  state = DrawingFeatureState.Inactive;
+                  break;
+               case ShapeState.View:
+                  state = DrawingFeatureState.View;
+                  break;
+               case ShapeState.Selected:
+                  state = DrawingFeatureState.Active;
+                  break;
+               default:
+                  throw new ArgumentException();
+            }
+            if (Module1.SetDrawingState(GetNativeDrawDocument(), drawingId, state, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe Point2d UserOrigin
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingUserOrigin(GetNativeDrawingFeature());
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+         set
+         {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (Module1.SetDrawingUserOrigin(GetNativeDrawDocument(), drawingId, value.X, value.Y, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe Point2d PrintRangeBottomLeft
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 0);
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+      }
+
+      public override unsafe Point2d PrintRangeTopRight
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 1);
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+      }
+
+      public override unsafe void SetPrintRange(Point2d point1, Point2d point2)
+      {
+         EnsureObject();
+         ApiUtility.EnsureFiniteValue(point1);
+         ApiUtility.EnsureFiniteValue(point2);
+         if (Module1.SetDrawingPrintRange(GetNativeDrawDocument(), drawingId, point1.X, point1.Y, point2.X, point2.Y, 1) == 0)
+         {
+            throw new InvalidOperationException();
+         }
+      }
 	}
 
 }

@@ -555,6 +555,45 @@ namespace VallaTra
 			this.doc = doc;
 			this.layerId = layerId;
 		}
+
+      public override unsafe string Name
+      {
+         get
+         {
+            EnsureObject();
+            if(layerId == 0)
+            {
+               return null;
+            }
+            return GetLayerName(GetNativeLayerFeature());
+         }
+         set
+         {
+            EnsureObject();
+            if(layerId == 0)
+            {
+               throw new NotSupportedException();
+            }
+            if(value == null)
+            {
+               throw new ArgumentNullException();
+            }
+            if(SetLayerName(GetNativeDrawDocument(), layerId, value, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public unsafe Draw2dDocument* GetNativeDrawDocument()
+      {
+         DocumentClass documentClass = doc;
+         if(documentClass == null)
+         {
+            return null;
+         }
+         return documentClass.GetNativeDrawDocument();
+      }
 	}
 
 }

@@ -231,6 +231,16 @@ namespace VallaTra
 			this.doc = doc;
 			this.drawingId = drawingId;
 		}
+
+      public unsafe Draw2dDocument* GetNativeDrawDocument()
+      {
+         DocumentClass doc = this.doc;
+         if (doc == null)
+         {
+            return null;
+         }
+         return doc.GetNativeDrawDocument();
+      }
 	}
 
 	internal class PaperClass : PaperBaseClass
@@ -283,6 +293,38 @@ namespace VallaTra
             }
             return type;
          }
+         set
+         {
+            EnsureObject();
+            PaperSizeType type;
+            switch (value)
+            {
+               case PaperType.A0:
+                  type = PaperSizeType.A0;
+                  break;
+               case PaperType.A1:
+                  type = PaperSizeType.A1;
+                  break;
+               case PaperType.A2:
+                  type = PaperSizeType.A2;
+                  break;
+               case PaperType.A3:
+                  type = PaperSizeType.A3;
+                  break;
+               case PaperType.A4:
+                  type = PaperSizeType.A4;
+                  break;
+               case PaperType.Custom:
+                  type = PaperSizeType.Custom;
+                  break;
+               default:
+                  throw new ArgumentException();
+            }
+            if (Module1.SetPaperSizeType(GetNativeDrawDocument(), drawingId, type, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
       }
 
       public override unsafe bool Landscape
@@ -294,6 +336,14 @@ namespace VallaTra
             bool flag = (Module1.anyi((Paper2dFeature*)GetNativeDrawingFeature()) == PaperOrientType.Landscape);
             return flag;
          }
+         set
+         {
+            EnsureObject();
+            if (Module1.SetPaperOrient(GetNativeDrawDocument(), drawingId, value ? PaperOrientType.Landscape : default(PaperOrientType), 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
       }
 
       public override unsafe double PrintScale
@@ -302,6 +352,173 @@ namespace VallaTra
          {
             EnsureObject();
             return Module1.anhl((Paper2dFeature*)GetNativeDrawingFeature());
+         }
+         set
+         {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value < 1e-10)
+            {
+               throw new ArgumentException();
+            }
+            if (Module1.SetPaperPrintScale(GetNativeDrawDocument(), drawingId, value, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe string Name
+      {
+         get
+         {
+            EnsureObject();
+            return Module1.GetDrawingName(GetNativeDrawingFeature());
+         }
+         set
+         {
+            EnsureObject();
+            if (value == null)
+            {
+               throw new ArgumentNullException();
+            }
+            if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, value, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe bool Printable
+      {
+         set
+         {
+            EnsureObject();
+            if (Module1.SetDrawingPrintable(GetNativeDrawDocument(), drawingId, value ? 1 : 0, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe ShapeState State
+      {
+         set
+         {
+            EnsureObject();
+            DrawingFeatureState state;
+            switch (value)
+            {
+               case ShapeState.Inactive:
+                  state = DrawingFeatureState.Inactive;
+                  break;
+               case ShapeState.View:
+                  state = DrawingFeatureState.View;
+                  break;
+               case ShapeState.Selected:
+                  state = DrawingFeatureState.Active;
+                  break;
+               default:
+                  throw new ArgumentException();
+            }
+            if (Module1.SetDrawingState(GetNativeDrawDocument(), drawingId, state, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe Point2d UserOrigin
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingUserOrigin(GetNativeDrawingFeature());
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+         set
+         {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (Module1.SetDrawingUserOrigin(GetNativeDrawDocument(), drawingId, value.X, value.Y, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe Point2d PrintRangeBottomLeft
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 0);
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+      }
+
+      public override unsafe Point2d PrintRangeTopRight
+      {
+         get
+         {
+            EnsureObject();
+            NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 1);
+            return new Point2d(Module1.algb(pt), Module1.alfz(pt));
+         }
+      }
+
+      public override unsafe void SetPrintRange(Point2d point1, Point2d point2)
+      {
+         EnsureObject();
+         ApiUtility.EnsureFiniteValue(point1);
+         ApiUtility.EnsureFiniteValue(point2);
+         if (Module1.SetDrawingPrintRange(GetNativeDrawDocument(), drawingId, point1.X, point1.Y, point2.X, point2.Y, 1) == 0)
+         {
+            throw new InvalidOperationException();
+         }
+      }
+
+      public override unsafe double PaperWidth
+      {
+         get
+         {
+            EnsureObject();
+            return Module1.GetPaperWidth((Paper2dFeature*)GetNativeDrawingFeature());
+         }
+         set
+         {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0)
+            {
+               throw new ArgumentException();
+            }
+            if (Module1.SetPaperSize(GetNativeDrawDocument(), drawingId, value, PaperHeight, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
+         }
+      }
+
+      public override unsafe double PaperHeight
+      {
+         get
+         {
+            EnsureObject();
+            return Module1.GetPaperHeight((Paper2dFeature*)GetNativeDrawingFeature());
+         }
+         set
+         {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0)
+            {
+               throw new ArgumentException();
+            }
+            if (Module1.SetPaperSize(GetNativeDrawDocument(), drawingId, PaperWidth, value, 1) == 0)
+            {
+               throw new InvalidOperationException();
+            }
          }
       }
 	}

@@ -19,6 +19,11 @@ internal class HatchShapeClass : NativeBackedShape
 			Point2d result = new Point2d(Module1.algb(p), Module1.alfz(p));
 			return result;
 		}
+		set
+		{
+			EnsureObject();
+			SetHatchPoint((Hatch2dFeature*)GetNativeFeature(), value.X, value.Y);
+		}
 	}
 
 	public override unsafe ObleTia.WelnoRex.HatchType HatchType
@@ -26,7 +31,12 @@ internal class HatchShapeClass : NativeBackedShape
 		get
 		{
 			EnsureObject();
-			return Module1.aojl((Hatch2dFeature*)GetNativeFeature());
+			return (ObleTia.WelnoRex.HatchType)Module1.aojl((Hatch2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			SetHatchType((Hatch2dFeature*)GetNativeFeature(), (HatchFeatureType)value);
 		}
 	}
 
@@ -36,6 +46,11 @@ internal class HatchShapeClass : NativeBackedShape
 		{
 			EnsureObject();
 			return Module1.aqfh((Hatch2dFeature*)GetNativeFeature()) != 0;
+		}
+		set
+		{
+			EnsureObject();
+			SetHatchShowRegion((Hatch2dFeature*)GetNativeFeature(), value ? 1 : 0);
 		}
 	}
 
@@ -52,6 +67,19 @@ internal class HatchShapeClass : NativeBackedShape
 			int colorByNumber = Module1.aqff(nativeFeature);
 			return doc.Colors.GetColorByNumber(colorByNumber);
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			RegionColorNumber = value.Number;
+		}
 	}
 
 	public override unsafe LinetypeItem RegionLinetype
@@ -66,6 +94,19 @@ internal class HatchShapeClass : NativeBackedShape
 			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
 			int linetypeByNumber = Module1.aqfd(nativeFeature);
 			return doc.Linetypes.GetLinetypeByNumber(linetypeByNumber);
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			RegionLinetypeNumber = value.Number;
 		}
 	}
 
@@ -82,6 +123,19 @@ internal class HatchShapeClass : NativeBackedShape
 			int linewidthByNumber = Module1.aqfb(nativeFeature);
 			return doc.Linewidths.GetLinewidthByNumber(linewidthByNumber);
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			RegionLinewidthNumber = value.Number;
+		}
 	}
 
 	public override unsafe ObleTia.WelnoRex.HatchPatternType PatternType
@@ -95,6 +149,16 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 			return Module1.aqeo(Module1.aqen(nativeFeature));
+		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Predefined)
+			{
+				throw new NotSupportedException();
+			}
+			SetHatchPatternType(Module1.aqen(nativeFeature), value);
 		}
 	}
 
@@ -114,6 +178,19 @@ internal class HatchShapeClass : NativeBackedShape
 			}
 			int colorByNumber = Module1.aqep(Module1.aqen(nativeFeature));
 			return doc.Colors.GetColorByNumber(colorByNumber);
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			ForegroundColorNumber = value.Number;
 		}
 	}
 
@@ -139,6 +216,19 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			BackgroundColorNumber = value.Number;
+		}
 	}
 
 	public override unsafe float Transparency
@@ -157,6 +247,22 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			switch (Module1.aojl(nativeFeature))
+			{
+			case HatchFeatureType.FromSolid:
+				SetHatchTransparency(Module1.aqem(nativeFeature), value);
+				break;
+			case HatchFeatureType.Predefined:
+				SetHatchTransparency(Module1.aqen(nativeFeature), value);
+				break;
+			default:
+				throw new NotSupportedException();
+			}
+		}
 	}
 
 	public override unsafe double CustomHatchScale
@@ -170,6 +276,16 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 			return Module1.aojo(Module1.asid(nativeFeature));
+		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Custom)
+			{
+				throw new NotSupportedException();
+			}
+			SetHatchCustomHatchScale(Module1.asid(nativeFeature), value);
 		}
 	}
 
@@ -185,6 +301,16 @@ internal class HatchShapeClass : NativeBackedShape
 			}
 			return Module1.aojn(Module1.asid(nativeFeature));
 		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Custom)
+			{
+				throw new NotSupportedException();
+			}
+			SetHatchCustomHatchAngle(Module1.asid(nativeFeature), value);
+		}
 	}
 
 	public override unsafe int RegionColorNumber
@@ -193,6 +319,14 @@ internal class HatchShapeClass : NativeBackedShape
 		{
 			EnsureObject();
 			return Module1.aqff((Hatch2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (SetHatchRegionColorNumber((Hatch2dFeature*)GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
 		}
 	}
 
@@ -203,6 +337,14 @@ internal class HatchShapeClass : NativeBackedShape
 			EnsureObject();
 			return Module1.aqfd((Hatch2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			if (SetHatchRegionLinetypeNumber((Hatch2dFeature*)GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
+		}
 	}
 
 	public override unsafe int RegionLinewidthNumber
@@ -211,6 +353,14 @@ internal class HatchShapeClass : NativeBackedShape
 		{
 			EnsureObject();
 			return Module1.aqfb((Hatch2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (SetHatchRegionLinewidthNumber((Hatch2dFeature*)GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
 		}
 	}
 
@@ -225,6 +375,19 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 			return Module1.aqep(Module1.aqen(nativeFeature));
+		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Predefined)
+			{
+				throw new NotSupportedException();
+			}
+			if (SetHatchForegroundColorNumber(Module1.aqen(nativeFeature), value) == 0)
+			{
+				throw new ArgumentException();
+			}
 		}
 	}
 
@@ -243,6 +406,23 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			switch (Module1.aojl(nativeFeature))
+			{
+			case HatchFeatureType.FromSolid:
+			case HatchFeatureType.Predefined:
+				if (SetFeatureColorNumber((Feature2dBase*)nativeFeature, value) == 0)
+				{
+					throw new ArgumentException();
+				}
+				break;
+			default:
+				throw new NotSupportedException();
+			}
+		}
 	}
 
 	public override unsafe bool ReverseColor
@@ -256,6 +436,16 @@ internal class HatchShapeClass : NativeBackedShape
 				throw new NotSupportedException();
 			}
 			return Module1.aqes(Module1.aqem(nativeFeature)) != 0;
+		}
+		set
+		{
+			EnsureObject();
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.FromSolid)
+			{
+				throw new NotSupportedException();
+			}
+			SetHatchReverseColor(Module1.aqem(nativeFeature), value ? 1 : 0);
 		}
 	}
 
@@ -294,5 +484,49 @@ internal class HatchShapeClass : NativeBackedShape
 
 	public HatchShapeClass()
 	{
+	}
+
+	public override unsafe CustomHatch CustomHatch
+	{
+		get
+		{
+			EnsureObject();
+			if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
+			{
+				return null;
+			}
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Custom)
+			{
+				throw new NotSupportedException();
+			}
+			int hatchId = GetHatchCustomHatchID(Module1.asid(nativeFeature));
+			foreach (CustomHatch hatch in doc.CustomHatchs)
+			{
+				if (hatch.ID == hatchId)
+				{
+					return hatch;
+				}
+			}
+			return null;
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			Hatch2dFeature* nativeFeature = (Hatch2dFeature*)GetNativeFeature();
+			if (Module1.aojl(nativeFeature) != HatchFeatureType.Custom)
+			{
+				throw new NotSupportedException();
+			}
+			SetHatchCustomHatchID(Module1.asid(nativeFeature), value.ID);
+		}
 	}
 }

@@ -137,6 +137,15 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 				   }
 			}
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			LayerID = value.ID;
+		}
 	}
 
 	public override unsafe int LayerID
@@ -156,6 +165,26 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 					   Feature2dBase* nativeFeature = GetNativeFeature();
 					   return Module1.altm(nativeFeature);
 				   }
+			}
+		}
+		set
+		{
+			EnsureObject();
+			switch (shapeClassType)
+			{
+				case IShapeClassAdaptor.ShapeClassType.Region:
+				case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+				case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+				case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+					throw new NotSupportedException();
+			}
+			if (!IsValidLayerID(value))
+			{
+				throw new ArgumentException();
+			}
+			if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+			{
+				throw new InvalidOperationException();
 			}
 		}
 	}
@@ -447,7 +476,7 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 			switch (featureClassType)
 			{
 			case FeatureType.DrawComponent:
-			case FeatureType.DrawGroup:
+			case FeatureType.DrawGroupShape:
 				if (layerId == 0 || (layerFeature != null && Module1.aoda(layerFeature) == 0))
 				{
 					result = true;
@@ -466,7 +495,7 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 			switch (featureClassType)
 			{
 			case FeatureType.DrawComponent:
-			case FeatureType.DrawGroup:
+			case FeatureType.DrawGroupShape:
 				if (layerId == 0 || layerId >= 1)
 				{
 					result = true;
@@ -494,7 +523,7 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 		asgl();
 	}
 
-	public sealed override void Dispose()
+	public void Dispose()
 	{
 		Dispose(true);
 		GC.SuppressFinalize(this);

@@ -209,6 +209,15 @@ namespace VallaTra
         {
             doc = null;
         }
+
+        public unsafe Draw2dDocument* GetNativeDrawDocument()
+        {
+            if (doc == null)
+            {
+                return null;
+            }
+            return doc.GetNativeDrawDocument();
+        }
     }
     #endregion
 
@@ -219,6 +228,113 @@ namespace VallaTra
             : base(doc, drawingId)
         {
             this.drawingClassType = IDrawingClassAdaptor.DrawingClassType.Part;
+        }
+
+        public override unsafe string Name
+        {
+            get
+            {
+                EnsureObject();
+                return Module1.GetDrawingName(GetNativeDrawingFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, value, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe bool Printable
+        {
+            set
+            {
+                EnsureObject();
+                if (Module1.SetDrawingPrintable(GetNativeDrawDocument(), drawingId, value ? 1 : 0, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe ShapeState State
+        {
+            set
+            {
+                EnsureObject();
+                DrawingFeatureState state;
+                switch (value)
+                {
+                    case ShapeState.Normal:
+                        state = DrawingFeatureState.Normal;
+                        break;
+                    case ShapeState.Temporary:
+                        state = DrawingFeatureState.Temporary;
+                        break;
+                    default:
+                        throw new ArgumentException();
+                }
+                if (Module1.SetDrawingState(GetNativeDrawDocument(), drawingId, state, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe Point2d UserOrigin
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingUserOrigin(GetNativeDrawingFeature());
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                if (Module1.SetDrawingUserOrigin(GetNativeDrawDocument(), drawingId, value.X, value.Y, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe Point2d PrintRangeBottomLeft
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 0);
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+        }
+
+        public override unsafe Point2d PrintRangeTopRight
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 1);
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+        }
+
+        public override unsafe void SetPrintRange(Point2d point1, Point2d point2)
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(point1);
+            ApiUtility.EnsureFiniteValue(point2);
+            if (Module1.SetDrawingPrintRange(GetNativeDrawDocument(), drawingId, point1.X, point1.Y, point2.X, point2.Y, 1) == 0)
+            {
+                throw new InvalidOperationException();
+            }
         }
     }
     #endregion
@@ -427,6 +543,15 @@ namespace VallaTra
         {
             doc = null;
         }
+
+        public unsafe Draw2dDocument* GetNativeDrawDocument()
+        {
+            if (doc == null)
+            {
+                return null;
+            }
+            return doc.GetNativeDrawDocument();
+        }
     }
 
     internal class EditingMasterDrawComponentClass : EditingDrawingBase
@@ -435,6 +560,113 @@ namespace VallaTra
             : base(doc, drawingId)
         {
             this.drawingClassType = IDrawingClassAdaptor.DrawingClassType.MasterDrawComponent;
+        }
+
+        public override unsafe string Name
+        {
+            get
+            {
+                EnsureObject();
+                return Module1.GetDrawingName(GetNativeDrawingFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (Module1.SetDrawingName(GetNativeDrawDocument(), drawingId, value, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe bool Printable
+        {
+            set
+            {
+                EnsureObject();
+                if (Module1.SetDrawingPrintable(GetNativeDrawDocument(), drawingId, value ? 1 : 0, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe ShapeState State
+        {
+            set
+            {
+                EnsureObject();
+                DrawingFeatureState state;
+                switch (value)
+                {
+                    case ShapeState.Normal:
+                        state = DrawingFeatureState.Normal;
+                        break;
+                    case ShapeState.Temporary:
+                        state = DrawingFeatureState.Temporary;
+                        break;
+                    default:
+                        throw new ArgumentException();
+                }
+                if (Module1.SetDrawingState(GetNativeDrawDocument(), drawingId, state, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe Point2d UserOrigin
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingUserOrigin(GetNativeDrawingFeature());
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                if (Module1.SetDrawingUserOrigin(GetNativeDrawDocument(), drawingId, value.X, value.Y, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override unsafe Point2d PrintRangeBottomLeft
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 0);
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+        }
+
+        public override unsafe Point2d PrintRangeTopRight
+        {
+            get
+            {
+                EnsureObject();
+                NativePoint2d* pt = Module1.GetDrawingPrintRange(GetNativeDrawingFeature(), 1);
+                return new Point2d(Api.algb(pt), Api.alfz(pt));
+            }
+        }
+
+        public override unsafe void SetPrintRange(Point2d point1, Point2d point2)
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(point1);
+            ApiUtility.EnsureFiniteValue(point2);
+            if (Module1.SetDrawingPrintRange(GetNativeDrawDocument(), drawingId, point1.X, point1.Y, point2.X, point2.Y, 1) == 0)
+            {
+                throw new InvalidOperationException();
+            }
         }
 
         public override unsafe MasterDrawComponent MasterDrawComponent

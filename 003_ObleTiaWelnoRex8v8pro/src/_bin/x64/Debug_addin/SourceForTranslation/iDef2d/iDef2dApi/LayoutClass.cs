@@ -80,6 +80,16 @@ namespace VallaTra
 
                 return new Point2d(Api.algb(pt), Api.alfz(pt));
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+
+                if (Module1.SetLayoutOrigin(GetNativeDrawDocument(), layoutId, value.X, value.Y, 1) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
 
         // ScaleX

@@ -1,0 +1,13 @@
+namespace VallaTra
+{
+	internal interface IParameterItemClassAdaptor
+	{
+		enum ParameterItemClassType
+		{
+			Command,
+			MultipleParameter,
+		}
+
+		void EnsureObject();
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace VallaTra
+{
+	internal abstract partial class ShapeSettingsBase3
+	{
+		public unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			DocumentClass documentClass = doc;
+			if (documentClass == null)
+			{
+				return null;
+			}
+			return documentClass.GetNativeDrawDocument();
+		}
+
+		public virtual unsafe void UpdateNativeSetting(FeatureSettingBase* setting, Draw2dDocument* document)
+		{
+			if (CopyFeatureSetting(GetNativeSetting(), setting) == 0)
+			{
+				throw new ArgumentException();
+			}
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace VallaTra
+{
+    internal abstract partial class DimensionSettingsBase
+    {
+        public unsafe Draw2dDocument* GetNativeDrawDocument()
+        {
+            DocumentClass documentClass = this.doc;
+            if (documentClass == null)
+            {
+                return null;
+            }
+            return documentClass.GetNativeDrawDocument();
+        }
+
+        public virtual unsafe void UpdateNativeSetting(FeatureSettingBase* setting, Draw2dDocument* document)
+        {
+            if (CopyFeatureSetting(this.GetNativeSetting(), setting) == 0)
+            {
+                throw new ArgumentException();
+            }
+        }
+    }
+}

@@ -1,0 +1,103 @@
+// Stand-in for the native CAD program (the host): it creates the engine's document and, through part 003's own hook
+// code, the Application and DocumentClass, connects the add-in and script integration, and then issues the commands
+// that the CAD's menus would. Nothing else of the native program is here.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using VallaTra;
+using VstaIntegration;
+
+namespace WelnoRexHost
+{
+    internal unsafe class Host
+    {
+        public ApplicationClass Application { get; private set; }
+        public DocumentClass Document { get; private set; }
+        RcLibraryHookup* hookup;
+
+        public VstaRunTimeIntegration Integration => Module1.GetVstaIntegration((VstaIntegrationHandle*)hookup);
+
+        /// <summary>Starts the managed side: the document, the application, and the add-ins and scripts.</summary>
+        public void Start(string[] addInPaths, string[] scriptPaths)
+        {
+            CDJ2Doc* doc = Native.NewDocument();
+            Document = new DocumentClass(doc);
+            Application = new ApplicationClass();
+            hookup = Module1.InitLibraryHookup((RcLibraryHookup*)Marshal.AllocHGlobal(sizeof(RcLibraryHookup)));
+            Module1.ConnectLibraryHookup(hookup, Application, addInPaths, scriptPaths);
+        }
+
+        /// <summary>Disconnects (which saves the add-ins' options) and frees the hookup.</summary>
+        public void Quit()
+        {
+            if (hookup == null)
+                return;
+            Module1.DisconnectLibraryHookup(hookup);
+            Module1.FreeLibraryHookup(hookup);
+            Marshal.FreeHGlobal((IntPtr)hookup);
+            hookup = null;
+        }
+
+        /// <summary>Carries out one menu command and returns what it shows.</summary>
+        public string Execute(string line)
+        {
+            var parts = line.Trim().Split(new[] { ' ' }, 2);
+            var argument = parts.Length > 1 ? parts[1] : "";
+            var integration = Integration;
+            switch (parts[0])
+            {
+                case "addins":
+                    return string.Join("\n", integration.AddInList.Select((a, i) =>
+                        $"{i} {a.Name} {a.Version} {(a.Loaded ? "loaded" : a.IsLoadError ? "error" : "not loaded")}"));
+                case "scripts":
+                    return string.Join("\n", integration.ScriptList.Select((s, i) => $"{i} {s.Name}"));
+                case "load":
+                    return Module1.LoadAddIn2(hookup, int.Parse(argument)) != 0 ? "loaded" : "not loaded";
+                case "unload":
+                    return Module1.UnloadAddIn2(hookup, int.Parse(argument)) != 0 ? "unloaded" : "not unloaded";
+                case "run":
+                    return Module1.RunScript(hookup, int.Parse(argument)) != 0 ? "done" : "failed";
+                case "event":
+                    return Module1.RunEventScript(hookup, argument, Application, EventArgs.Empty) != 0 ? "done" : "no such event";
+                case "eval":
+                    var result = new ScriptResult();
+                    if (Module1.RunWindowScript(hookup, argument, result) == 0)
+                        return "error: " + result.ErrorMessage;
+                    return result.ReturnValue?.ToString() ?? "";
+                case "reset":
+                    Module1.ResetWindowScript(hookup);
+                    return "";
+                case "complete":
+                    var words = argument.Split(new[] { ' ' }, 2);
+                    var code = words.Length > 1 ? words[1] : "";
+                    return string.Join(" ", Module1.GetIntelliSenseData(hookup, code, int.Parse(words[0])).Select(d => d.Name).OrderBy(n => n));
+                case "quit":
+                    Application.Quit();
+                    return "";
+                default:
+                    return "commands: addins, scripts, load N, unload N, run N, event NAME, eval CODE, reset, complete POS CODE, quit";
+            }
+        }
+
+        /// <summary>WelnoRexHost [--addins DIR]... [--scripts DIR]...; then one command a line on standard input.</summary>
+        static int Main(string[] args)
+        {
+            var addInPaths = new List<string>();
+            var scriptPaths = new List<string>();
+            for (int i = 0; i + 1 < args.Length; i += 2)
+                (args[i] == "--addins" ? addInPaths : scriptPaths).Add(args[i + 1]);
+
+            var host = new Host();
+            host.Start(addInPaths.ToArray(), scriptPaths.ToArray());
+            string line;
+            while (!Native.QuitRequested && (line = Console.ReadLine()) != null)
+            {
+                if (line.Trim().Length > 0)
+                    Console.WriteLine(host.Execute(line));
+            }
+            host.Quit();
+            return 0;
+        }
+    }
+}
