@@ -10,11 +10,13 @@ namespace VallaTra
 	{
 		protected DocumentCollectionClass documents;
 		protected CommandManagerClass commandManager;
+		protected ShapeFactoryClass shapeFactory;
 
 		public ApplicationClass()
 		{
 			documents = new DocumentCollectionClass();
 			commandManager = new CommandManagerClass();
+			shapeFactory = new ShapeFactoryClass();
 		}
 
 		public override DocumentCollection Documents
@@ -42,6 +44,14 @@ namespace VallaTra
 			get
 			{
 				return commandManager;
+			}
+		}
+
+		public override ShapeFactory ShapeFactory
+		{
+			get
+			{
+				return shapeFactory;
 			}
 		}
 
@@ -76,7 +86,6 @@ namespace VallaTra
 
 		public override TabView ActiveTabView { get { throw new NotSupportedException(); } }
 
-		public override ShapeFactory ShapeFactory { get { throw new NotSupportedException(); } }
 
 		public override ApplicationSettings Settings { get { throw new NotSupportedException(); } }
 
