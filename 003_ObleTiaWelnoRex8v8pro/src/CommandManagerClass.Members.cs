@@ -20,6 +20,19 @@ namespace VallaTra
 			return new CommandClass(command);
 		}
 
+		/// <summary>
+		/// Runs the macro command with a unique name as its menu item does: calls its callback. False when there is none.
+		/// </summary>
+		public bool RunMacroCommand(String uniqueName)
+		{
+			int index = CustomMacroCommandIdToIndex(CustomMacroCommandNameToId(uniqueName));
+			if (index == -1)
+				return false;
+
+			GetMacroCommand(index).macro();
+			return true;
+		}
+
 		public void EnsureObject()
 		{
 		}

@@ -124,6 +124,15 @@ namespace VallaTra
                 }
                 return this.doc.LayerTable.GetLayerByID(Module1.altm(this.GetNativeFeature()));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override int LayerID
@@ -140,6 +149,29 @@ namespace VallaTra
                         return -1;
                     default:
                         return Module1.altm(this.GetNativeFeature());
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                unsafe
+                {
+                    if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                    {
+                        throw new InvalidOperationException();
+                    }
                 }
             }
         }
@@ -440,12 +472,11 @@ namespace VallaTra
                 }
                 finally
                 {
-                    base.Finalize();
                 }
             }
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             this.Dispose(true);
             GC.SuppressFinalize(this);

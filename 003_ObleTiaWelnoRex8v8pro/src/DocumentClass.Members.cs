@@ -81,6 +81,9 @@ namespace VallaTra
 			{
 				EnsureObject();
 
+				if (value == null)
+					throw new ArgumentNullException();
+
 				SetDocumentTemplateName(GetNativeDocument(), value);
 			}
 		}
@@ -101,8 +104,7 @@ namespace VallaTra
 			if (String.IsNullOrEmpty(fileName))
 				throw new InvalidOperationException();
 
-			if (SaveDocument(GetNativeDocument(), fileName, GetDocumentFileFormat(GetNativeDocument())) == 0)
-				throw new InvalidOperationException();
+			SaveAs(fileName, FileFormat);
 		}
 
 		public override void SaveAs(String fileName)
@@ -244,5 +246,44 @@ namespace VallaTra
 			if (SetCurrentStyleName(GetNativeDrawDocument(), settingType, name, 1) == 0)
 				throw new ArgumentException();
 		}
+
+		public ShapeSettings GetShapeSettings(FeatureSettingType settingType)
+		{
+			switch (settingType)
+			{
+				case FeatureSettingType.BasicShape: return BasicShapeSettings;
+				case FeatureSettingType.PointMarker: return PointMarkerSettings;
+				case FeatureSettingType.TextNote: return TextSettings;
+				case FeatureSettingType.Balloon: return BalloonSettings;
+				case FeatureSettingType.Lead: return LeadSettings;
+				case FeatureSettingType.Dimension: return DimensionSettings;
+				case FeatureSettingType.Hatch: return HatchSettings;
+				default: return null;
+			}
+		}
+
+		internal void RaiseAfterSave(EventArgs e) => OnAfterSave(e);
+		internal void RaiseBeforeSave(DocumentBeforeSaveEventArgs e) => OnBeforeSave(e);
+		internal void RaiseCurrentDrawingChanged(CurrentDrawingChangedEventArgs e) => OnCurrentDrawingChanged(e);
+		internal void RaiseDrawingChanged(DrawingChangedEventArgs e) => OnDrawingChanged(e);
+		internal void RaiseDrawingDeleting(DrawingDeletingEventArgs e) => OnDrawingDeleting(e);
+		internal void RaiseLayoutChanged(LayoutChangedEventArgs e) => OnLayoutChanged(e);
+		internal void RaiseLayoutDeleting(LayoutDeletingEventArgs e) => OnLayoutDeleting(e);
+		internal void RaiseColorItemChanged(ColorItemEventArgs e) => OnColorItemChanged(e);
+		internal void RaiseLinetypesChanged(LinetypesChangedEventArgs e) => OnLinetypesChanged(e);
+		internal void RaiseLinetypeItemChanged(LinetypeItemEventArgs e) => OnLinetypeItemChanged(e);
+		internal void RaiseLinetypeItemDeleting(LinetypeItemDeletingEventArgs e) => OnLinetypeItemDeleting(e);
+		internal void RaiseLinewidthItemChanged(LinewidthItemEventArgs e) => OnLinewidthItemChanged(e);
+		internal void RaiseShapeSettingsChanged(ShapeSettingsEventArgs e) => OnShapeSettingsChanged(e);
+		internal void RaiseShapeSettingsStyleChanged(ShapeSettingsStyleEventArgs e) => OnShapeSettingsStyleChanged(e);
+		internal void RaiseCurrentShapeSettingsStyleChanged(ShapeSettingsStyleEventArgs e) => OnCurrentShapeSettingsStyleChanged(e);
+		internal void RaiseMasterDrawComponentAdded(MasterDrawComponentEventArgs e) => OnMasterDrawComponentAdded(e);
+		internal void RaiseMasterDrawComponentDeleting(MasterDrawComponentDeletingEventArgs e) => OnMasterDrawComponentDeleting(e);
+		internal void RaiseShapeAdded(ShapeEventArgs e) => OnShapeAdded(e);
+		internal void RaiseShapeChanged(ShapeEventArgs e) => OnShapeChanged(e);
+		internal void RaiseShapeDelete(ShapeEventArgs e) => OnShapeDelete(e);
+		internal void RaiseShapePrinting(ShapePrintingEventArgs e) => OnShapePrinting(e);
+		internal void RaiseBeginPrint(DocumentPrintEventArgs e) => OnBeginPrint(e);
+		internal void RaiseEndPrint(DocumentPrintEventArgs e) => OnEndPrint(e);
 	}
 }

@@ -1,5 +1,6 @@
 namespace VallaTra;
 
+using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
@@ -16,6 +17,11 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return (Module1.aore((Lead2dFeature*)GetNativeFeature()) != 0) ? true : false;
 		}
+		set
+		{
+			EnsureObject();
+			SetLeadTextPositionFree((Lead2dFeature*)GetNativeFeature(), value ? 1 : 0);
+		}
 	}
 
 	public override unsafe Point2d TextPoint
@@ -26,6 +32,12 @@ internal class LeadShapeClass : ShapeBase9
 			NativePoint2d* position = Module1.aork((Lead2dFeature*)GetNativeFeature());
 			Point2d point2d = new Point2d(Module1.algb(position), Module1.alfz(position));
 			return point2d;
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadTextPoint((Lead2dFeature*)GetNativeFeature(), value.X, value.Y);
 		}
 	}
 
@@ -41,6 +53,19 @@ internal class LeadShapeClass : ShapeBase9
 			Feature2dBase* nativeFeature = GetNativeFeature();
 			return doc.Colors.GetColorByNumber(Module1.alth(nativeFeature));
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			ColorNumber = value.Number;
+		}
 	}
 
 	public override unsafe LinetypeItem Linetype
@@ -54,6 +79,19 @@ internal class LeadShapeClass : ShapeBase9
 			}
 			Feature2dBase* nativeFeature = GetNativeFeature();
 			return doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			LinetypeNumber = value.Number;
 		}
 	}
 
@@ -69,6 +107,19 @@ internal class LeadShapeClass : ShapeBase9
 			Feature2dBase* nativeFeature = GetNativeFeature();
 			return doc.Linewidths.GetLinewidthByNumber(Module1.altk(nativeFeature));
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			LinewidthNumber = value.Number;
+		}
 	}
 
 	public override unsafe ArrowType ArrowType
@@ -77,6 +128,11 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqfx((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			SetLeadArrowType((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -87,6 +143,12 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqfy((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadArrowSize((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe bool UseTextColor
@@ -96,6 +158,11 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqfz((Lead2dFeature*)GetNativeFeature()) == 1;
+		}
+		set
+		{
+			EnsureObject();
+			SetLeadUseTextColor((Lead2dFeature*)GetNativeFeature(), value ? 1 : 0);
 		}
 	}
 
@@ -111,6 +178,19 @@ internal class LeadShapeClass : ShapeBase9
 			Lead2dFeature* nativeFeature = (Lead2dFeature*)GetNativeFeature();
 			return doc.Colors.GetColorByNumber(Module1.aqgv(nativeFeature));
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+			{
+				throw new ArgumentException();
+			}
+			TextColorNumber = value.Number;
+		}
 	}
 
 	public override unsafe bool Bold
@@ -121,6 +201,11 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return (Module1.aqgr((Lead2dFeature*)GetNativeFeature()) != 0) ? true : false;
 		}
+		set
+		{
+			EnsureObject();
+			SetLeadBold((Lead2dFeature*)GetNativeFeature(), value ? 1 : 0);
+		}
 	}
 
 	public override unsafe double Slant
@@ -129,6 +214,12 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqgi((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadSlant((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -139,6 +230,16 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqgn((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			if (value <= 0.0)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			SetLeadFontHeight((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe double WidthScale
@@ -148,6 +249,16 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqgp((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			if (value <= 0.0)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			SetLeadWidthScale((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe double Spacing
@@ -155,7 +266,13 @@ internal class LeadShapeClass : ShapeBase9
 		get
 		{
 			EnsureObject();
-			return Module1.aqgi((Lead2dFeature*)GetNativeFeature());
+			return GetLeadSpacing((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadSpacing((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -166,6 +283,11 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqga((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			SetLeadTextVerticalPosition((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe double TextVerticalDistance
@@ -174,6 +296,12 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqgb((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadTextVerticalDistance((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -184,6 +312,12 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqgc((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadTextLastpointDistance((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe LeadTextAngleType TextAngleType
@@ -193,6 +327,11 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.aqgd((Lead2dFeature*)GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			SetLeadTextAngleType((Lead2dFeature*)GetNativeFeature(), value);
+		}
 	}
 
 	public override unsafe double TextAngle
@@ -201,6 +340,12 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqge((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadTextAngle((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -212,6 +357,11 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return (Module1.aqgf((Lead2dFeature*)GetNativeFeature()) != 0) ? true : false;
 		}
+		set
+		{
+			EnsureObject();
+			SetLeadTextUnderline((Lead2dFeature*)GetNativeFeature(), value ? 1 : 0);
+		}
 	}
 
 	public override unsafe double TextUnderlineExtension
@@ -220,6 +370,12 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqgg((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			ApiUtility.EnsureFiniteValue(value);
+			SetLeadTextUnderlineExtension((Lead2dFeature*)GetNativeFeature(), value);
 		}
 	}
 
@@ -230,6 +386,14 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.alth(GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
+		}
 	}
 
 	public override unsafe int LinetypeNumber
@@ -238,6 +402,14 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.altj(GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
 		}
 	}
 
@@ -248,6 +420,14 @@ internal class LeadShapeClass : ShapeBase9
 			EnsureObject();
 			return Module1.altk(GetNativeFeature());
 		}
+		set
+		{
+			EnsureObject();
+			if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
+		}
 	}
 
 	public override unsafe int TextColorNumber
@@ -256,6 +436,85 @@ internal class LeadShapeClass : ShapeBase9
 		{
 			EnsureObject();
 			return Module1.aqgv((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (SetLeadTextColorNumber((Lead2dFeature*)GetNativeFeature(), value) == 0)
+			{
+				throw new ArgumentException();
+			}
+		}
+	}
+
+	public override unsafe string Text
+	{
+		get
+		{
+			EnsureObject();
+			return GetLeadText((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			SetLeadText((Lead2dFeature*)GetNativeFeature(), value);
+		}
+	}
+
+	public override unsafe string FontName
+	{
+		get
+		{
+			EnsureObject();
+			return GetLeadFontName((Lead2dFeature*)GetNativeFeature());
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			SetLeadFontName((Lead2dFeature*)GetNativeFeature(), value);
+		}
+	}
+
+	public override unsafe Point2d[] Points
+	{
+		get
+		{
+			EnsureObject();
+			double[] xy = GetLeadPoints((Lead2dFeature*)GetNativeFeature());
+			Point2d[] points = new Point2d[xy.Length / 2];
+			for (int i = 0; i < points.Length; i++)
+			{
+				points[i] = new Point2d(xy[2 * i], xy[2 * i + 1]);
+			}
+			return points;
+		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			if (value.Length < 2)
+			{
+				throw new ArgumentException();
+			}
+			ApiUtility.EnsureFiniteValue(value);
+			double[] xy = new double[value.Length * 2];
+			for (int i = 0; i < value.Length; i++)
+			{
+				xy[2 * i] = value[i].X;
+				xy[2 * i + 1] = value[i].Y;
+			}
+			SetLeadPoints((Lead2dFeature*)GetNativeFeature(), xy);
 		}
 	}
 }

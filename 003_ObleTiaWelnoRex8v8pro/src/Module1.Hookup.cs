@@ -33,6 +33,7 @@ internal partial class Module1
 
     internal static unsafe void FreeLibraryHookup(RcLibraryHookup* d)
     {
+        NativeCad.Events.Connect(null, null);
         FreeGCHandle((GCHandleHolder*)&d->integration);
         FreeGCHandle(&d->addInPaths);
     }
@@ -55,6 +56,7 @@ internal partial class Module1
         var gcHandle = GCHandle.FromIntPtr(*(IntPtr*)d);
         gcHandle.Target = integration;
         integration.Connect(app, false);
+        NativeCad.Events.Connect(d, app as VallaTra.ApplicationClass);
         integration.LoadAddIns(null);
     }
 

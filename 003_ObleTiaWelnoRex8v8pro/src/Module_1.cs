@@ -91,7 +91,7 @@ namespace VallaTra
                         pDraw2dDoc = this.GetNativeDrawDocument();
                         pDrawingFeature = ShapeClassRoutine.alhq(pDraw2dDoc, this.recordId);
                         lDrawingID = ShapeClassRoutine.alxs(pDrawingFeature);
-                        return this.doc.GetDrawingByID(lDrawingID);
+                        return this.doc.GetDrawingByID((int)lDrawingID);
                     case IShapeClassAdaptor.ShapeClassType.Region:
                         return this.regionShape.Drawing;
                     case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
@@ -130,6 +130,15 @@ namespace VallaTra
                         return null;
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new System.ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
         public override unsafe int LayerID 
         {
@@ -149,6 +158,29 @@ namespace VallaTra
                     case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
                         return -1;
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new System.NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new System.ArgumentException();
+                }
+                unsafe
+                {
+                    if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                    {
+                        throw new System.InvalidOperationException();
+                    }
                 }
             }
         }
@@ -517,7 +549,7 @@ namespace VallaTra
             }
         }
 
-      public sealed override void Dispose()
+      public void Dispose()
       {
          this.Dispose(true);
 

@@ -135,6 +135,15 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 			}
 			}
 		}
+		set
+		{
+			EnsureObject();
+			if (value == null)
+			{
+				throw new ArgumentNullException();
+			}
+			LayerID = value.ID;
+		}
 	}
 
 	public override unsafe int LayerID
@@ -151,6 +160,26 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 				return -1;
 			default:
 				return Module1.altm(GetNativeFeature());
+			}
+		}
+		set
+		{
+			EnsureObject();
+			switch (shapeClassType)
+			{
+			case IShapeClassAdaptor.ShapeClassType.Region:
+			case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+			case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+			case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+				throw new NotSupportedException();
+			}
+			if (!IsValidLayerID(value))
+			{
+				throw new ArgumentException();
+			}
+			if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+			{
+				throw new InvalidOperationException();
 			}
 		}
 	}
@@ -493,7 +522,7 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 		asgv();
 	}
 
-	public sealed override void Dispose()
+	public void Dispose()
 	{
 		Dispose(true);
 		GC.SuppressFinalize(this);

@@ -27,6 +27,10 @@ namespace VallaTra
                 pFeature = this.GetNativeFeature();
                 return  this.doc.Colors.GetColorByNumber(ShapeClassRoutine.alth(pFeature));
             }
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -42,6 +46,10 @@ namespace VallaTra
                                 
                 pFeature = this.GetNativeFeature();
                 return  this.doc.Linetypes.GetLinetypeByNumber(ShapeClassRoutine.altj(pFeature));
+			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
 			}
 		}
 
@@ -59,17 +67,15 @@ namespace VallaTra
                 pFeature = this.GetNativeFeature();
                 return this.doc.Linewidths.GetLinewidthByNumber(ShapeClassRoutine.altk(pFeature));
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 
-		public override string DimensionText
-		{
-			get; set;
-		}
+		public override string DimensionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
-		public override string DimentionText
-		{
-			get; set;
-		}
+		public override string DimentionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
 		public override unsafe bool AutoDimensionText
 		{
@@ -81,6 +87,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.allt(pFeature) == 1 ? true : false);
+			}
+			set
+			{
+				SetDimensionValue("AutoDimensionText", value);
 			}
 		}
 
@@ -94,6 +104,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.alls(pFeature);
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextPositionFreeMode", value);
 			}
 		}
 
@@ -111,6 +125,10 @@ namespace VallaTra
 
                 return new Point2d(ShapeClassRoutine.algb(pPoint2D), ShapeClassRoutine.alfz(pPoint2D));
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
+			}
 		}
 
 		public override unsafe Point2d DimentionTextPoint
@@ -127,6 +145,10 @@ namespace VallaTra
 
                 return new Point2d(ShapeClassRoutine.algb(pPoint2D), ShapeClassRoutine.alfz(pPoint2D));
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
+			}
 		}
 
 		public override unsafe bool ExtendDimensionLine
@@ -141,6 +163,10 @@ namespace VallaTra
                 
                 return (ShapeClassRoutine.aprt(pFeature) == 1 ? true : false);
 			}
+			set
+			{
+				SetDimensionValue("ExtendDimensionLine", value);
+			}
 		}
 
 		public override unsafe bool AlwaysDimensionLineInside
@@ -154,12 +180,13 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apru(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("AlwaysDimensionLineInside", value);
+			}
 		}
 
-		public override string FontName
-		{
-			get; set;
-		}
+		public override string FontName { get { return GetDimensionValue<string>("FontName"); } set { SetDimensionValue("FontName", value); } }
 
 		public override unsafe bool UseTextColor
 		{
@@ -172,6 +199,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apyd(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("UseTextColor", value);
+			}
 		}
 
 		public override unsafe ColorItem TextColor
@@ -185,6 +216,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return this.doc.Colors.GetColorByNumber(ShapeClassRoutine.apyb(pFeature));
             }
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
+			}
 		}
  
 		public override unsafe bool Bold
@@ -198,6 +233,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apxz(pFeature) == 0 ? false : true);
             }
+			set
+			{
+				SetDimensionValue("Bold", value);
+			}
 		}
 
 		public override unsafe double Slant
@@ -211,6 +250,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxx(pFeature);
             }
+			set
+			{
+				SetDimensionValue("Slant", value);
+			}
 		}
 
 		public override unsafe double FontHeight
@@ -223,6 +266,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxv(pFeature);
+			}
+			set
+			{
+				SetDimensionValue("FontHeight", value);
 			}
 		}
 
@@ -237,6 +284,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxt(pFeature);
             }
+			set
+			{
+				SetDimensionValue("WidthScale", value);
+			}
 		}
 
 		public override unsafe double Spacing
@@ -250,6 +301,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxx(pFeature);
             }
+			set
+			{
+				SetDimensionValue("Spacing", value);
+			}
 		}
 
 		public override unsafe int Precision
@@ -263,6 +318,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxq(pFeature);
             }
+			set
+			{
+				SetDimensionValue("Precision", value);
+			}
 		}
 
 		public override unsafe bool ShowZero
@@ -275,6 +334,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.aprx(pFeature) == 1 ? true : false);
+			}
+			set
+			{
+				SetDimensionValue("ShowZero", value);
 			}
 		}
 
@@ -289,6 +352,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.aprw(pFeature) == 1 ? true : false);
 			}
+			set
+			{
+				SetDimensionValue("ShowAboveZero", value);
+			}
 		}
 
 		public override unsafe bool ShowUnitZero1
@@ -302,6 +369,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apry(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowUnitZero1", value);
+			}
 		}
 
 		public override unsafe bool ShowUnitZero2
@@ -315,6 +386,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.aprz(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowUnitZero2", value);
+			}
 		}
 
 		public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -328,6 +403,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxp(pFeature);
             }
+			set
+			{
+				SetDimensionValue("DimensionTextVerticalPosition", value);
+			}
 		}
 
 		public override unsafe DimensionTextHorizontalPosition DimensionTextHorizontalPosition
@@ -341,6 +420,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxo(pFeature);
             }
+			set
+			{
+				SetDimensionValue("DimensionTextHorizontalPosition", value);
+			}
 		}
 
 		public override unsafe double DimensionTextDistance
@@ -353,6 +436,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxn(pFeature);
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextDistance", value);
 			}
 		}
 
@@ -367,6 +454,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxm(pFeature);
             }
+			set
+			{
+				SetDimensionValue("DimensionTextAngleType", value);
+			}
 		}
 
 		public override unsafe double DimensionTextAngle
@@ -380,6 +471,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxl(pFeature);
             }
+			set
+			{
+				SetDimensionValue("DimensionTextAngle", value);
+			}
 		}
 
 		public override unsafe bool DimensionTextFullWidth
@@ -392,6 +487,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apxk(pFeature) == 1 ? true : false);
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextFullWidth", value);
 			}
 		}
 
@@ -406,6 +505,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxj(pFeature);
             }
+			set
+			{
+				SetDimensionValue("ToleranceType", value);
+			}
 		}
 
 		public override unsafe double Tolerance1
@@ -418,6 +521,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxi(pFeature);
+			}
+			set
+			{
+				SetDimensionValue("Tolerance1", value);
 			}
 		}
 
@@ -432,6 +539,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxh(pFeature);
             }
+			set
+			{
+				SetDimensionValue("Tolerance2", value);
+			}
 		}
 
 
@@ -446,6 +557,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apxg(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowDimensionTextToleranceLimits", value);
+			}
 		}
 
 		public override unsafe int TolerancePrecision
@@ -459,6 +574,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxf(pFeature);
             }
+			set
+			{
+				SetDimensionValue("TolerancePrecision", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceZero
@@ -472,6 +591,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apsb(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowToleranceZero", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceAboveZero
@@ -485,6 +608,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apsa(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowToleranceAboveZero", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceUnitZero1
@@ -498,6 +625,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apsc(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero1", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceUnitZero2
@@ -511,6 +642,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apsd(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero2", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceMinusZeroMark
@@ -524,6 +659,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apse(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ShowToleranceMinusZeroMark", value);
+			}
 		}
 
 		public override unsafe double ToleranceTextSizeRatio
@@ -537,6 +676,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxe(pFeature);
             }
+			set
+			{
+				SetDimensionValue("ToleranceTextSizeRatio", value);
+			}
 		}
 
 		public override unsafe TextVerticalArrangeType ToleranceVerticalArrangeType
@@ -550,6 +693,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxd(pFeature);
             }
+			set
+			{
+				SetDimensionValue("ToleranceVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -563,6 +710,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxc(pFeature);
             }
+			set
+			{
+				SetDimensionValue("ToleranceHorizontalArrangeType", value);
+			}
 		}
 
 		public override unsafe bool ToleranceAddParenthesis
@@ -576,12 +727,13 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apxb(pFeature) == 1 ? true : false);
             }
+			set
+			{
+				SetDimensionValue("ToleranceAddParenthesis", value);
+			}
 		}
 
-		public override string PreText
-		{
-			get; set;
-		}
+		public override string PreText { get { return GetDimensionValue<string>("PreText"); } set { SetDimensionValue("PreText", value); } }
 
 		public override unsafe DimensionTextStepType InsideTextType
 		{
@@ -594,17 +746,17 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apxa(pFeature);
             }
+			set
+			{
+				SetDimensionValue("InsideTextType", value);
+			}
 		}
 
-		public override string InsideText1
-		{
-			get; set;
-		}
+		public override string InsideText1 { get { return GetDimensionValue<string>("InsideText1"); } set { SetDimensionValue("InsideText1", value); } }
 
 		public override String InsideTex2
 		{
-			get; set;
-		}
+			get { return GetDimensionValue<String>("InsideText2"); } set { SetDimensionValue("InsideText2", value); }}
 
 		public override unsafe double InsideTextSizeRatio
 		{
@@ -617,6 +769,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwx(pFeature);
             }
+			set
+			{
+				SetDimensionValue("InsideTextSizeRatio", value);
+			}
 		}
 
 		public override unsafe TextVerticalArrangeType InsideTextVerticalArrangeType
@@ -630,6 +786,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apww(pFeature);
             }
+			set
+			{
+				SetDimensionValue("InsideTextVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -643,6 +803,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwv(pFeature);
             }
+			set
+			{
+				SetDimensionValue("InsideTextHorizontalArrangeType", value);
+			}
 		}
 
 		public override unsafe DimensionTextStepType PostTextType
@@ -656,17 +820,15 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwu(pFeature);
             }
+			set
+			{
+				SetDimensionValue("PostTextType", value);
+			}
 		}
 
-		public override string PostText1
-		{
-			get; set;
-		}
+		public override string PostText1 { get { return GetDimensionValue<string>("PostText1"); } set { SetDimensionValue("PostText1", value); } }
 
-		public override string PostText2
-		{
-			get; set;
-		}
+		public override string PostText2 { get { return GetDimensionValue<string>("PostText2"); } set { SetDimensionValue("PostText2", value); } }
 
 		public override unsafe double PostTextSizeRatio
 		{
@@ -679,6 +841,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwt(pFeature);
             }
+			set
+			{
+				SetDimensionValue("PostTextSizeRatio", value);
+			}
 		}
 
 		public override unsafe TextVerticalArrangeType PostTextVerticalArrangeType
@@ -692,6 +858,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apws(pFeature);
             }
+			set
+			{
+				SetDimensionValue("PostTextVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -705,6 +875,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwr(pFeature);
             }
+			set
+			{
+				SetDimensionValue("PostTextHorizontalArrangeType", value);
+			}
 		}
 
 		public override unsafe bool AutoArrowPosition
@@ -717,6 +891,10 @@ namespace VallaTra
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return (ShapeClassRoutine.apwq(pFeature) == 1 ? true : false);
+			}
+			set
+			{
+				SetDimensionValue("AutoArrowPosition", value);
 			}
 		}
 
@@ -731,6 +909,10 @@ namespace VallaTra
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
                 return ShapeClassRoutine.apwp(pFeature);
             }
+			set
+			{
+				SetDimensionValue("NotSettledArrowPositionMode", value);
+			}
 		}
 		public override unsafe int ColorNumber 
 		{
@@ -739,6 +921,10 @@ namespace VallaTra
                 this.EnsureObject();
 
                 return ShapeClassRoutine.alth(this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
 			}
 		}
 
@@ -750,6 +936,10 @@ namespace VallaTra
 
                 return ShapeClassRoutine.altj(this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
+			}
 		}
 
 		public override unsafe int LinewidthNumber 
@@ -760,6 +950,10 @@ namespace VallaTra
 
                 return ShapeClassRoutine.altk(this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 		public override unsafe int TextColorNumber
 		{
@@ -768,6 +962,10 @@ namespace VallaTra
 				this.EnsureObject();
 
 				return ShapeClassRoutine.apyb((Dimension2dFeatureBase*)this.GetNativeFeature ());
+			}
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System;
 namespace VallaTra
 {
     internal abstract partial class EllipseArcShapeBase : ObleTia.WelnoRex.EllipseArcShape, IShapeClassAdaptor, System.IDisposable
@@ -138,6 +139,15 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override unsafe int LayerID
@@ -159,6 +169,26 @@ namespace VallaTra
                             int layerId = NativeMethods.GetDisplayLayerId(GetNativeFeature());
                             return layerId;
                         }
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
                 }
             }
         }
@@ -539,7 +569,7 @@ namespace VallaTra
             }
         }
 
-        public override sealed void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);
@@ -566,6 +596,15 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber((int)NativeMethods.GetColorNumber(nativeFeature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                ColorNumber = value.Number;
+            }
         }
 
         public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
@@ -579,6 +618,15 @@ namespace VallaTra
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber((int)NativeMethods.GetLinetypeNumber(nativeFeature));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LinetypeNumber = value.Number;
             }
         }
 
@@ -594,6 +642,15 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber((int)NativeMethods.GetLinewidthNumber(nativeFeature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LinewidthNumber = value.Number;
+            }
         }
 
         public override unsafe int ColorNumber
@@ -602,6 +659,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.GetColorNumber(GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 
@@ -612,6 +677,14 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.GetLinetypeNumber(GetNativeFeature());
             }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
+            }
         }
 
         public override unsafe int LinewidthNumber
@@ -620,6 +693,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.GetLinewidthNumber(GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 
@@ -662,6 +743,14 @@ namespace VallaTra
                 ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(NativeMethods.GetX(center), NativeMethods.GetY(center));
                 return point;
             }
+            set
+            {
+                EnsureObject();
+                if (SetCurveCenter(GetNativeFeature(), value.X, value.Y) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
 
         public override unsafe double MajorRadius
@@ -670,6 +759,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.GetLongRadius((EllipseArc2dFeature*)GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetEllipseMajorRadius(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
             }
         }
 
@@ -680,6 +777,14 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.GetShortRadius((EllipseArc2dFeature*)GetNativeFeature());
             }
+            set
+            {
+                EnsureObject();
+                if (SetEllipseMinorRadius(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
+            }
         }
 
         public override unsafe double RotationAngle
@@ -688,6 +793,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.GetRotationAngle((EllipseArc2dFeature*)GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetEllipseRotationAngle(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 
@@ -698,6 +811,14 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.GetSweepStartAngle((EllipseArc2dFeature*)GetNativeFeature());
             }
+            set
+            {
+                EnsureObject();
+                if (SetCurveStartAngle(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
 
         public override unsafe double EndAngle
@@ -706,6 +827,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.GetSweepEndAngle((EllipseArc2dFeature*)GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetCurveEndAngle(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 
@@ -717,6 +846,87 @@ namespace VallaTra
                 EnsureObject();
                 bool value = NativeMethods.GetSweepDirection((EllipseArc2dFeature*)GetNativeFeature()) == ArcDirection.ArcCounterclockWise;
                 return value;
+            }
+            set
+            {
+                EnsureObject();
+                if (SetCurveDirection(GetNativeFeature(), value ? ArcDirection.ArcCounterclockWise : 0) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
+        }
+
+        public override bool IsComposite
+        {
+            get
+            {
+                EnsureObject();
+                return false;
+            }
+        }
+
+        public override unsafe double StartParameter
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return start;
+            }
+        }
+
+        public override unsafe double EndParameter
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return end;
+            }
+        }
+
+        public override unsafe bool IsPeriodic
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return periodic != 0;
+            }
+        }
+
+        public override unsafe double Period
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return periodic != 0 ? end - start : 0.0;
+            }
+        }
+
+        public override ObleTia.WelnoRex.Geometry.Point2d StartPoint
+        {
+            get
+            {
+                return GetPointAtParameter(StartParameter);
+            }
+        }
+
+        public override ObleTia.WelnoRex.Geometry.Point2d EndPoint
+        {
+            get
+            {
+                return GetPointAtParameter(EndParameter);
             }
         }
     }
@@ -861,6 +1071,15 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override unsafe int LayerID
@@ -882,6 +1101,26 @@ namespace VallaTra
                             int layerId = NativeMethods.GetDisplayLayerId(GetNativeFeature());
                             return layerId;
                         }
+                }
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
                 }
             }
         }
@@ -1262,7 +1501,7 @@ namespace VallaTra
             }
         }
 
-        public override sealed void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             System.GC.SuppressFinalize(this);

@@ -1093,6 +1093,28 @@ namespace VallaTra
 			if (index == Module1.GetCurrentParameterGroup(nativeCommand))
 				Module1.UpdateCommandWindow(nativeCommand);
 		}
+
+		public unsafe ParameterItem GetParameterItem(int paramID)
+		{
+			EnsureObject();
+
+			if (paramItemList == null)
+				paramItemList = new Dictionary<int, ParameterItem>();
+
+			if (paramItemList.ContainsKey(paramID))
+				return paramItemList[paramID];
+
+			ParameterItemBase* paramItem = Module1.aami(nativeCommand, paramID);
+			if (paramItem == null)
+				return null;
+
+			ParameterItem item = ParameterItemClass.CreateParameterItem(
+				ParameterItemClass.ConvertParameterItemType(Module1.GetParameterItemType(paramItem)));
+			((IParameterItemClassAdaptor)item).SetCommandParameterItem(this, paramID);
+
+			paramItemList.Add(paramID, item);
+			return item;
+		}
 	}
 
 

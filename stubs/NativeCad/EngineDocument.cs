@@ -148,6 +148,7 @@ namespace NativeCad
         public string UniqueName;
         public string Name;
         public int CurrentGroup;
+        public int GroupCount;
         public List<ParameterModel> Parameters = new List<ParameterModel>();
     }
 
@@ -202,19 +203,19 @@ internal static unsafe partial class Module1
     internal static int SetDrawingName(Draw2dDocument* doc, int drawingId, string name, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null ? 0 : Docs.Set(d.Doc, d.Props, "Name", name);
+        return d == null ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "Name", name));
     }
 
     internal static int SetDrawingPrintable(Draw2dDocument* doc, int drawingId, int printable, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null ? 0 : Docs.Set(d.Doc, d.Props, "Printable", printable != 0);
+        return d == null ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "Printable", printable != 0));
     }
 
     internal static int SetDrawingState(Draw2dDocument* doc, int drawingId, DrawingFeatureState state, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null ? 0 : Docs.Set(d.Doc, d.Props, "State", state);
+        return d == null ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "State", state));
     }
 
     internal static NativePoint2d* GetDrawingUserOrigin(DrawingFeatureBase* drawing) => Docs.Point(Docs.Drawing(drawing).Props.Get<double[]>("UserOrigin"));
@@ -222,7 +223,7 @@ internal static unsafe partial class Module1
     internal static int SetDrawingUserOrigin(Draw2dDocument* doc, int drawingId, double x, double y, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null ? 0 : Docs.Set(d.Doc, d.Props, "UserOrigin", new[] { x, y });
+        return d == null ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "UserOrigin", new[] { x, y }));
     }
 
     /// <summary>The bottom left (0) or top right (1) corner of a drawing's print range.</summary>
@@ -234,7 +235,7 @@ internal static unsafe partial class Module1
     internal static int SetDrawingPrintRange(Draw2dDocument* doc, int drawingId, double x1, double y1, double x2, double y2, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null ? 0 : Docs.SetCorners(d, "PrintRangeBottomLeft", "PrintRangeTopRight", x1, y1, x2, y2);
+        return d == null ? 0 : Events.DrawingChanged(d, Docs.SetCorners(d, "PrintRangeBottomLeft", "PrintRangeTopRight", x1, y1, x2, y2));
     }
 
     /// <summary>Deletes a paper or part with the layouts that show it; the current drawing and the last paper stay.</summary>
@@ -244,6 +245,7 @@ internal static unsafe partial class Module1
         var drawing = d.Drawing(drawingId);
         if (drawing == null || drawingId == anza(doc) || drawing.Type == DrawingType.Paper && amau(doc) == 1)
             return 0;
+        Events.DrawingDeleting(d, drawingId);
         d.Changing();
         d.State.Drawings.Remove(drawing);
         foreach (var other in d.State.Drawings)
@@ -274,13 +276,13 @@ internal static unsafe partial class Module1
         Docs.Set(d.Doc, d.Props, "PaperSizeType", type);
         d.Props.Set("PaperWidth", width);
         d.Props.Set("PaperHeight", height);
-        return 1;
+        return Events.DrawingChanged(d, 1);
     }
 
     internal static int SetPaperOrient(Draw2dDocument* doc, int drawingId, PaperOrientType orient, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null || d.Type != DrawingType.Paper ? 0 : Docs.Set(d.Doc, d.Props, "PaperOrient", orient);
+        return d == null || d.Type != DrawingType.Paper ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "PaperOrient", orient));
     }
 
     /// <summary>Gives a paper a custom size.</summary>
@@ -292,13 +294,13 @@ internal static unsafe partial class Module1
         Docs.Set(d.Doc, d.Props, "PaperSizeType", PaperSizeType.Custom);
         d.Props.Set("PaperWidth", width);
         d.Props.Set("PaperHeight", height);
-        return 1;
+        return Events.DrawingChanged(d, 1);
     }
 
     internal static int SetPaperPrintScale(Draw2dDocument* doc, int drawingId, double scale, int redraw)
     {
         var d = Docs.Doc(doc).Drawing(drawingId);
-        return d == null || d.Type != DrawingType.Paper ? 0 : Docs.Set(d.Doc, d.Props, "PrintScale", scale);
+        return d == null || d.Type != DrawingType.Paper ? 0 : Events.DrawingChanged(d, Docs.Set(d.Doc, d.Props, "PrintScale", scale));
     }
 
     // Layouts: a layout is held by its parent drawing and shows a drawing (LayoutModel.DrawingId).
@@ -343,7 +345,7 @@ internal static unsafe partial class Module1
         d.Changing();
         layouts.Remove(l);
         layouts.Insert(index, l);
-        return 1;
+        return Events.LayoutChanged(l, 1);
     }
 
     /// <summary>Deletes a layout; the current layout stays.</summary>
@@ -353,6 +355,7 @@ internal static unsafe partial class Module1
         var l = d.Layout(layoutId);
         if (l == null || layoutId == d.State.Props.Get("CurrentLayout", -1))
             return 0;
+        Events.LayoutDeleting(d, layoutId);
         d.Changing();
         Docs.Parent(l).Layouts.Remove(l);
         return 1;
@@ -363,7 +366,7 @@ internal static unsafe partial class Module1
     internal static int SetLayoutName(Draw2dDocument* doc, int layoutId, string name, int redraw)
     {
         var l = Docs.Doc(doc).Layout(layoutId);
-        return l == null ? 0 : Docs.Set(l.Doc, l.Props, "Name", name);
+        return l == null ? 0 : Events.LayoutChanged(l, Docs.Set(l.Doc, l.Props, "Name", name));
     }
 
     internal static NativePoint2d* anya(PartDrawingLayout* layout) => Docs.Point(Docs.Layout(layout).Props.Get<double[]>("Origin"));
@@ -371,7 +374,7 @@ internal static unsafe partial class Module1
     internal static int SetLayoutOrigin(Draw2dDocument* doc, int layoutId, double x, double y, int redraw)
     {
         var l = Docs.Doc(doc).Layout(layoutId);
-        return l == null ? 0 : Docs.Set(l.Doc, l.Props, "Origin", new[] { x, y });
+        return l == null ? 0 : Events.LayoutChanged(l, Docs.Set(l.Doc, l.Props, "Origin", new[] { x, y }));
     }
 
     internal static double anyc(PartDrawingLayout* layout) => Docs.Layout(layout).Props.Get("ScaleXNumerator", 1.0);
@@ -398,7 +401,7 @@ internal static unsafe partial class Module1
         l.Props.Set("EnableScaleY", enableY != 0);
         l.Props.Set("ScaleYNumerator", yNumerator);
         l.Props.Set("ScaleYDenominator", yDenominator);
-        return 1;
+        return Events.LayoutChanged(l, 1);
     }
 
     internal static double amhw(PartDrawingLayout* layout) => Docs.Layout(layout).Props.Get("Angle", 0.0);
@@ -406,7 +409,7 @@ internal static unsafe partial class Module1
     internal static int anyo(Draw2dDocument* doc, int layoutId, double angle, int redraw)
     {
         var l = Docs.Doc(doc).Layout(layoutId);
-        return l == null ? 0 : Docs.Set(l.Doc, l.Props, "Angle", angle);
+        return l == null ? 0 : Events.LayoutChanged(l, Docs.Set(l.Doc, l.Props, "Angle", angle));
     }
 
     // Grid settings of a drawing
@@ -600,7 +603,8 @@ internal static unsafe partial class Module1
         d.State.CustomProperties.Clear();
     }
 
-    // Selection: combine mode 0 replaces the selection, 1 adds to it, 2 removes from it, 3 toggles.
+    // Selection: the combine modes of ObleTia.WelnoRex.SelectionCombineMode: 0 replaces the selection, 1 keeps the
+    // selected shapes among the given ones, 2 adds to it, 3 toggles, 4 removes from it.
 
     internal static ObleTia.WelnoRex.SelectionManager* GetSelectionManager(Draw2dDocument* doc) => (ObleTia.WelnoRex.SelectionManager*)doc;
 
@@ -615,28 +619,27 @@ internal static unsafe partial class Module1
     internal static int SelectFeatures(ObleTia.WelnoRex.SelectionManager* manager, long[] recordIds, int[] layoutIds, int mode)
     {
         var d = Docs.Doc(manager);
-        if (mode < 0 || mode > 3 || recordIds.Any(id => d.Feature(id) == null))
+        if (mode < 0 || mode > 4 || recordIds.Any(id => d.Feature(id) == null))
             return 0;
         var groups = Docs.Groups(d);
         if (mode == 0)
             groups.Clear();
+        var selected = new HashSet<long>(groups.SelectMany(g => g.RecordIds));
+        foreach (var g in groups)
+        {
+            for (int at = g.RecordIds.Count - 1; at >= 0; at--)
+            {
+                if (mode == 1 ? !recordIds.Contains(g.RecordIds[at]) : mode >= 3 && recordIds.Contains(g.RecordIds[at]))
+                {
+                    g.RecordIds.RemoveAt(at);
+                    g.LayoutIds.RemoveAt(at);
+                }
+            }
+        }
         var group = new SelectionGroupModel();
         for (int i = 0; i < recordIds.Length; i++)
         {
-            bool selected = d.Selection.Contains(recordIds[i]);
-            if (mode == 2 || mode == 3 && selected)
-            {
-                foreach (var g in groups)
-                {
-                    int at = g.RecordIds.IndexOf(recordIds[i]);
-                    if (at >= 0)
-                    {
-                        g.RecordIds.RemoveAt(at);
-                        g.LayoutIds.RemoveAt(at);
-                    }
-                }
-            }
-            else if (!selected && !group.RecordIds.Contains(recordIds[i]) || mode == 0)
+            if ((mode == 0 || mode == 2 || mode == 3) && !selected.Contains(recordIds[i]) && !group.RecordIds.Contains(recordIds[i]))
             {
                 group.RecordIds.Add(recordIds[i]);
                 group.LayoutIds.Add(layoutIds == null ? -1 : layoutIds[i]);
@@ -647,10 +650,11 @@ internal static unsafe partial class Module1
             groups.Add(group);
         d.Selection.Clear();
         d.Selection.AddRange(groups.SelectMany(g => g.RecordIds).Distinct());
+        Events.SelectionChanged(d);
         return 1;
     }
 
-    internal static int UnselectFeatures(ObleTia.WelnoRex.SelectionManager* manager, long[] recordIds) => SelectFeatures(manager, recordIds, null, 2);
+    internal static int UnselectFeatures(ObleTia.WelnoRex.SelectionManager* manager, long[] recordIds) => SelectFeatures(manager, recordIds, null, 4);
 
     internal static int SelectAllFeatures(ObleTia.WelnoRex.SelectionManager* manager)
     {
@@ -663,6 +667,7 @@ internal static unsafe partial class Module1
         var d = Docs.Doc(manager);
         Docs.Groups(d).Clear();
         d.Selection.Clear();
+        Events.SelectionChanged(d);
     }
 
     internal static int GetSelectionGroupType(ObleTia.WelnoRex.SelectionGroup* group) => Handles.Get<SelectionGroupModel>(group).Type;
@@ -686,11 +691,7 @@ internal static unsafe partial class Module1
         }
     }
 
-    internal static int GetParameterGroupCount(CommandBase* command)
-    {
-        var parameters = Handles.Get<CommandModel>(command).Parameters;
-        return parameters.Count == 0 ? 0 : parameters.Max(p => p.GroupIndex) + 1;
-    }
+    internal static int GetParameterGroupCount(CommandBase* command) => Handles.Get<CommandModel>(command).GroupCount;
 
     internal static int GetCurrentParameterGroup(CommandBase* command) => Handles.Get<CommandModel>(command).CurrentGroup;
 
@@ -752,6 +753,7 @@ internal static unsafe partial class Native
         d.Changing();
         d.State.Props.Set("CurrentDrawing", target.Id);
         d.State.Props.Set("CurrentLayout", target.Layouts[0].Id);
+        Events.CurrentDrawingChanged(d, target.Id);
         return 1;
     }
 
@@ -810,7 +812,7 @@ internal static unsafe partial class Native
 
     internal static void RubberFeatureDraw_V8(CommandBase* command, Feature2dBase* feature) { }
 
-    // The file of a document: its name, format, template and saved state (saving writes no file).
+    // The file of a document (its name, format, template and saved state; saving writes a plain text listing) and printing.
 
     internal static string GetDocumentTitle(CDJ2Doc* doc)
     {
@@ -833,20 +835,59 @@ internal static unsafe partial class Native
         return (d.UndoStack.Count == 0 ? null : d.UndoStack.Peek()) != Docs.File(doc).SavedMark ? 1 : 0;
     }
 
+    /// <summary>
+    /// Saves a document: the program is told first (BeforeSave may cancel: -1), then the file gets a plain text listing
+    /// of the drawings and shapes (0 when it cannot be written), the document its name, format and saved state.
+    /// </summary>
     internal static int SaveDocument(CDJ2Doc* doc, string fileName, int format)
     {
         var d = Docs.Doc(doc);
         var f = Docs.File(doc);
+        if (Notify.BeforeSave != null && Notify.BeforeSave(doc) != 0)
+            return -1;
+        if (WriteDocumentListing(d, fileName, "format " + format) == 0)
+            return 0;
         f.PathName = Path.GetFullPath(fileName);
         f.Format = format;
         f.SavedMark = d.UndoStack.Count == 0 ? null : d.UndoStack.Peek();
+        Notify.AfterSave?.Invoke(doc);
         return 1;
     }
 
+    /// <summary>Exports a document as PDF: the listing, with the names of the embedded files; the document keeps its name.</summary>
     internal static int SaveDocumentAsPdf(CDJ2Doc* doc, string fileName, string userPassword, string ownerPassword, int permissions, string[] embeddedFileNames)
     {
+        var embedded = embeddedFileNames == null ? "" : ", embedded " + string.Join(", ", embeddedFileNames);
+        if (WriteDocumentListing(Docs.Doc(doc), fileName, "PDF, permissions " + permissions + embedded) == 0)
+            return 0;
         Docs.File(doc).PdfFileName = Path.GetFullPath(fileName);
         return 1;
+    }
+
+    static int WriteDocumentListing(DocModel d, string fileName, string format)
+    {
+        var lines = new List<string> { "ObleTia WelnoRex document, " + format };
+        foreach (var drawing in d.State.Drawings)
+        {
+            lines.Add("Drawing " + drawing.Id + " " + drawing.Type + " \"" + drawing.Props.Get("Name", "") + "\"");
+            foreach (var layout in drawing.Layouts)
+                lines.Add("  Layout " + layout.Id + " \"" + layout.Props.Get("Name", "") + "\" of drawing " + layout.DrawingId);
+            foreach (var f in d.State.Features.Values.Where(f => !f.Deleted && f.DrawingId == drawing.Id).OrderBy(f => f.Number))
+                lines.Add("  Shape " + f.Number + " " + f.Type + " id " + f.RecordId + " layer " + f.LayerId);
+        }
+        try
+        {
+            File.WriteAllLines(fileName, lines);
+            return 1;
+        }
+        catch (IOException)
+        {
+            return 0;
+        }
+        catch (UnauthorizedAccessException)
+        {
+            return 0;
+        }
     }
 
     /// <summary>The open document with a full path name, or null.</summary>
@@ -858,7 +899,7 @@ internal static unsafe partial class Native
         return Handles.Of<CDJ2Doc>(d);
     }
 
-    internal static void ActivateDocument(CDJ2Doc* doc) => DocModel.Active = Docs.Doc(doc);
+    internal static void ActivateDocument(CDJ2Doc* doc) => Events.DocumentActivated(DocModel.Active = Docs.Doc(doc));
 
     internal static void CloseDocument(CDJ2Doc* doc)
     {
@@ -866,9 +907,30 @@ internal static unsafe partial class Native
         DocModel.Documents.Remove(d);
         if (DocModel.Active == d)
             DocModel.Active = DocModel.Documents.LastOrDefault();
+        Events.DocumentClosed(d);
     }
 
-    internal static void PrintDocument(CDJ2Doc* doc, string printerName, int copies) { }
+    internal static void PrintDocument(CDJ2Doc* doc, string printerName, int copies) => PrintLayouts(doc, 0);
 
-    internal static void PrintPreviewDocument(CDJ2Doc* doc) { }
+    internal static void PrintPreviewDocument(CDJ2Doc* doc) => PrintLayouts(doc, 1);
+
+    /// <summary>
+    /// The printer: walks the current drawing's layouts and, for each printable drawing shown, its shapes in order,
+    /// telling the program (BeginPrint, ShapePrinting per shape, EndPrint); it prints nothing.
+    /// </summary>
+    static void PrintLayouts(CDJ2Doc* doc, int preview)
+    {
+        var d = Docs.Doc(doc);
+        var drawing = d.Drawing(d.State.Props.Get("CurrentDrawing", -1));
+        Notify.BeginPrint?.Invoke(doc, preview);
+        foreach (var layout in drawing.Layouts)
+        {
+            var shown = d.Drawing(layout.DrawingId);
+            if (shown == null || !shown.Props.Get("Printable", true))
+                continue;
+            foreach (var f in d.State.Features.Values.Where(f => !f.Deleted && f.DrawingId == shown.Id).OrderBy(f => f.Number).ToList())
+                Notify.ShapePrinting?.Invoke(doc, layout.Id, f.RecordId, preview);
+        }
+        Notify.EndPrint?.Invoke(doc, preview);
+    }
 }

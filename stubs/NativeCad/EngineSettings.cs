@@ -212,6 +212,7 @@ internal static unsafe partial class Native
         model.CurrentName = name;
         if (update != 0)
             model.Doc.State.Settings[type].Props.CopyFrom(style.Props);
+        Events.CurrentStyleChanged(model.Doc, type, name);
         return 1;
     }
 
@@ -235,6 +236,7 @@ internal static unsafe partial class Native
         {
             to.Doc.Changing();
             to.Props.CopyFrom(from.Props);
+            Events.SettingChanged(to);
         }
         return 1;
     }
@@ -452,6 +454,7 @@ namespace NativeCad
             var s = Handles.Get<SettingModel>(setting);
             s.Doc.Changing();
             s.Props.Set(key, value);
+            Events.SettingChanged(s);
         }
     }
 

@@ -32,6 +32,7 @@ namespace NativeCad
             var f = Feature(feature);
             f.Doc?.Changing();
             f.Props.Set(key, value);
+            Events.ShapeChanged(f);
             return 1;
         }
 
@@ -101,11 +102,12 @@ namespace NativeCad
                 f.Props.Set("GroupId", groupId);
                 f.Props.Set("Members", members.Select(m => m.RecordId).ToArray());
             }
-            return f;
+            return Events.ShapeAdded(f);
         });
 
         public static void Delete(DocModel doc, FeatureModel f)
         {
+            Events.ShapeDelete(f);
             f.Deleted = true;
             var group = Group(doc, f.Props.Get("Group", 0));
             if (group != null)
@@ -483,6 +485,7 @@ internal static unsafe partial class Native
         f.Children = copy.Children;
         f.Attributes = copy.Attributes;
         f.Children.ForEach(c => c.Doc = f.Doc);
+        Events.ShapeChanged(f);
         return 1;
     }
 
@@ -494,6 +497,8 @@ internal static unsafe partial class Native
         if (dr == null || feature == null)
             return -1;
         var f = Shapes.Feature(feature).Clone();
+        if (!Hatches.Editable(dr) || f.Type == FeatureType.DrawComponent && (d.State.Masters.All(m => m.Number != f.Props.Get("Master", 0)) || f.Props.Get("Master", 0) == dr.Id))
+            return -1;
         if (f.LayerId != 0 && d.Layer(f.LayerId) == null)
             f.LayerId = d.State.Props.Get("CurrentLayer", -1);
         return Shapes.Add(d, f, dr.Id).RecordId;
@@ -515,7 +520,7 @@ internal static unsafe partial class Native
             group.Props.Set("GroupId", groupId);
             group.Props.Set("Members", recordIds);
             d.State.Features.Values.Where(m => recordIds.Contains(m.RecordId)).ToList().ForEach(m => m.Props.Set("Group", groupId));
-            return d.AddFeature(group, dr.Id).RecordId;
+            return Events.ShapeAdded(d.AddFeature(group, dr.Id)).RecordId;
         });
     }
 
@@ -524,7 +529,7 @@ internal static unsafe partial class Native
     {
         var d = Shapes.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
-        if (dr == null || d.State.Masters.All(m => m.Number != masterId))
+        if (dr == null || d.State.Masters.All(m => m.Number != masterId) || masterId == dr.Id || !Hatches.Editable(dr))
             return -1;
         var f = new FeatureModel { Doc = d, Type = FeatureType.DrawComponent, LayerId = emptyLayer != 0 ? 0 : d.State.Props.Get("CurrentLayer", 0) };
         f.Props.Set("Master", masterId);
@@ -532,29 +537,20 @@ internal static unsafe partial class Native
         f.Props.Set("ScaleX", scaleX);
         f.Props.Set("ScaleY", scaleY);
         f.Props.Set("Angle", angle);
-        return d.AddFeature(f, dr.Id).RecordId;
+        return Events.ShapeAdded(d.AddFeature(f, dr.Id)).RecordId;
     }
 
-    /// <summary>Makes a hatch of the document's hatch settings whose outer region holds copies of shapes; the record id, or -1.</summary>
+    /// <summary>Makes a hatch of the document's hatch settings whose regions hold copies of shapes; the record id, or -1.</summary>
     internal static long CreateHatch(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase*[] outerShapes, int update)
     {
         var d = Shapes.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
-        if (dr == null || outerShapes.Length == 0)
+        if (dr == null || outerShapes.Length == 0 || !Hatches.Editable(dr))
             return -1;
         var hatch = new FeatureModel { Doc = d, Type = FeatureType.HatchShape, LayerId = d.State.Props.Get("CurrentLayer", 0) };
         hatch.Props.CopyFrom(d.State.Settings[FeatureSettingType.Hatch].Props);
         hatch.Props.Set("ColorNumber", hatch.Props.Get("BackgroundColorNumber", hatch.Props.Get("ColorNumber", 1)));
-        var region = new FeatureModel { Doc = d, Type = FeatureType.Region };
-        foreach (var shape in outerShapes)
-        {
-            var copy = Shapes.Detached(Shapes.Feature(shape));
-            copy.Doc = d;
-            region.Children.Add(copy);
-        }
-        hatch.Children.Add(region);
-        var box = Shapes.Box(Shapes.BoundPoints(region));
-        hatch.Props.Set("Point", box == null ? new double[2] : new[] { box[0], box[1] });
+        Hatches.SetRegions(hatch, outerShapes);
         return Shapes.Add(d, hatch, dr.Id).RecordId;
     }
 
@@ -563,6 +559,7 @@ internal static unsafe partial class Native
         var f = Shapes.Feature(feature);
         f.Doc?.Changing();
         f.LayerId = layerId;
+        Events.ShapeChanged(f);
         return 1;
     }
 
@@ -571,6 +568,7 @@ internal static unsafe partial class Native
         var f = Shapes.Feature(feature);
         f.Doc?.Changing();
         Shapes.Transform(f, x1, y1, scaleX, scaleY, angle, x2, y2);
+        Events.ShapeChanged(f);
         return 1;
     }
 
@@ -600,6 +598,8 @@ internal static unsafe partial class Native
         if (f == null)
             return null;
         var parts = f.Type == FeatureType.DrawGroupShape ? new List<FeatureModel>() : Shapes.Exploded(f);
+        if (f.Type != FeatureType.DrawGroupShape && parts.Count == 0)
+            return null;
         var members = Shapes.Members(f);
         return Shapes.Unit(d, () =>
         {
@@ -623,6 +623,7 @@ internal static unsafe partial class Native
         f.Doc?.Changing();
         f.Props.Set("ScaleX", scaleX);
         f.Props.Set("ScaleY", scaleY);
+        Events.ShapeChanged(f);
         return 1;
     }
 

@@ -118,6 +118,7 @@ namespace NativeCad
                 return 0;
             d.Changing();
             layer.Props.Set(key, value);
+            Events.LayerChanged(d, layerId);
             return 1;
         }
 
@@ -232,6 +233,7 @@ namespace VallaTra
             var d = Tables.Doc(doc);
             if (Tables.Find(d.State.Masters, id) == null || anwt(doc, id) != 0)
                 return 0;
+            Events.MasterDrawComponentDeleting(d, id);
             d.Changing();
             d.State.Masters.RemoveAll(m => m.Number == id);
             d.State.Drawings.RemoveAll(g => g.Id == id);
@@ -271,6 +273,7 @@ internal static unsafe partial class Module1
             return 0;
         d.Changing();
         d.State.Props.Set("CurrentLayer", layerId);
+        Events.CurrentLayerChanged(d, layerId);
         return 1;
     }
 
@@ -297,8 +300,8 @@ internal static unsafe partial class Module1
     internal static int aokq(Draw2dDocument* doc, int id)
     {
         var d = Tables.Doc(doc);
-        return Tables.Features(d).Any(f => f.Props.Get("CustomHatch", 0) == id)
-            || d.State.Settings.Values.Concat(d.State.Styles.Values.SelectMany(s => s)).Any(s => s.Props.Get("CustomHatch", 0) == id) ? 1 : 0;
+        return Tables.Features(d).Any(f => f.Props.Get("CustomHatchID", 0) == id)
+            || d.State.Settings.Values.Concat(d.State.Styles.Values.SelectMany(s => s)).Any(s => s.Props.Get("CustomHatchID", 0) == id) ? 1 : 0;
     }
 
     internal static HatchPatternBase* aokr(HatchPatternTable* table, int id) => Handles.Of<HatchPatternBase>(Tables.Find(Tables.Doc(table).State.CustomHatches, id));
@@ -323,6 +326,7 @@ internal static unsafe partial class Module1
         var ids = new HashSet<int>(Tables.Tree(d, layer).Select(l => l.Id));
         if (ids.Contains(aljp(doc)) || aqfr(doc, layerId) != 0)
             return 0;
+        Events.LayerDeleting(d, layerId);
         d.Changing();
         d.State.Layers.RemoveAll(l => ids.Contains(l.Id));
         return 1;
@@ -403,6 +407,7 @@ internal static unsafe partial class Module1
         d.Changing();
         d.State.Linetypes.Remove(linetype);
         d.State.Linetypes.Insert(index - 1, linetype);
+        Events.LinetypesChanged(d);
         return 1;
     }
 
@@ -419,6 +424,7 @@ internal static unsafe partial class Module1
         var linetype = Tables.Find(d.State.Linetypes, number);
         if (linetype == null || linetype.System || d.State.Layers.Any(l => l.Props.Get<int>("Linetype") == number))
             return 0;
+        Events.LinetypeItemDeleting(d, number);
         d.Changing();
         d.State.Linetypes.Remove(linetype);
         return 1;
@@ -426,7 +432,7 @@ internal static unsafe partial class Module1
 
     internal static int aqhn(Draw2dDocument* doc, short number, double width, int update)
     {
-        return width > 0 ? Tables.SetItem(doc, Tables.Doc(doc).State.Linewidths, number, "Width", width) : 0;
+        return Events.LinewidthItemChanged(Tables.Doc(doc), number, width > 0 ? Tables.SetItem(doc, Tables.Doc(doc).State.Linewidths, number, "Width", width) : 0);
     }
 
     /// <summary>The record id after a position of a drawing's shapes (-1: the first), or -1.</summary>
@@ -447,14 +453,14 @@ internal static unsafe partial class Native
 {
     internal static string GetLinetypeName(LineTypeFeatureTable* table, short number) => Tables.Find(Tables.Doc(table).State.Linetypes, number)?.Props.Get<string>("Name");
 
-    internal static int SetLinetypeName(Draw2dDocument* doc, short number, string name, int update) => Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Name", name);
+    internal static int SetLinetypeName(Draw2dDocument* doc, short number, string name, int update) => Events.LinetypeItemChanged(Tables.Doc(doc), number, Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Name", name));
 
     internal static double[] GetLinetypePitches(LineTypeFeatureTable* table, short number)
     {
         return (double[])(Tables.Find(Tables.Doc(table).State.Linetypes, number)?.Props.Get("Pitches", new double[0]) ?? new double[0]).Clone();
     }
 
-    internal static int SetLinetypePitches(Draw2dDocument* doc, short number, double[] pitches, int update) => Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Pitches", pitches);
+    internal static int SetLinetypePitches(Draw2dDocument* doc, short number, double[] pitches, int update) => Events.LinetypeItemChanged(Tables.Doc(doc), number, Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Pitches", pitches));
 
     internal static string GetLayerName(LayerFeature* layer) => Tables.Layer(layer).Props.Get<string>("Name");
 
@@ -512,6 +518,7 @@ namespace VallaTra
             color.Props.Set("R", (byte)rgb);
             color.Props.Set("G", (byte)(rgb >> 8));
             color.Props.Set("B", (byte)(rgb >> 16));
+            Events.ColorItemChanged(Tables.Doc(doc), number);
             return 1;
         }
     }

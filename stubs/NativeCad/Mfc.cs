@@ -1,4 +1,4 @@
-// Stand-in for the MFC, BCG, Win32, GDI+, ATL, C runtime and native-program functions and globals that Module1's thunks use: neutral, except memory, which is real.
+// Stand-in for the MFC, BCG, Win32, GDI+, ATL, C runtime and native-program functions and globals that Module1's thunks use: neutral, except memory and CString text, which are real.
 using System;
 using System.Runtime.InteropServices;
 using DJ2Command;
@@ -35,12 +35,17 @@ internal static unsafe partial class Module1
     internal static int GdipDeleteFontFamily(long fontFamily) => 0;
     internal static int GdipDeletePath(long path) => 0;
 
-    internal static bool IsStringEmpty(ATL.StringDataView* str) => false;
-    internal static int GetStringLength(ATL.StringDataView* str) => 0;
-    internal static char GetStringCharAt(ATL.StringDataView* str, int index) => '\0';
-    internal static int DeleteStringChars(ATL.StringRef* str, int index, int count) => 0;
-    internal static int almb(ATL.StringDataView* str) => 0;
-    internal static char* alec(ATL.StringDataView* str) => null;
+    internal static bool IsStringEmpty(ATL.StringDataView* str) => GetStringLength(str) == 0;
+    internal static int GetStringLength(ATL.StringDataView* str) => GetStringText(str).Length;
+    internal static char GetStringCharAt(ATL.StringDataView* str, int index) => alec(str)[index];
+    internal static int DeleteStringChars(ATL.StringRef* str, int index, int count)
+    {
+        var text = GetStringText((ATL.StringDataView*)str).Remove(index, count);
+        SetStringText(str, text);
+        return text.Length;
+    }
+    internal static int almb(ATL.StringDataView* str) => GetStringLength(str);
+    internal static char* alec(ATL.StringDataView* str) => *(char**)str;
     internal static void AfxWriteStringLength(CArchive* ar, ulong length, int unicode) { }
     internal static void alfd(CArchive* ar, void* buffer, uint count) { }
     internal static void SetStringArraySize(CStringArray* array, int newSize, int growBy) { }
@@ -233,9 +238,6 @@ internal static unsafe partial class Module1
     internal static void adiy(CView* page, CCmdUI* cmdUI) { }
     internal static void adiz(CView* page, CCmdUI* cmdUI) { }
     internal static void adjb(CView* page, CCmdUI* cmdUI) { }
-    internal static int adbu(CDJ2TabView* view, Paper2dFeature* paper) => 0;
-    internal static int adbv(CDJ2TabView* view, PartDrawing2dFeature* drawing) => 0;
-    internal static int adbw(CDJ2TabView* view, DrawComponent2dFeatureDefine* define) => 0;
     internal static int anqu(CPreviewView* view, CView* printView) => 0;
     internal static int anqy(CScrollView* view, uint flags, short delta, CPoint point) => 0;
     internal static void anse(CView* view, CDC* dc, CPrintInfo* info, tagPOINT point, CPreviewView* preview) { }
@@ -246,7 +248,4 @@ internal static unsafe partial class Module1
     internal static void angk(BSplineCurve2dFeature* feature, RcArrayOfGePnt2d* points) { }
     internal static void angl(Lead2dFeature* feature, RcArrayOfGePnt2d* points) { }
     internal static void angn(Balloon2dFeature* feature, RcArrayOfGePnt2d* points) { }
-    internal static int aluw(DrawingFeatureBase* drawing) => 0;
-    internal static int alxt(DrawingFeatureBase* drawing) => 0;
-    internal static int alxu(DrawingFeatureBase* drawing) => 0;
 }

@@ -147,7 +147,6 @@ namespace NativeCad
         public DocModel Doc;
         public int Id;
         public int ParentId = -1;
-        public bool Deleted;
         public Bag Props = new Bag();
 
         public LayerModel Clone()

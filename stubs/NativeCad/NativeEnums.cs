@@ -17,14 +17,14 @@ internal enum FeatureType
     _FEATURE_TYPE_REGION = DrawComponent, Drawing = DrawComponent, DrawGroup = DrawComponent, T_COMMENT = DrawComponent,
     Feature_DrawComponent = DrawComponent, Layer2dFeature2 = DrawComponent, Feature2d_Document = DrawComponent,
     EntireTextBlock2dFeature = DrawComponent, FTYPE_LAYOUT_CONNECTOR = DrawComponent, FeatureType_Layer = DrawComponent,
-    Feature_HatchOuterRegion = DrawComponent, Fre2Dt = DrawComponent, frtLayoutRegion = DrawComponent,
+    Feature_HatchOuterRegion = DrawComponent, Fre2Dt = DrawComponent, frtLayoutRegion = DrawComponent, PartDrawingFeature = DrawComponent,
 
     Image = 90,
     FEATURE_FLOATING_NOTATION = Image, FeatureDrawComponent = Image, FeatureXref = Image, DrawGroup2d = Image,
     _FEATURE_TYPE_LAYOUT_REGION = Image, Layout = Image, InnerRegion = Image, T_RESULTEIGENPROBLEM = Image,
     Feature_Picture = Image, Hatch = Image, UmlNote2dFeature = Image, Feature2d_Layout = Image, ProcessBillInfo2dFeature = Image,
     FTYPE_LAYOUT_REGION_CONNECTOR = Image, FeatureType_LayerCop = Image, Feature_MTextEx = Image, Fre2CmCenter = Image,
-    frtTemporary = Image, RegionOuter = Image,
+    frtTemporary = Image, RegionOuter = Image, HatchFeature = Image,
 
     DrawGroupShape = 71,
     HatchRegion = DrawGroupShape, FEATURE_DRAW_GROUP = DrawGroupShape, FeatureDrawComponentDefine = DrawGroupShape,
@@ -32,7 +32,7 @@ internal enum FeatureType
     _FEATURE_TYPE_LAYER = DrawGroupShape, PartDrawing = DrawGroupShape, Unit2dGroup = DrawGroupShape, T_COMMENTSINGLE = DrawGroupShape,
     Feature_DrawGroup = DrawGroupShape, Point = DrawGroupShape, Layer2dFeature = DrawGroupShape, Feature2d_Drawing = DrawGroupShape,
     BlockFeature = DrawGroupShape, FTYPE_HATCH_OUTEREDGE = DrawGroupShape, FeatureType_LayerGroup = DrawGroupShape,
-    Feature_HatchInnerRegion = DrawGroupShape, Fre2D = DrawGroupShape, frtLayoutWindow = DrawGroupShape,
+    Feature_HatchInnerRegion = DrawGroupShape, Fre2D = DrawGroupShape, frtLayoutWindow = DrawGroupShape, PartDrawingFeatureForWrite = DrawGroupShape,
 
     // Kinds named outside the template, and the kinds that ShapeClass maps.
     Region = 60,
@@ -106,6 +106,8 @@ internal enum HatchFeatureType { Predefined, FromSolid, Custom }
 
 internal enum FileType { Bmp, Gif, Jpeg, Png }
 
+internal enum LineWidthMode2 { }
+
 internal enum FileExtFlags : long
 {
     Bit32 = 1L << 32, Bit33 = 1L << 33, Bit34 = 1L << 34, Bit35 = 1L << 35, Bit37 = 1L << 37,
@@ -161,4 +163,6 @@ namespace DJ2Command
     }
 
     internal enum ParameterModifierType { }
+
+    internal enum ModifierState { e_State_Pickup }
 }

@@ -33,6 +33,7 @@ namespace WelnoRexHost
         {
             if (hookup == null)
                 return;
+            NativeCad.Events.ApplicationQuit();
             Module1.DisconnectLibraryHookup(hookup);
             Module1.FreeLibraryHookup(hookup);
             Marshal.FreeHGlobal((IntPtr)hookup);
@@ -72,11 +73,13 @@ namespace WelnoRexHost
                     var words = argument.Split(new[] { ' ' }, 2);
                     var code = words.Length > 1 ? words[1] : "";
                     return string.Join(" ", Module1.GetIntelliSenseData(hookup, code, int.Parse(words[0])).Select(d => d.Name).OrderBy(n => n));
+                case "command":
+                    return ((CommandManagerClass)Application.CommandManager).RunMacroCommand(argument) ? "done" : "no such command";
                 case "quit":
                     Application.Quit();
                     return "";
                 default:
-                    return "commands: addins, scripts, load N, unload N, run N, event NAME, eval CODE, reset, complete POS CODE, quit";
+                    return "commands: addins, scripts, load N, unload N, run N, event NAME, eval CODE, reset, complete POS CODE, command NAME, quit";
             }
         }
 

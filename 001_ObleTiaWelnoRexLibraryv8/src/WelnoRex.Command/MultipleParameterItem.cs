@@ -6,6 +6,11 @@ namespace ObleTia.WelnoRex.Command
     public abstract class MultipleParameterItem : ParameterItem
     {
         /// <summary>
+        /// 指定した種類のパラメータ項目を取得します。
+        /// </summary>
+        public abstract ParameterItem GetParameterItem(ParameterItemType type);
+
+        /// <summary>
         /// パラメータ項目が使用しているリソースを解放します。
         /// </summary>
         public abstract void Dispose();

@@ -11,6 +11,11 @@ namespace ObleTia.WelnoRex.Command
         public abstract SelectedShapeCollection SelectedShapes { get; }
 
         /// <summary>
+        /// 指定した図形を選択された図形として設定します。
+        /// </summary>
+        public abstract void SetShapes(Shape[] shapes);
+
+        /// <summary>
         /// パラメータ項目が使用しているリソースを解放します。
         /// </summary>
         public abstract void Dispose();

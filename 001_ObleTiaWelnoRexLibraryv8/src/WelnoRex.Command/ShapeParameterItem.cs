@@ -6,6 +6,11 @@ namespace ObleTia.WelnoRex.Command
     public abstract class ShapeParameterItem : ParameterItem
     {
         /// <summary>
+        /// 図形を取得または設定します。
+        /// </summary>
+        public abstract Shape Shape { get; set; }
+
+        /// <summary>
         /// パラメータ項目が使用しているリソースを解放します。
         /// </summary>
         public abstract void Dispose();

@@ -353,6 +353,26 @@ namespace ObleTia.WelnoRex
     /// </summary>
     public enum SelectionCombineMode
     {
+        /// <summary>
+        /// 置き換え
+        /// </summary>
+        Replace,
+        /// <summary>
+        /// 共通部分
+        /// </summary>
+        Intersect,
+        /// <summary>
+        /// 追加
+        /// </summary>
+        Union,
+        /// <summary>
+        /// 反転
+        /// </summary>
+        Xor,
+        /// <summary>
+        /// 除外
+        /// </summary>
+        Exclude
     }
 
     /// <summary>

@@ -88,107 +88,114 @@ namespace VallaTra
 
         public override LineShape AddLine(Point2d startPoint, Point2d endPoint)
         {
-            throw new NotSupportedException();
+            return (LineShape)Add(new ShapeFactoryClass().CreateLine(startPoint, endPoint));
         }
 
         public override PolylineShape AddPolyline(Point2d[] points)
         {
-            throw new NotSupportedException();
+            return (PolylineShape)Add(new ShapeFactoryClass().CreatePolyline(points));
         }
 
         public override CircleShape AddCircle(Point2d center, double radius)
         {
-            throw new NotSupportedException();
+            return (CircleShape)Add(new ShapeFactoryClass().CreateCircle(center, radius));
         }
 
         public override ArcShape AddArc(Point2d center, double radius, double startAngle, double endAngle)
         {
-            throw new NotSupportedException();
+            return (ArcShape)Add(new ShapeFactoryClass().CreateArc(center, radius, startAngle, endAngle));
         }
 
         public override EllipseShape AddEllipse(Point2d center, double majorRadius, double minorRadius, double angle)
         {
-            throw new NotSupportedException();
+            return (EllipseShape)Add(new ShapeFactoryClass().CreateEllipse(center, majorRadius, minorRadius, angle));
         }
 
         public override EllipseArcShape AddEllipseArc(Point2d center, double majorRadius, double minorRadius, double angle, double startAngle, double endAngle)
         {
-            throw new NotSupportedException();
+            return (EllipseArcShape)Add(new ShapeFactoryClass().CreateEllipseArc(center, majorRadius, minorRadius, angle, startAngle, endAngle));
         }
 
         public override InfiniteLineShape AddInfiniteLine(Point2d point, double angle)
         {
-            throw new NotSupportedException();
+            return (InfiniteLineShape)Add(new ShapeFactoryClass().CreateInfiniteLine(point, angle));
         }
 
         public override HalfInfiniteLineShape AddHalfInfiniteLine(Point2d point, double angle)
         {
-            throw new NotSupportedException();
+            return (HalfInfiniteLineShape)Add(new ShapeFactoryClass().CreateHalfInfiniteLine(point, angle));
         }
 
         public override BSplineCurveShape AddBSplineCurve(Point2d[] points, bool close)
         {
-            throw new NotSupportedException();
+            return (BSplineCurveShape)Add(new ShapeFactoryClass().CreateBSplineCurve(points, close));
         }
 
         public override PointMarkerShape AddPointMarker(Point2d point)
         {
-            throw new NotSupportedException();
+            return (PointMarkerShape)Add(new ShapeFactoryClass().CreatePointMarker(point));
         }
 
         public override BalloonShape AddBalloon(string text, Point2d[] points)
         {
-            throw new NotSupportedException();
+            return (BalloonShape)Add(new ShapeFactoryClass().CreateBalloon(text, points));
         }
 
         public override LeadShape AddLead(string text, Point2d[] points)
         {
-            throw new NotSupportedException();
+            return (LeadShape)Add(new ShapeFactoryClass().CreateLead(text, points));
         }
 
         public override TextShape AddText(string text, Point2d point, double angle)
         {
-            throw new NotSupportedException();
+            return (TextShape)Add(new ShapeFactoryClass().CreateText(text, point, angle));
         }
 
         public override LinearDimensionShape AddLinearDimension(Point2d startPoint, Point2d endPoint, double projectionLineLength, bool horizontal)
         {
-            throw new NotSupportedException();
+            return (LinearDimensionShape)Add(new ShapeFactoryClass().CreateLinearDimension(startPoint, endPoint, projectionLineLength, horizontal));
         }
 
         public override ParallelDimensionShape AddParallelDimension(Point2d startPoint, Point2d endPoint, double projectionLineLength)
         {
-            throw new NotSupportedException();
+            return (ParallelDimensionShape)Add(new ShapeFactoryClass().CreateParallelDimension(startPoint, endPoint, projectionLineLength));
         }
 
         public override RadiusDimensionShape AddRadiusDimension(Point2d startPoint, Point2d endPoint)
         {
-            throw new NotSupportedException();
+            return (RadiusDimensionShape)Add(new ShapeFactoryClass().CreateRadiusDimension(startPoint, endPoint));
         }
 
         public override DiameterDimensionShape AddDiameterDimension(Point2d startPoint, Point2d endPoint)
         {
-            throw new NotSupportedException();
+            return (DiameterDimensionShape)Add(new ShapeFactoryClass().CreateDiameterDimension(startPoint, endPoint));
         }
 
         public override AngularDimensionShape AddAngularDimension(Point2d centerPoint, Point2d startPoint, Point2d endPoint, double radius)
         {
-            throw new NotSupportedException();
+            return (AngularDimensionShape)Add(new ShapeFactoryClass().CreateAngularDimension(centerPoint, startPoint, endPoint, radius));
         }
 
         public override ArcDimensionShape AddArcDimension(Point2d centerPoint, double radius, double startAngle, double endAngle, double projectionLength)
         {
-            throw new NotSupportedException();
+            return (ArcDimensionShape)Add(new ShapeFactoryClass().CreateArcDimension(centerPoint, radius, startAngle, endAngle, projectionLength));
         }
 
-        public override ImageShape AddImage(string filename, Point2d point, Alignment alignment, double width, double height, double angle)
+        public override unsafe ImageShape AddImage(string filename, Point2d point, Alignment alignment, double width, double height, double angle)
         {
-            throw new NotSupportedException();
+            EnsureObject();
+            if (width <= 0.0 || height <= 0.0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            ImageShape shape = new ShapeFactoryClass().CreateImage(filename, point, alignment, angle);
+            SetImageSize((Image2dFeature*)((IShapeClassAdaptor)shape).GetNativeFeature(), width, height);
+            return (ImageShape)Add(shape);
         }
 
         public override ToleranceShape AddTolerance(string text, Point2d point)
         {
-            throw new NotSupportedException();
+            return (ToleranceShape)Add(new ShapeFactoryClass().CreateTolerance(text, point));
         }
 
         public unsafe DrawingFeatureBase* GetNativeDrawingFeature()

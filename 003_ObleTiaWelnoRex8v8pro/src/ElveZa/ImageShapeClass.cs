@@ -75,7 +75,7 @@ namespace VallaTra
             get
             {
                 EnsureObject();
-                return RCpcsGetImageBrightness((Image2dFeature*)GetNativeFeature());
+                return RCpcsGetImageContrast((Image2dFeature*)GetNativeFeature());
             }
         }
     }

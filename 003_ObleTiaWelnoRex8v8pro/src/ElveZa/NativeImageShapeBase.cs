@@ -140,6 +140,15 @@ namespace VallaTra
 
                 return null;
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override unsafe int LayerID
@@ -156,6 +165,26 @@ namespace VallaTra
                 }
 
                 return -1;
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 
@@ -560,7 +589,7 @@ namespace VallaTra
             }
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             this.Dispose(true);
             GC.SuppressFinalize(this);

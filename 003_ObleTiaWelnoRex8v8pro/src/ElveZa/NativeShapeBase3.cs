@@ -162,6 +162,15 @@ namespace VallaTra
 				}
 				return layerByID;
 			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				this.LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -181,6 +190,26 @@ namespace VallaTra
 					result = -1;
 				}
 				return result;
+			}
+			set
+			{
+				this.EnsureObject();
+				switch (this.shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!this.IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				if (SetFeatureLayerID(this.GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -287,7 +316,7 @@ namespace VallaTra
 			switch (featureType2)
 			{
 			case FeatureType.DrawComponent:
-			case FeatureType.DrawGroup:
+			case FeatureType.Image:
 				throw new NotSupportedException();
 			}
 			return ShapeClass.CreateShape(nativeFeature);
@@ -606,7 +635,7 @@ namespace VallaTra
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			this.Dispose(true);
 			GC.SuppressFinalize(this);

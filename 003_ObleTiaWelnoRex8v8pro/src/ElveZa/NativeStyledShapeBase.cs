@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
@@ -22,6 +23,19 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc)
+				{
+					throw new ArgumentException();
+				}
+				this.ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
@@ -41,6 +55,19 @@ namespace VallaTra
 					result = this.doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
 				}
 				return result;
+			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc)
+				{
+					throw new ArgumentException();
+				}
+				this.LinetypeNumber = value.Number;
 			}
 		}
 
@@ -62,6 +89,19 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				this.EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc)
+				{
+					throw new ArgumentException();
+				}
+				this.LinewidthNumber = value.Number;
+			}
 		}
 
 		public override unsafe int ColorNumber
@@ -70,6 +110,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.alth(this.GetNativeFeature());
+			}
+			set
+			{
+				this.EnsureObject();
+				if (SetFeatureColorNumber(this.GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -80,6 +128,14 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.altj(this.GetNativeFeature());
 			}
+			set
+			{
+				this.EnsureObject();
+				if (SetFeatureLinetypeNumber(this.GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int LinewidthNumber
@@ -88,6 +144,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.altk(this.GetNativeFeature());
+			}
+			set
+			{
+				this.EnsureObject();
+				if (SetFeatureLinewidthNumber(this.GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace VallaTra
@@ -22,6 +23,15 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
@@ -41,6 +51,15 @@ namespace VallaTra
 					result = this.doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
 				}
 				return result;
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinetypeNumber = value.Number;
 			}
 		}
 
@@ -62,6 +81,15 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinewidthNumber = value.Number;
+			}
 		}
 
 		public override unsafe int ColorNumber
@@ -70,6 +98,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.alth(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -80,6 +116,14 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.altj(this.GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int LinewidthNumber
@@ -88,6 +132,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.altk(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 

@@ -29,6 +29,10 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
+			}
 		}
 
 		public override ObleTia.WelnoRex.LinetypeItem Linetype
@@ -50,6 +54,10 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
+			}
 		}
 
 		public override ObleTia.WelnoRex.LinewidthItem Linewidth
@@ -70,22 +78,18 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 
 		#endregion
 
 		#region IDimensionShape娭學
 
-		public override string DimensionText
-		{
-			get;
-			set;
-		}
-		public override string DimentionText
-		{
-			get;
-			set;
-		}
+		public override string DimensionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
+		public override string DimentionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 		public override unsafe bool AutoDimensionText
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -96,6 +100,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("AutoDimensionText", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode DimensionTextPositionFreeMode
 		{
@@ -103,6 +111,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.alls((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextPositionFreeMode", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.Geometry.Point2d DimensionTextPoint
@@ -116,6 +128,10 @@ namespace VallaTra
 				ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(x, y);
 				return point;
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.Geometry.Point2d DimentionTextPoint
 		{
@@ -128,6 +144,10 @@ namespace VallaTra
 				ObleTia.WelnoRex.Geometry.Point2d point = new ObleTia.WelnoRex.Geometry.Point2d(x, y);
 				return point;
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
+			}
 		}
 		public override unsafe bool ExtendDimensionLine
 		{
@@ -137,6 +157,10 @@ namespace VallaTra
 				EnsureObject();
 				bool retVal = (Module1.aprt((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
+			}
+			set
+			{
+				SetDimensionValue("ExtendDimensionLine", value);
 			}
 		}
 		public override unsafe bool AlwaysDimensionLineInside
@@ -148,12 +172,12 @@ namespace VallaTra
 				bool retVal = (Module1.apru((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("AlwaysDimensionLineInside", value);
+			}
 		}
-		public override string FontName
-		{
-			get;
-			set;
-		}
+		public override string FontName { get { return GetDimensionValue<string>("FontName"); } set { SetDimensionValue("FontName", value); } }
 		public override unsafe bool UseTextColor
 		{
 			[return: MarshalAs(UnmanagedType.U1)]
@@ -163,6 +187,10 @@ namespace VallaTra
 				bool retVal = (Module1.apyd((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 
+			}
+			set
+			{
+				SetDimensionValue("UseTextColor", value);
 			}
 		}
 
@@ -174,6 +202,10 @@ namespace VallaTra
 				Dimension2dFeatureBase* pfat2 = (Dimension2dFeatureBase*)GetNativeFeature();
 				int val = Module1.apyb(pfat2);
 				return doc.Colors.GetColorByNumber(val);
+			}
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
 			}
 		}
 
@@ -187,12 +219,20 @@ namespace VallaTra
 				bool retVal = (Module1.apxz((Dimension2dFeatureBase*)GetNativeFeature()) == 0) ? false : true;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("Bold", value);
+			}
 		}
 		public override unsafe double Slant
 		{
 			get
 			{
 				EnsureObject(); return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Slant", value);
 			}
 		}
 		public override unsafe double FontHeight
@@ -201,12 +241,20 @@ namespace VallaTra
 			{
 				EnsureObject(); return Module1.apxv((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("FontHeight", value);
+			}
 		}
 		public override unsafe double WidthScale
 		{
 			get
 			{
 				EnsureObject(); return Module1.apxt((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("WidthScale", value);
 			}
 		}
 		public override unsafe double Spacing
@@ -215,12 +263,20 @@ namespace VallaTra
 			{
 				EnsureObject(); return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("Spacing", value);
+			}
 		}
 		public override unsafe int Precision
 		{
 			get
 			{
 				EnsureObject(); return Module1.apxq((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Precision", value);
 			}
 		}
 		public override unsafe bool ShowZero
@@ -233,6 +289,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("ShowZero", value);
+			}
 		}
 		public override unsafe bool ShowAboveZero
 		{
@@ -242,6 +302,10 @@ namespace VallaTra
 				EnsureObject();
 				bool retVal = (Module1.aprw((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
+			}
+			set
+			{
+				SetDimensionValue("ShowAboveZero", value);
 			}
 		}
 		public override unsafe bool ShowUnitZero1
@@ -253,6 +317,10 @@ namespace VallaTra
 				bool retVal = (Module1.apry((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowUnitZero1", value);
+			}
 		}
 		public override unsafe bool ShowUnitZero2
 		{
@@ -263,6 +331,10 @@ namespace VallaTra
 				bool retVal = (Module1.aprz((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowUnitZero2", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition DimensionTextVerticalPosition
 		{
@@ -270,6 +342,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextVerticalPosition", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition DimensionTextHorizontalPosition
@@ -279,6 +355,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxo((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextHorizontalPosition", value);
+			}
 		}
 		public override unsafe double DimensionTextDistance
 		{
@@ -286,6 +366,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxn((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextDistance", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType DimensionTextAngleType
@@ -295,6 +379,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxm((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextAngleType", value);
+			}
 		}
 		public override unsafe double DimensionTextAngle
 		{
@@ -302,6 +390,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxl((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextAngle", value);
 			}
 		}
 		public override unsafe bool DimensionTextFullWidth
@@ -313,6 +405,10 @@ namespace VallaTra
 				bool retVal = (Module1.apxk((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextFullWidth", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionToleranceType ToleranceType
 		{
@@ -320,6 +416,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxj((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceType", value);
 			}
 		}
 		public override unsafe double Tolerance1
@@ -329,6 +429,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxi((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("Tolerance1", value);
+			}
 		}
 		public override unsafe double Tolerance2
 		{
@@ -336,6 +440,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxh((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Tolerance2", value);
 			}
 		}
 		public override unsafe bool ShowDimensionTextToleranceLimits
@@ -347,6 +455,10 @@ namespace VallaTra
 				bool retVal = (Module1.apxg((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowDimensionTextToleranceLimits", value);
+			}
 		}
 		public override unsafe int TolerancePrecision
 		{
@@ -354,6 +466,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxf((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("TolerancePrecision", value);
 			}
 		}
 		public override unsafe bool ShowToleranceZero
@@ -365,6 +481,10 @@ namespace VallaTra
 				bool retVal = (Module1.apsb((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceZero", value);
+			}
 		}
 		public override unsafe bool ShowToleranceAboveZero
 		{
@@ -374,6 +494,10 @@ namespace VallaTra
 				EnsureObject();
 				bool retVal = (Module1.apsa((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
+			}
+			set
+			{
+				SetDimensionValue("ShowToleranceAboveZero", value);
 			}
 		}
 		public override unsafe bool ShowToleranceUnitZero1
@@ -385,6 +509,10 @@ namespace VallaTra
 				bool retVal = (Module1.apsc((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero1", value);
+			}
 		}
 		public override unsafe bool ShowToleranceUnitZero2
 		{
@@ -394,6 +522,10 @@ namespace VallaTra
 				EnsureObject();
 				bool retVal = (Module1.apsd((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
+			}
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero2", value);
 			}
 		}
 		public override unsafe bool ShowToleranceMinusZeroMark
@@ -405,6 +537,10 @@ namespace VallaTra
 				bool retVal = (Module1.apse((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceMinusZeroMark", value);
+			}
 		}
 		public override unsafe double ToleranceTextSizeRatio
 		{
@@ -412,6 +548,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxe((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceTextSizeRatio", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType ToleranceVerticalArrangeType
@@ -421,6 +561,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxd((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ToleranceVerticalArrangeType", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType ToleranceHorizontalArrangeType
 		{
@@ -428,6 +572,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxc((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceHorizontalArrangeType", value);
 			}
 		}
 		public override unsafe bool ToleranceAddParenthesis
@@ -439,12 +587,12 @@ namespace VallaTra
 				bool retVal = (Module1.apxb((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("ToleranceAddParenthesis", value);
+			}
 		}
-		public override string PreText
-		{
-			get;
-			set;
-		}
+		public override string PreText { get { return GetDimensionValue<string>("PreText"); } set { SetDimensionValue("PreText", value); } }
 		public override unsafe ObleTia.WelnoRex.DimensionTextStepType InsideTextType
 		{
 			get
@@ -452,23 +600,23 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxa((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("InsideTextType", value);
+			}
 		}
-		public override string InsideText1
-		{
-			get;
-			set;
-		}
-		public override string InsideTex2
-		{
-			get;
-			set;
-		}
+		public override string InsideText1 { get { return GetDimensionValue<string>("InsideText1"); } set { SetDimensionValue("InsideText1", value); } }
+		public override string InsideTex2 { get { return GetDimensionValue<string>("InsideText2"); } set { SetDimensionValue("InsideText2", value); } }
 		public override unsafe double InsideTextSizeRatio
 		{
 			get
 			{
 				EnsureObject();
 				return Module1.apwx((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("InsideTextSizeRatio", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType InsideTextVerticalArrangeType
@@ -478,6 +626,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apww((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("InsideTextVerticalArrangeType", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType InsideTextHorizontalArrangeType
 		{
@@ -485,6 +637,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwv((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("InsideTextHorizontalArrangeType", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.DimensionTextStepType PostTextType
@@ -494,23 +650,23 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apwu((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("PostTextType", value);
+			}
 		}
-		public override string PostText1
-		{
-			get;
-			set;
-		}
-		public override string PostText2
-		{
-			get;
-			set;
-		}
+		public override string PostText1 { get { return GetDimensionValue<string>("PostText1"); } set { SetDimensionValue("PostText1", value); } }
+		public override string PostText2 { get { return GetDimensionValue<string>("PostText2"); } set { SetDimensionValue("PostText2", value); } }
 		public override unsafe double PostTextSizeRatio
 		{
 			get
 			{
 				EnsureObject();
 				return Module1.apwt((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("PostTextSizeRatio", value);
 			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType PostTextVerticalArrangeType
@@ -520,6 +676,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apws((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("PostTextVerticalArrangeType", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType PostTextHorizontalArrangeType
 		{
@@ -527,6 +687,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwr((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("PostTextHorizontalArrangeType", value);
 			}
 		}
 
@@ -539,6 +703,10 @@ namespace VallaTra
 				bool retVal = (Module1.apwq((Dimension2dFeatureBase*)GetNativeFeature()) == 1) ? true : false;
 				return retVal;
 			}
+			set
+			{
+				SetDimensionValue("AutoArrowPosition", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode NotSettledArrowPositionMode
 		{
@@ -546,6 +714,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("NotSettledArrowPositionMode", value);
 			}
 		}
 
@@ -556,6 +728,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.alth(GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
+			}
 		}
 
 		public override unsafe int LinetypeNumber
@@ -564,6 +740,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.altj(GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
 			}
 		}
 
@@ -574,6 +754,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.altk(GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 
 		public override unsafe int TextColorNumber
@@ -583,6 +767,10 @@ namespace VallaTra
 				EnsureObject();
 				Dimension2dFeatureBase* pfat2 = (Dimension2dFeatureBase*)GetNativeFeature();
 				return Module1.apyb(pfat2);
+			}
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
 			}
 		}
 		#endregion

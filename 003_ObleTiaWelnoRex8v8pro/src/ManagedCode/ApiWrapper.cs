@@ -353,6 +353,218 @@ namespace VallaTra
                 throw new ObjectDisposedException("");
             }
         }
+
+        public override string TemplateFilePath
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_templatePath_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                rcf_aptDxfSetting_templatePath_set(GetNativeACadConvSetting(), value);
+            }
+        }
+
+        public override PaperType PaperType
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_paperType_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                if (value < PaperType.A0 || value > PaperType.Custom)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
+                rcf_aptDxfSetting_paperType_set(GetNativeACadConvSetting(), value);
+            }
+        }
+
+        public override bool Landscape
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_landscape_get(GetNativeACadConvSetting()) != 0 ? true : false;
+            }
+
+            set
+            {
+                EnsureObject();
+                rcf_aptDxfSetting_landscape_set(GetNativeACadConvSetting(), value ? 1 : 0);
+            }
+        }
+
+        public override double PaperHeight
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_paperHeight_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value > 0)
+                {
+                    rcf_aptDxfSetting_paperHeight_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
+
+        public override double PaperWidth
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_paperWidth_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value > 0)
+                {
+                    rcf_aptDxfSetting_paperWidth_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
+
+        public override bool AutoLayoutScale
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_autoLayoutScale_get(GetNativeACadConvSetting()) != 0 ? true : false;
+            }
+
+            set
+            {
+                EnsureObject();
+                rcf_aptDxfSetting_autoLayoutScale_set(GetNativeACadConvSetting(), value ? 1 : 0);
+            }
+        }
+
+        public override double LayoutScaleDenominator
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_layoutScaleDenom_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value > 0)
+                {
+                    rcf_aptDxfSetting_layoutScaleDenom_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
+
+        public override double LayoutScaleNumerator
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_layoutScaleNumer_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value > 0)
+                {
+                    rcf_aptDxfSetting_layoutScaleNumer_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
+
+        public override double LayoutMarginX
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_layoutMarginX_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value >= 0)
+                {
+                    rcf_aptDxfSetting_layoutMarginX_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
+
+        public override double LayoutMarginY
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptDxfSetting_layoutMarginY_get(GetNativeACadConvSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                var settings = GetNativeACadConvSetting();
+                if (value >= 0)
+                {
+                    rcf_aptDxfSetting_layoutMarginY_set(settings, value);
+                }
+                else
+                {
+                    throw new ArgumentException();
+                }
+            }
+        }
     }
 
 
@@ -640,6 +852,25 @@ namespace VallaTra
             if (pobj == null)
             {
                 throw new ObjectDisposedException("");
+            }
+        }
+
+        public override string TemplateFilePath
+        {
+            get
+            {
+                EnsureObject();
+                return rcf_aptSxfSetting_templatePath_get(GetNativeSXFSetting());
+            }
+
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                rcf_aptSxfSetting_templatePath_set(GetNativeSXFSetting(), value);
             }
         }
     }

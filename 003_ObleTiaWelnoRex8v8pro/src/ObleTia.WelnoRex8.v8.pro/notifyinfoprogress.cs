@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace ObleTia.WelnoRex8.v8pro
 {
     [StructLayout(LayoutKind.Sequential, Size = 40)]
-    internal struct NotifyProgressInfo
+    internal partial struct NotifyProgressInfo
     {
         long unused;
     }

@@ -48,7 +48,7 @@ namespace VallaTra
             Dispose(false);
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);
@@ -147,6 +147,15 @@ namespace VallaTra
                 }
                 return null;
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override unsafe int LayerID
@@ -160,6 +169,23 @@ namespace VallaTra
                     return WelnoRex.altm(GetNativeFeature());
                 }
                 return -1;
+            }
+            set
+            {
+                EnsureObject();
+                IShapeClassAdaptor.ShapeClassType shapeClassType = this.shapeClassType;
+                if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region || shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchOuterRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
+                {
+                    throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 

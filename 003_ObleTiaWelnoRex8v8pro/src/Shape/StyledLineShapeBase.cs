@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
@@ -20,6 +21,19 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(WelnoRex.alth(nativeFeature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+                {
+                    throw new ArgumentException();
+                }
+                ColorNumber = value.Number;
+            }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -33,6 +47,19 @@ namespace VallaTra
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(WelnoRex.altj(nativeFeature));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+                {
+                    throw new ArgumentException();
+                }
+                LinetypeNumber = value.Number;
             }
         }
 
@@ -48,6 +75,19 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(WelnoRex.altk(nativeFeature));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+                {
+                    throw new ArgumentException();
+                }
+                LinewidthNumber = value.Number;
+            }
         }
 
         public override unsafe int ColorNumber
@@ -56,6 +96,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return WelnoRex.alth(GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 
@@ -66,6 +114,14 @@ namespace VallaTra
                 EnsureObject();
                 return WelnoRex.altj(GetNativeFeature());
             }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
+            }
         }
 
         public override unsafe int LinewidthNumber
@@ -74,6 +130,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return WelnoRex.altk(GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 

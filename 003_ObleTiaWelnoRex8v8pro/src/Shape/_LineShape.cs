@@ -18,6 +18,11 @@ namespace VallaTra
                     WelnoRex.alfz(p));
                 return result;
             }
+            set
+            {
+                EnsureObject();
+                SetLinePoint((Line2dFeature*)GetNativeFeature(), 0, value.X, value.Y);
+            }
         }
 
         public override unsafe Point2d EndPoint
@@ -32,6 +37,11 @@ namespace VallaTra
                     WelnoRex.alfz(p));
                 return result;
             }
+            set
+            {
+                EnsureObject();
+                SetLinePoint((Line2dFeature*)GetNativeFeature(), 1, value.X, value.Y);
+            }
         }
 
         public override unsafe double Length
@@ -40,6 +50,30 @@ namespace VallaTra
             {
                 EnsureObject();
                 return WelnoRex.aobm(GetNativeFeature());
+            }
+        }
+
+        public override unsafe double StartParameter
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return start;
+            }
+        }
+
+        public override unsafe double EndParameter
+        {
+            get
+            {
+                EnsureObject();
+                double start, end;
+                int periodic;
+                GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+                return end;
             }
         }
     }

@@ -23,6 +23,10 @@ namespace VallaTra
 				return point;
 			}
 
+			set
+			{
+				SetDimensionValue("CenterPoint", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.Geometry.Point2d StartPoint
 		{
@@ -36,6 +40,10 @@ namespace VallaTra
 				return point;
 			}
 
+			set
+			{
+				SetDimensionValue("StartPoint", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.Geometry.Point2d EndPoint
 		{
@@ -49,6 +57,10 @@ namespace VallaTra
 				return point;
 			}
 
+			set
+			{
+				SetDimensionValue("EndPoint", value);
+			}
 		}
 		public override unsafe double Radius
 		{
@@ -58,6 +70,10 @@ namespace VallaTra
 				return Module1.allu((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("Radius", value);
+			}
 		}
 		public override unsafe bool ShowStartDimensionLine
 		{
@@ -69,6 +85,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("ShowStartDimensionLine", value);
+			}
 		}
 		public override unsafe bool ShowEndDimensionLine
 		{
@@ -80,6 +100,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("ShowEndDimensionLine", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.ArrowType StartArrowType
 		{
@@ -88,6 +112,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aqbk((AngularDimension2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("StartArrowType", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.ArrowType EndArrowType
 		{
@@ -95,6 +123,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqbi((AngularDimension2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("EndArrowType", value);
 			}
 		}
 		public override unsafe double StartArrowSize
@@ -105,6 +137,10 @@ namespace VallaTra
 				return Module1.aqbg((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("StartArrowSize", value);
+			}
 		}
 		public override unsafe double EndArrowSize
 		{
@@ -114,6 +150,10 @@ namespace VallaTra
 				return Module1.aqbe((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("EndArrowSize", value);
+			}
 		}
 		public override unsafe double StartOutsideLength
 		{
@@ -121,6 +161,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqbc((AngularDimension2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("StartOutsideLength", value);
 			}
 		}
 		public override unsafe double EndOutsideLength
@@ -130,6 +174,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aqba((AngularDimension2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("EndOutsideLength", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.ProjectionLineMode ProjectionLineMode
 		{
@@ -137,6 +185,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqay((AngularDimension2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ProjectionLineMode", value);
 			}
 		}
 		public override unsafe double StartProjectionLineOffset
@@ -147,6 +199,10 @@ namespace VallaTra
 				return Module1.aqaw((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("StartProjectionLineOffset", value);
+			}
 		}
 		public override unsafe double EndProjectionLineOffset
 		{
@@ -156,6 +212,10 @@ namespace VallaTra
 				return Module1.aqau((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("EndProjectionLineOffset", value);
+			}
 		}
 		public override unsafe double StartProjectionLineExtension
 		{
@@ -165,6 +225,10 @@ namespace VallaTra
 				return Module1.aqas((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("StartProjectionLineExtension", value);
+			}
 		}
 		public override unsafe double EndProjectionLineExtension
 		{
@@ -174,6 +238,10 @@ namespace VallaTra
 				return Module1.aqaq((AngularDimension2dFeature*)GetNativeFeature());
 			}
 
+			set
+			{
+				SetDimensionValue("EndProjectionLineExtension", value);
+			}
 		}
 		public override unsafe bool ShowStartProjectionLine
 		{
@@ -185,6 +253,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("ShowStartProjectionLine", value);
+			}
 		}
 		public override unsafe bool ShowEndProjectionLine
 		{
@@ -196,6 +268,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("ShowEndProjectionLine", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.AngleUnitFormatType AngleUnitFormatType
 		{
@@ -203,6 +279,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqak((AngularDimension2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("AngleUnitFormatType", value);
 			}
 		}
 		public override unsafe bool UseProjectionLineColor
@@ -215,6 +295,10 @@ namespace VallaTra
 				return retVal;
 			}
 
+			set
+			{
+				SetDimensionValue("UseProjectionLineColor", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.ColorItem ProjectionLineColor
 		{
@@ -235,6 +319,10 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("ProjectionLineColorNumber", value);
+			}
 		}
 		public override unsafe bool UseProjectionLineLinetype
 		{
@@ -247,6 +335,10 @@ namespace VallaTra
 			}
 
 
+			set
+			{
+				SetDimensionValue("UseProjectionLineLinetype", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.LinetypeItem ProjectionLineLinetype
 		{
@@ -267,6 +359,10 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("ProjectionLineLinetypeNumber", value);
+			}
 		}
 
 		public override unsafe bool UseProjectionLineLinewidth
@@ -280,6 +376,10 @@ namespace VallaTra
 			}
 
 
+			set
+			{
+				SetDimensionValue("UseProjectionLineLinewidth", value);
+			}
 		}
 		public override unsafe ObleTia.WelnoRex.LinewidthItem ProjectionLineLinewidth
 		{
@@ -300,6 +400,10 @@ namespace VallaTra
 					}
 				}
 			}
+			set
+			{
+				SetDimensionValue("ProjectionLineLinewidthNumber", value);
+			}
 		}
 
 		public override unsafe int ProjectionLineColorNumber
@@ -309,6 +413,10 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aqag((AngularDimension2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ProjectionLineColorNumber", value);
+			}
 		}
 		public override unsafe int ProjectionLineLinetypeNumber
 		{
@@ -316,6 +424,10 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqac((AngularDimension2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ProjectionLineLinetypeNumber", value);
 			}
 		}
 		public override unsafe int ProjectionLineLinewidthNumber
@@ -325,9 +437,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apzy((AngularDimension2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ProjectionLineLinewidthNumber", value);
+			}
 		}
 
 		#endregion
 
+		public override ObleTia.WelnoRex.DimensionArrowPosition ArrowPosition { get { return GetDimensionValue<ObleTia.WelnoRex.DimensionArrowPosition>("ArrowPosition"); } set { SetDimensionValue("ArrowPosition", value); } }
 	}
 }

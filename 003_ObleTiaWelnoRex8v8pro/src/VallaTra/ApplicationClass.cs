@@ -6,11 +6,25 @@ using System;
 
 namespace VallaTra
 {
-	internal class ApplicationClass : Application
+	internal partial class ApplicationClass : Application
 	{
 		protected DocumentCollectionClass documents;
 		protected CommandManagerClass commandManager;
 		protected ShapeFactoryClass shapeFactory;
+		protected WindowCollectionClass windows;
+		protected ToolBarCollectionClass toolbars;
+		protected LayerBarClass layerBar;
+		protected DrawingBarClass drawingBar;
+		protected DrawComponentBarClass drawComponentBar;
+		protected StatusBarClass statusBar;
+		protected ApplicationSettingsClass settings;
+		protected DxfLoadConverterSettingsClass dxfLoadConverterSettings;
+		protected DxfSaveConverterSettingsClass dxfSaveConverterSettings;
+		protected SxfLoadConverterSettingsClass sxfLoadConverterSettings;
+		protected SxfSaveConverterSettingsClass sxfSaveConverterSettings;
+		protected PdfSaveConverterSettingsClass pdfSaveConverterSettings;
+		protected JwLoadConverterSettingsClass jwLoadConverterSettings;
+		protected JwSaveConverterSettingsClass jwSaveConverterSettings;
 
 		public ApplicationClass()
 		{
@@ -78,46 +92,229 @@ namespace VallaTra
 
 		public override Geometry Geometry { get { throw new NotSupportedException(); } }
 
-		public override WindowCollection Windows { get { throw new NotSupportedException(); } }
+		public override WindowCollection Windows
+		{
+			get
+			{
+				if (windows == null)
+					windows = new WindowCollectionClass();
 
-		public override ToolBarCollection ToolBars { get { throw new NotSupportedException(); } }
+				return windows;
+			}
+		}
 
-		public override Window ActiveWindow { get { throw new NotSupportedException(); } }
+		public override ToolBarCollection ToolBars
+		{
+			get
+			{
+				if (toolbars == null)
+					toolbars = new ToolBarCollectionClass();
 
-		public override TabView ActiveTabView { get { throw new NotSupportedException(); } }
+				return toolbars;
+			}
+		}
+
+		public override unsafe Window ActiveWindow
+		{
+			get
+			{
+				WindowCollectionClass windowCollection = (WindowCollectionClass)Windows;
+				return windowCollection.GetWindow(Module1.GetActiveDocumentWindow(Module1.AfxGetMainWnd()));
+			}
+		}
+
+		public override TabView ActiveTabView
+		{
+			get
+			{
+				Window window = ActiveWindow;
+				if (window == null)
+					return null;
+
+				return window.ActiveTabView;
+			}
+		}
 
 
-		public override ApplicationSettings Settings { get { throw new NotSupportedException(); } }
+		public override ApplicationSettings Settings
+		{
+			get
+			{
+				if (settings == null)
+					settings = new ApplicationSettingsClass();
 
-		public override DxfLoadConverterSettings DxfLoadConverterSettings { get { throw new NotSupportedException(); } }
+				return settings;
+			}
+		}
 
-		public override DxfSaveConverterSettings DxfSaveConverterSettings { get { throw new NotSupportedException(); } }
+		public override DxfLoadConverterSettings DxfLoadConverterSettings
+		{
+			get
+			{
+				if (dxfLoadConverterSettings == null)
+					dxfLoadConverterSettings = new DxfLoadConverterSettingsClass();
 
-		public override SxfSaveConverterSettings SxfSaveConverterSettings { get { throw new NotSupportedException(); } }
+				return dxfLoadConverterSettings;
+			}
+		}
 
-		public override PdfSaveConverterSettings PdfSaveConverterSettings { get { throw new NotSupportedException(); } }
+		public override DxfSaveConverterSettings DxfSaveConverterSettings
+		{
+			get
+			{
+				if (dxfSaveConverterSettings == null)
+					dxfSaveConverterSettings = new DxfSaveConverterSettingsClass();
 
-		public override SxfLoadConverterSettings SxfLoadConverterSettings { get { throw new NotSupportedException(); } }
+				return dxfSaveConverterSettings;
+			}
+		}
 
-		public override JwLoadConverterSettings JwLoadConverterSettings { get { throw new NotSupportedException(); } }
+		public override SxfSaveConverterSettings SxfSaveConverterSettings
+		{
+			get
+			{
+				if (sxfSaveConverterSettings == null)
+					sxfSaveConverterSettings = new SxfSaveConverterSettingsClass();
 
-		public override JwSaveConverterSettings JwSaveConverterSettings { get { throw new NotSupportedException(); } }
+				return sxfSaveConverterSettings;
+			}
+		}
 
-		public override bool ShowDxfConverterSettingsDialog { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+		public override PdfSaveConverterSettings PdfSaveConverterSettings
+		{
+			get
+			{
+				if (pdfSaveConverterSettings == null)
+					pdfSaveConverterSettings = new PdfSaveConverterSettingsClass();
 
-		public override bool ShowSxfConverterSettingsDialog { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+				return pdfSaveConverterSettings;
+			}
+		}
 
-		public override bool ShowPdfConverterSettingsDialog { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+		public override SxfLoadConverterSettings SxfLoadConverterSettings
+		{
+			get
+			{
+				if (sxfLoadConverterSettings == null)
+					sxfLoadConverterSettings = new SxfLoadConverterSettingsClass();
 
-		public override bool ShowJwConverterSettingsDialog { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+				return sxfLoadConverterSettings;
+			}
+		}
 
-		public override LayerBar LayerBar { get { throw new NotSupportedException(); } }
+		public override JwLoadConverterSettings JwLoadConverterSettings
+		{
+			get
+			{
+				if (jwLoadConverterSettings == null)
+					jwLoadConverterSettings = new JwLoadConverterSettingsClass();
 
-		public override DrawingBar DrawingBar { get { throw new NotSupportedException(); } }
+				return jwLoadConverterSettings;
+			}
+		}
 
-		public override DrawComponentBar DrawComponentBar { get { throw new NotSupportedException(); } }
+		public override JwSaveConverterSettings JwSaveConverterSettings
+		{
+			get
+			{
+				if (jwSaveConverterSettings == null)
+					jwSaveConverterSettings = new JwSaveConverterSettingsClass();
 
-		public override StatusBar StatusBar { get { throw new NotSupportedException(); } }
+				return jwSaveConverterSettings;
+			}
+		}
+
+		public override bool ShowDxfConverterSettingsDialog
+		{
+			get
+			{
+				return GetShowDxfSettingsDialog() != 0;
+			}
+			set
+			{
+				SetShowDxfSettingsDialog(value ? 1 : 0);
+			}
+		}
+
+		public override bool ShowSxfConverterSettingsDialog
+		{
+			get
+			{
+				return GetShowSxfSettingsDialog() != 0;
+			}
+			set
+			{
+				SetShowSxfSettingsDialog(value ? 1 : 0);
+			}
+		}
+
+		public override bool ShowPdfConverterSettingsDialog
+		{
+			get
+			{
+				return GetShowPdfSettingsDialog() != 0;
+			}
+			set
+			{
+				SetShowPdfSettingsDialog(value ? 1 : 0);
+			}
+		}
+
+		public override bool ShowJwConverterSettingsDialog
+		{
+			get
+			{
+				return GetShowJwSettingsDialog() != 0;
+			}
+			set
+			{
+				SetShowJwSettingsDialog(value ? 1 : 0);
+			}
+		}
+
+		public override LayerBar LayerBar
+		{
+			get
+			{
+				if (layerBar == null)
+					layerBar = new LayerBarClass();
+
+				return layerBar;
+			}
+		}
+
+		public override DrawingBar DrawingBar
+		{
+			get
+			{
+				if (drawingBar == null)
+					drawingBar = new DrawingBarClass();
+
+				return drawingBar;
+			}
+		}
+
+		public override DrawComponentBar DrawComponentBar
+		{
+			get
+			{
+				if (drawComponentBar == null)
+					drawComponentBar = new DrawComponentBarClass();
+
+				return drawComponentBar;
+			}
+		}
+
+		public override StatusBar StatusBar
+		{
+			get
+			{
+				if (statusBar == null)
+					statusBar = new StatusBarClass();
+
+				return statusBar;
+			}
+		}
 
 		public override ShapeFillet ShapeFillet { get { throw new NotSupportedException(); } }
 

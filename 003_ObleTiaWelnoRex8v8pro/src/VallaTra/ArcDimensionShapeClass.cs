@@ -21,8 +21,12 @@ namespace VallaTra
             {
                 EnsureObject();
                 NativePoint2d* GETARC_point = NativeMethods.RCAPI_GetArcDimension((ArcDimension2dFeature*)this.GetNativeFeature());
-                Point2d p = new Point2d(GETARC_point->x, GETARC_point->y);
+                Point2d p = new Point2d(Module1.algb(GETARC_point), Module1.alfz(GETARC_point));
                 return p;
+            }
+            set
+            {
+                SetDimensionValue("CenterPoint", value);
             }
         }
 
@@ -33,6 +37,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionRadius((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("Radius", value);
+            }
         }
 
         public unsafe override double StartAngle
@@ -42,6 +50,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartAngle((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("StartAngle", value);
+            }
         }
         public unsafe override double EndAngle
         {
@@ -50,6 +62,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndAngle((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("EndAngle", value);
+            }
         }
         public unsafe override double ProjectionLineLength
         {
@@ -57,6 +73,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionProjectionLineLength((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineLength", value);
             }
         }
 
@@ -69,6 +89,10 @@ namespace VallaTra
                 EnsureObject();
                 bool result = (NativeMethods.RCAPI_GetArcDimensionShowStartDimensionLine((ArcDimension2dFeature*)this.GetNativeFeature()) == 1);
                 return result;
+            }
+            set
+            {
+                SetDimensionValue("ShowStartDimensionLine", value);
             }
         }
 
@@ -84,6 +108,10 @@ namespace VallaTra
             }
 
 
+            set
+            {
+                SetDimensionValue("ShowEndDimensionLine", value);
+            }
         }
 
         public unsafe override ArrowType StartArrowType
@@ -92,6 +120,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartArrowType((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("StartArrowType", value);
             }
         }
 
@@ -102,6 +134,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndArrowType((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("EndArrowType", value);
+            }
         }
 
         public unsafe override double StartArrowSize
@@ -110,6 +146,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartArrowSize((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("StartArrowSize", value);
             }
         }
 
@@ -120,6 +160,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndArrowSize((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("EndArrowSize", value);
+            }
         }
 
         public unsafe override double StartOutsideLength
@@ -128,6 +172,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartOutsideLength((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("StartOutsideLength", value);
             }
         }
 
@@ -138,6 +186,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndOutsideLength((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("EndOutsideLength", value);
+            }
         }
 
         public unsafe override ProjectionLineMode ProjectionLineMode
@@ -146,6 +198,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionProjectionLineMode((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineMode", value);
             }
         }
 
@@ -156,6 +212,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartProjectionLineOffset((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("StartProjectionLineOffset", value);
+            }
         }
 
         public unsafe override double EndProjectionLineOffset
@@ -164,6 +224,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndProjectionLineOffset((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("EndProjectionLineOffset", value);
             }
         }
 
@@ -174,6 +238,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionStartProjectionLineExtension((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("StartProjectionLineExtension", value);
+            }
         }
 
         public unsafe override double EndProjectionLineExtension
@@ -182,6 +250,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionEndProjectionLineExtension((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("EndProjectionLineExtension", value);
             }
         }
 
@@ -196,6 +268,10 @@ namespace VallaTra
                 return result;
             }
 
+            set
+            {
+                SetDimensionValue("ShowStartProjectionLine", value);
+            }
         }
 
         public unsafe override bool ShowEndProjectionLine
@@ -209,6 +285,10 @@ namespace VallaTra
                 return result;
             }
 
+            set
+            {
+                SetDimensionValue("ShowEndProjectionLine", value);
+            }
         }
 
         public unsafe override ArcDimensionProjectionLineRadialMode ArcDimensionProjectionLineRadialMode
@@ -217,6 +297,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionArcDimensionProjectionLineRadialMode((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("ArcDimensionProjectionLineRadialMode", value);
             }
         }
 
@@ -227,6 +311,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionLengthUnitFormatType((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("LengthUnitFormatType", value);
+            }
         }
 
         public unsafe override double LengthScale
@@ -236,6 +324,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionLengthScale((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("LengthScale", value);
+            }
         }
         public unsafe override double LengthRound
         {
@@ -243,6 +335,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionLengthRound((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("LengthRound", value);
             }
         }
 
@@ -253,6 +349,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionSeparateText((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("SeparateText", value);
+            }
         }
 
         public unsafe override ArcSymbolPositionType ArcSymbolPositionType
@@ -261,6 +361,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionArcSymbolPositionType((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("ArcSymbolPositionType", value);
             }
         }
 
@@ -273,6 +377,10 @@ namespace VallaTra
                 EnsureObject();
                 bool result = (NativeMethods.RCAPI_GetArcDimensionUseProjectionLineColor((ArcDimension2dFeature*)this.GetNativeFeature()) == 1);
                 return result;
+            }
+            set
+            {
+                SetDimensionValue("UseProjectionLineColor", value);
             }
         }
 
@@ -289,6 +397,10 @@ namespace VallaTra
                 int colorNumber = NativeMethods.RCAPI_GetArcDimensionProjectionLineColorNumber(rcarcdim);
                 return this.doc.Colors.GetColorByNumber(colorNumber);
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineColorNumber", value);
+            }
         }
 
         public unsafe override bool UseProjectionLineLinetype
@@ -302,6 +414,10 @@ namespace VallaTra
                 return result;
             }
 
+            set
+            {
+                SetDimensionValue("UseProjectionLineLinetype", value);
+            }
         }
 
         public unsafe override LinetypeItem ProjectionLineLinetype
@@ -317,6 +433,10 @@ namespace VallaTra
                 int linetypeNumber= NativeMethods.RCAPI_GetArcDimensionProjectionLineLinetypeNumber(rcarcdim);
                 return this.doc.Linetypes.GetLinetypeByNumber(linetypeNumber);                
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinetypeNumber", value);
+            }
         }
 
         public unsafe override bool UseProjectionLineLinewidth
@@ -330,6 +450,10 @@ namespace VallaTra
                 return result;
             }
 
+            set
+            {
+                SetDimensionValue("UseProjectionLineLinewidth", value);
+            }
         }
 
         public unsafe override LinewidthItem ProjectionLineLinewidth
@@ -346,6 +470,10 @@ namespace VallaTra
                 return this.doc.Linewidths.GetLinewidthByNumber(linewidthNumber);
                 
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinewidthNumber", value);
+            }
         }
 
         public unsafe override int ProjectionLineColorNumber
@@ -354,6 +482,10 @@ namespace VallaTra
             {
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionProjectionLineColorNumber((ArcDimension2dFeature*)this.GetNativeFeature());
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineColorNumber", value);
             }
         }
 
@@ -364,6 +496,10 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionProjectionLineLinetypeNumber((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinetypeNumber", value);
+            }
         }
 
         public unsafe override int ProjectionLineLinewidthNumber
@@ -373,7 +509,12 @@ namespace VallaTra
                 EnsureObject();
                 return NativeMethods.RCAPI_GetArcDimensionProjectionLineLinewidthNumber((ArcDimension2dFeature*)this.GetNativeFeature());
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinewidthNumber", value);
+            }
         }
 
+        public override ObleTia.WelnoRex.DimensionArrowPosition ArrowPosition { get { return GetDimensionValue<ObleTia.WelnoRex.DimensionArrowPosition>("ArrowPosition"); } set { SetDimensionValue("ArrowPosition", value); } }
     }
 }

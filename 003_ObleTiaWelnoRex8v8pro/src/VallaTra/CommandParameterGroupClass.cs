@@ -27,6 +27,36 @@ namespace VallaTra
 			}
 		}
 
+		public override unsafe ParameterItem[] Items
+		{
+			get
+			{
+				EnsureObject();
+				int[] ids = Module1.GetParameterItemIds(command.GetNativeCommand(), index);
+				ParameterItem[] items = new ParameterItem[ids.Length];
+				for (int i = 0; i < ids.Length; i++)
+				{
+					items[i] = command.GetParameterItem(ids[i]);
+				}
+				return items;
+			}
+		}
+
+		public override unsafe ParameterItem AddParameterItem(ParameterItemType type, string name)
+		{
+			EnsureObject();
+			if (name == null)
+			{
+				throw new ArgumentNullException();
+			}
+			int paramID = Module1.AddParameterItem(command.GetNativeCommand(), index, ParameterItemClass.ConvertParameterItemType(type), name);
+			if (paramID == -1)
+			{
+				throw new ArgumentException();
+			}
+			return command.GetParameterItem(paramID);
+		}
+
 		public CommandParameterGroupClass(CommandClass command, int index)
 		{
 			this.command = command;

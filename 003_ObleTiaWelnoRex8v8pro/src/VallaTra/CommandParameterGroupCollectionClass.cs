@@ -33,6 +33,21 @@ namespace VallaTra
 			}
 		}
 
+		public override unsafe int Count
+		{
+			get
+			{
+				EnsureObject();
+				return Module1.GetParameterGroupCount(command.GetNativeCommand());
+			}
+		}
+
+		public override unsafe CommandParameterGroup Add()
+		{
+			EnsureObject();
+			return this[Module1.AddParameterGroup(command.GetNativeCommand())];
+		}
+
 		public CommandParameterGroupCollectionClass(CommandClass command)
 		{
 			this.command = command;

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
@@ -18,6 +19,19 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Colors.GetColorByNumber((int)Module1.alth(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -31,6 +45,19 @@ namespace VallaTra
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linetypes.GetLinetypeByNumber((int)Module1.altj(nativeFeature));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				LinetypeNumber = value.Number;
 			}
 		}
 
@@ -46,11 +73,53 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linewidths.GetLinewidthByNumber((int)Module1.altk(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				LinewidthNumber = value.Number;
+			}
 		}
 
-		public override string DimensionText { get; set; }
+		public override unsafe string DimensionText
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "DimensionText", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "DimensionText", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
-		public override string DimentionText { get; set; }
+		public override string DimentionText
+		{
+			get
+			{
+				return DimensionText;
+			}
+			set
+			{
+				DimensionText = value;
+			}
+		}
 
 		public override unsafe bool AutoDimensionText
 		{
@@ -60,6 +129,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.allt((Dimension2dFeatureBase*)GetNativeFeature()) != 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "AutoDimensionText", value ? 1 : 0) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe DimensionTextPositionFreeMode DimensionTextPositionFreeMode
@@ -68,6 +145,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.alls((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextPositionFreeMode", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -80,6 +165,15 @@ namespace VallaTra
 				NativePoint2d* ptr = Module1.alla((Dimension2dFeatureBase*)nativeFeature);
 				return new Point2d(Module1.algb(ptr), Module1.alfz(ptr));
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextPoint", new double[] { value.X, value.Y }) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe Point2d DimentionTextPoint
@@ -91,6 +185,10 @@ namespace VallaTra
 				NativePoint2d* ptr = Module1.alla((Dimension2dFeatureBase*)nativeFeature);
 				return new Point2d(Module1.algb(ptr), Module1.alfz(ptr));
 			}
+			set
+			{
+				DimensionTextPoint = value;
+			}
 		}
 
 		public override unsafe bool ExtendDimensionLine
@@ -100,6 +198,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aprt((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ExtendDimensionLine", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -111,9 +217,36 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apru((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "AlwaysDimensionLineInside", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
-		public override string FontName { get; set; }
+		public override unsafe string FontName
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "FontName", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "FontName", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
 		public override unsafe bool UseTextColor
 		{
@@ -122,6 +255,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apyd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "UseTextColor", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -133,6 +274,19 @@ namespace VallaTra
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
 				return doc.Colors.GetColorByNumber((int)Module1.apyb(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				TextColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe bool Bold
@@ -143,6 +297,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxz((Dimension2dFeatureBase*)GetNativeFeature()) != 0;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "Bold", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double Slant
@@ -151,6 +313,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "Slant", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -161,6 +332,15 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxv((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "FontHeight", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double WidthScale
@@ -169,6 +349,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxt((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "WidthScale", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -179,6 +368,15 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxr((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "Spacing", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int Precision
@@ -187,6 +385,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxq((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "Precision", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -198,6 +404,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aprx((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowZero", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe bool ShowAboveZero
@@ -207,6 +421,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aprw((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowAboveZero", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -218,6 +440,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apry((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowUnitZero1", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe bool ShowUnitZero2
@@ -228,6 +458,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.aprz((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowUnitZero2", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -236,6 +474,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextVerticalPosition", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -246,6 +492,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxo((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextHorizontalPosition", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double DimensionTextDistance
@@ -254,6 +508,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxn((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextDistance", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -264,6 +527,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxm((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextAngleType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double DimensionTextAngle
@@ -272,6 +543,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxl((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextAngle", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -283,6 +563,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxk((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "DimensionTextFullWidth", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe DimensionToleranceType ToleranceType
@@ -291,6 +579,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxj((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ToleranceType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -301,6 +597,15 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxi((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "Tolerance1", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double Tolerance2
@@ -309,6 +614,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxh((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "Tolerance2", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -320,6 +634,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxg((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowDimensionTextToleranceLimits", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int TolerancePrecision
@@ -328,6 +650,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxf((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "TolerancePrecision", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -339,6 +669,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apsb((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowToleranceZero", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe bool ShowToleranceAboveZero
@@ -348,6 +686,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apsa((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowToleranceAboveZero", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -359,6 +705,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apsc((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowToleranceUnitZero1", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe bool ShowToleranceUnitZero2
@@ -368,6 +722,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apsd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowToleranceUnitZero2", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -379,6 +741,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apse((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ShowToleranceMinusZeroMark", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe double ToleranceTextSizeRatio
@@ -387,6 +757,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxe((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "ToleranceTextSizeRatio", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -397,6 +776,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxd((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ToleranceVerticalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -405,6 +792,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apxc((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ToleranceHorizontalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -416,9 +811,36 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxb((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ToleranceAddParenthesis", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
-		public override string PreText { get; set; }
+		public override unsafe string PreText
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "PreText", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "PreText", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
 		public override unsafe DimensionTextStepType InsideTextType
 		{
@@ -427,11 +849,57 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apxa((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "InsideTextType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
-		public override string InsideText1 { get; set; }
+		public override unsafe string InsideText1
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "InsideText1", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "InsideText1", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
-		public override string InsideTex2 { get; set; }
+		public override unsafe string InsideTex2
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "InsideText2", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "InsideText2", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
 		public override unsafe double InsideTextSizeRatio
 		{
@@ -439,6 +907,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwx((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "InsideTextSizeRatio", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -449,6 +926,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apww((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "InsideTextVerticalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -457,6 +942,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwv((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "InsideTextHorizontalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -467,11 +960,57 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apwu((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "PostTextType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
-		public override string PostText1 { get; set; }
+		public override unsafe string PostText1
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "PostText1", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "PostText1", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
-		public override string PostText2 { get; set; }
+		public override unsafe string PostText2
+		{
+			get
+			{
+				EnsureObject();
+				return (string)GetDimensionValue(GetNativeFeature(), "PostText2", typeof(string));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (SetDimensionValue(GetNativeFeature(), "PostText2", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
+		}
 
 		public override unsafe double PostTextSizeRatio
 		{
@@ -479,6 +1018,15 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwt((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				ApiUtility.EnsureFiniteValue(value);
+				if (SetDimensionValue(GetNativeFeature(), "PostTextSizeRatio", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -489,6 +1037,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apws((Dimension2dFeatureBase*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "PostTextVerticalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -497,6 +1053,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwr((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "PostTextHorizontalArrangeType", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -508,6 +1072,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apwq((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "AutoArrowPosition", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -516,6 +1088,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apwp((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "NotSettledArrowPositionMode", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -526,6 +1106,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.alth(GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "ColorNumber", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int LinetypeNumber
@@ -534,6 +1122,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.altj(GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "LinetypeNumber", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -544,6 +1140,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.altk(GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "LinewidthNumber", value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int TextColorNumber
@@ -552,6 +1156,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apyb((Dimension2dFeatureBase*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetDimensionValue(GetNativeFeature(), "TextColorNumber", value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 	}

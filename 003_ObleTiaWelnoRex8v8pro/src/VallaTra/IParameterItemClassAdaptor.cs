@@ -9,5 +9,9 @@ namespace VallaTra
 		}
 
 		void EnsureObject();
+
+		void SetCommandParameterItem(CommandClass command, int paramID);
+
+		void SetMultipleParameterItem(CommandClass command, int paramID, DJ2Command.CommandParameterType paramType);
 	}
 }

@@ -122,5 +122,9 @@ namespace VallaTra
 			}
 			return documentClass.GetNativeDrawDocument();
 		}
+
+		internal void RaiseCurrentLayerChanged(CurrentLayerChangedEventArgs e) => OnCurrentLayerChanged(e);
+		internal void RaiseLayerChanged(LayerChangedEventArgs e) => OnLayerChanged(e);
+		internal void RaiseLayerDeleting(LayerDeletingEventArgs e) => OnLayerDeleting(e);
 	}
 }

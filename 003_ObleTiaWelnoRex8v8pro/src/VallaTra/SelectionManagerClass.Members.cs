@@ -96,5 +96,7 @@ namespace VallaTra
 			}
 			return shape.RecordID.ToInt64();
 		}
+
+		internal void RaiseSelectionChanged(SelectionChangedEventArgs e) => OnSelectionChanged(e);
 	}
 }

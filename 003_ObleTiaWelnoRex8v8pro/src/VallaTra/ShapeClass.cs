@@ -20,6 +20,28 @@ namespace ObleTia.WelnoRex.Internal
                 case FeatureType.DrawComponent: return typeof(DrawComponentShapeClass);
                 case FeatureType.Region: return typeof(RegionShapeClass);
                 case FeatureType.HatchShape: return typeof(HatchShapeClass);
+                case FeatureType.Circle: return typeof(CircleShapeClass);
+                case FeatureType.Arc: return typeof(ArcShapeClass);
+                case FeatureType.Ellipse: return typeof(EllipseShapeClass);
+                case FeatureType.EllipseArc: return typeof(EllipseArcShapeClass);
+                case FeatureType.BSplineCurve: return typeof(BSplineCurveShapeClass);
+                case FeatureType.LinearDimension: return typeof(LinearDimensionShapeClass);
+                case FeatureType.ParallelDimension: return typeof(ParallelDimensionShapeClass);
+                case FeatureType.AngularDimension: return typeof(AngularDimensionShapeClass);
+                case FeatureType.ArcDimension: return typeof(ArcDimensionShapeClass);
+                case FeatureType.RadiusDimension: return typeof(RadiusDimensionShapeClass);
+                case FeatureType.DiameterDimension: return typeof(DiameterDimensionShapeClass);
+                case FeatureType.Line: return typeof(LineShapeClass);
+                case FeatureType.Polyline: return typeof(PolylineShapeClass);
+                case FeatureType.InfiniteLine: return typeof(InfiniteLineShapeClass);
+                case FeatureType.HalfInfiniteLine: return typeof(HalfInfiniteLineShapeClass);
+                case FeatureType.PointMarker: return typeof(PointMarkerShapeClass);
+                case FeatureType.Text: return typeof(TextShapeClass);
+                case FeatureType.Balloon: return typeof(BalloonShapeClass);
+                case FeatureType.Lead: return typeof(LeadShapeClass);
+                case FeatureType.Tolerance: return typeof(ToleranceShapeClass);
+                case FeatureType.Image: return typeof(ImageShapeClass);
+                case FeatureType.OleObject: return typeof(OleObjectShapeClass);
             }
             return null;
         }

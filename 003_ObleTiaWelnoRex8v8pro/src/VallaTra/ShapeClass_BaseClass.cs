@@ -165,6 +165,15 @@ namespace VallaTra
 
                 return null;
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LayerID = value.ID;
+            }
         }
 
         public override unsafe int LayerID
@@ -192,6 +201,26 @@ namespace VallaTra
                 }
 
                 return -1;
+            }
+            set
+            {
+                EnsureObject();
+                switch (shapeClassType)
+                {
+                    case IShapeClassAdaptor.ShapeClassType.Region:
+                    case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                    case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                        throw new NotSupportedException();
+                }
+                if (!IsValidLayerID(value))
+                {
+                    throw new ArgumentException();
+                }
+                if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
             }
         }
 
@@ -587,7 +616,7 @@ namespace VallaTra
         #region IDisposable 成员
 
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);

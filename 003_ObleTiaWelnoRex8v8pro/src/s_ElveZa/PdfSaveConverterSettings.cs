@@ -98,6 +98,16 @@ namespace VallaTra
                 EnsureObject();
                 return Module1.anah(GetNativePdfSetting());
             }
+            set
+            {
+                EnsureObject();
+                ApiUtility.EnsureFiniteValue(value);
+                if (value <= 0)
+                {
+                    throw new System.ArgumentOutOfRangeException();
+                }
+                Module1.SetPdfDotSize(GetNativePdfSetting(), value);
+            }
         }
 
         /// <summary>

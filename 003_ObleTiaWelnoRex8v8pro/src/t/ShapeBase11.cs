@@ -122,6 +122,13 @@ namespace VallaTra {
                     }
                     return r;
                 }
+                set {
+                    this.EnsureObject();
+                    if (value == null) {
+                        throw new System.ArgumentNullException();
+                    }
+                    this.LayerID = value.ID;
+                }
             }
             public override unsafe int LayerID {
                 get {
@@ -142,6 +149,22 @@ namespace VallaTra {
                             return -1;
                     }
                     return -1;
+                }
+                set {
+                    this.EnsureObject();
+                    switch (this.shapeClassType) {
+                        case IShapeClassAdaptor.ShapeClassType.Region:
+                        case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                        case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                        case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                            throw new System.NotSupportedException();
+                    }
+                    if (!this.IsValidLayerID(value)) {
+                        throw new System.ArgumentException();
+                    }
+                    if (SetFeatureLayerID(this.GetNativeFeature(), value) == 0) {
+                        throw new System.InvalidOperationException();
+                    }
                 }
             }
             public override bool IsTemporary {
@@ -468,7 +491,7 @@ namespace VallaTra {
                     this.ReleaseNativeResources();
                 }
             }
-            public sealed override void Dispose() {
+            public void Dispose() {
                 this.Dispose(true);
                 System.GC.SuppressFinalize((object)this);
             }

@@ -27,6 +27,16 @@ namespace VallaTra {
                     r = (ObleTia.WelnoRex.ColorItem)this.doc.Colors.GetColorByNumber((int) l);
                     return r;
                 }
+                set {
+                    this.EnsureObject();
+                    if (value == null) {
+                        throw new System.ArgumentNullException();
+                    }
+                    if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc) {
+                        throw new System.ArgumentException();
+                    }
+                    this.ColorNumber = value.Number;
+                }
             }
             public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype {
                 get {
@@ -42,6 +52,16 @@ namespace VallaTra {
                     l = NativeApi.GetLinetypeNumber(d);
                     r = (ObleTia.WelnoRex.LinetypeItem)this.doc.Linetypes.GetLinetypeByNumber((int) l);
                     return r;
+                }
+                set {
+                    this.EnsureObject();
+                    if (value == null) {
+                        throw new System.ArgumentNullException();
+                    }
+                    if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc) {
+                        throw new System.ArgumentException();
+                    }
+                    this.LinetypeNumber = value.Number;
                 }
             }
             public override unsafe ObleTia.WelnoRex.LinewidthItem Linewidth {
@@ -59,11 +79,27 @@ namespace VallaTra {
                     r = (ObleTia.WelnoRex.LinewidthItem)this.doc.Linewidths.GetLinewidthByNumber((int) l);
                     return r;
                 }
+                set {
+                    this.EnsureObject();
+                    if (value == null) {
+                        throw new System.ArgumentNullException();
+                    }
+                    if (this.shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != this.doc) {
+                        throw new System.ArgumentException();
+                    }
+                    this.LinewidthNumber = value.Number;
+                }
             }
             public override unsafe int ColorNumber {
                 get {
                     this.EnsureObject();
                     return NativeApi.GetColorNumber(this.GetNativeFeature());
+                }
+                set {
+                    this.EnsureObject();
+                    if (SetFeatureColorNumber(this.GetNativeFeature(), value) == 0) {
+                        throw new System.ArgumentException();
+                    }
                 }
             }
             public override unsafe int LinetypeNumber {
@@ -71,11 +107,23 @@ namespace VallaTra {
                     this.EnsureObject();
                     return NativeApi.GetLinetypeNumber(this.GetNativeFeature());
                 }
+                set {
+                    this.EnsureObject();
+                    if (SetFeatureLinetypeNumber(this.GetNativeFeature(), value) == 0) {
+                        throw new System.ArgumentException();
+                    }
+                }
             }
             public override unsafe int LinewidthNumber {
                 get {
                     this.EnsureObject();
                     return NativeApi.GetLinewidthNumber(this.GetNativeFeature());
+                }
+                set {
+                    this.EnsureObject();
+                    if (SetFeatureLinewidthNumber(this.GetNativeFeature(), value) == 0) {
+                        throw new System.ArgumentException();
+                    }
                 }
             }
             public abstract override double StartParameter {

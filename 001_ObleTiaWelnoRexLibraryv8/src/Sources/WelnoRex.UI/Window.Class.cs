@@ -16,6 +16,11 @@ namespace ObleTia.WelnoRex.UI
         /// ウィンドウ内のビューのコレクションを取得します。
         /// </summary>
         public abstract TabViewCollection TabViews { get; }
+
+        /// <summary>
+        /// アクティブなビューを取得または設定します。
+        /// </summary>
+        public abstract TabView ActiveTabView { get; set; }
         #endregion
 
         /// <summary>

@@ -17,11 +17,6 @@ namespace VallaTra
             temporaryParamItem = null;
         }
 
-        public override ParameterItemType ParameterType
-        {
-            get;
-        }
-
         public override int ID
         {
             get
@@ -30,13 +25,6 @@ namespace VallaTra
                 return paramID;
             }
         }
-        public override string Name { get; set; }
-        public override string Description { get; set; }
-
-        public override bool Enabled { get; set; }
-        public override bool IsEmpty { get; }
-        public override bool IsOptional { get; set; }
-
         public override unsafe ParameterValueSaveMode ValueSaveMode
         {
             set

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
@@ -16,6 +17,14 @@ namespace VallaTra
                 NativePoint2d* center = RcCsLibrary_Inline.GetCircle2dFeatureCenter((Circle2dFeature*)GetNativeFeature());
                 return new Point2d(RcCsLibrary_Inline.GetPoint2dX(center), RcCsLibrary_Inline.GetPoint2dY(center));
             }
+            set
+            {
+                EnsureObject();
+                if (SetCurveCenter(GetNativeFeature(), value.X, value.Y) == 0)
+                {
+                    throw new InvalidOperationException();
+                }
+            }
         }
 
         public override unsafe double Radius
@@ -24,6 +33,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return RcCsLibrary_Inline.GetCircle2dFeatureRadius((Circle2dFeature*)GetNativeFeature());
+            }
+            set
+            {
+                EnsureObject();
+                if (SetCurveRadius(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentOutOfRangeException();
+                }
             }
         }
 

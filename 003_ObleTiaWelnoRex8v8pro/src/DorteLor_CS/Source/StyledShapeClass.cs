@@ -22,6 +22,15 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Colors.GetColorByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureColorIndex(nativeFeature)));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                ColorNumber = value.Number;
+            }
         }
 
         public override unsafe LinetypeItem Linetype
@@ -35,6 +44,15 @@ namespace VallaTra
                 }
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linetypes.GetLinetypeByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinetypeIndex(nativeFeature)));
+            }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LinetypeNumber = value.Number;
             }
         }
 
@@ -50,6 +68,15 @@ namespace VallaTra
                 Feature2dBase* nativeFeature = GetNativeFeature();
                 return doc.Linewidths.GetLinewidthByNumber(Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinewidthIndex(nativeFeature)));
             }
+            set
+            {
+                EnsureObject();
+                if (value == null)
+                {
+                    throw new ArgumentNullException();
+                }
+                LinewidthNumber = value.Number;
+            }
         }
 
         public override unsafe int ColorNumber
@@ -58,6 +85,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureColorIndex(GetNativeFeature()));
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 
@@ -68,6 +103,14 @@ namespace VallaTra
                 EnsureObject();
                 return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinetypeIndex(GetNativeFeature()));
             }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
+            }
         }
 
         public override unsafe int LinewidthNumber
@@ -76,6 +119,14 @@ namespace VallaTra
             {
                 EnsureObject();
                 return Convert.ToInt32(RcCsLibrary_Inline.GetShapeFeatureLinewidthIndex(GetNativeFeature()));
+            }
+            set
+            {
+                EnsureObject();
+                if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+                {
+                    throw new ArgumentException();
+                }
             }
         }
 

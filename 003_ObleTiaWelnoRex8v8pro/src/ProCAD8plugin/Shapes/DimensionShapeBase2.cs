@@ -26,6 +26,10 @@ namespace VallaTra
 					return this.doc.Colors.GetColorByNumber((int)Module1.alth(nativeFeature));
 				}
 			}
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -42,6 +46,10 @@ namespace VallaTra
 					Feature2dBase* nativeFeature = this.GetNativeFeature();
 					return this.doc.Linetypes.GetLinetypeByNumber((int)Module1.altj(nativeFeature));
 				}
+			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
 			}
 		}
 
@@ -61,19 +69,15 @@ namespace VallaTra
 						Module1.altk(nativeFeature));
 				}
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 
-		public override string DimensionText
-		{
-			get;
-			set;
-		}
+		public override string DimensionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
-		public override string DimentionText
-		{
-			get;
-			set;
-		}
+		public override string DimentionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
 		public override unsafe bool AutoDimensionText
 		{
@@ -84,6 +88,10 @@ namespace VallaTra
 				bool result = ((Module1.allt((Dimension2dFeatureBase*)this.GetNativeFeature()) != 1) ? true : false);
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("AutoDimensionText", value);
+			}
 		}
 
 		public override unsafe DimensionTextPositionFreeMode DimensionTextPositionFreeMode
@@ -92,6 +100,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.alls((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextPositionFreeMode", value);
 			}
 		}
 
@@ -104,6 +116,10 @@ namespace VallaTra
 				Point2d point2 = new Point2d(Module1.algb(point), Module1.alfz(point));
 				return point2;
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
+			}
 		}
 
 		public override unsafe Point2d DimentionTextPoint
@@ -114,6 +130,10 @@ namespace VallaTra
 				NativePoint2d* point = Module1.alla((Dimension2dFeatureBase*)this.GetNativeFeature());
 				Point2d point2 = new Point2d(Module1.algb(point), Module1.alfz(point));
 				return point2;
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextPoint", value);
 			}
 		}
 
@@ -126,6 +146,10 @@ namespace VallaTra
 				bool result = Module1.aprt((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ExtendDimensionLine", value);
+			}
 		}
 
 		public override unsafe bool AlwaysDimensionLineInside
@@ -137,13 +161,13 @@ namespace VallaTra
 				bool result = Module1.apru((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("AlwaysDimensionLineInside", value);
+			}
 		}
 
-		public override string FontName
-		{
-			get;
-			set;
-		}
+		public override string FontName { get { return GetDimensionValue<string>("FontName"); } set { SetDimensionValue("FontName", value); } }
 
 		public override unsafe bool UseTextColor
 		{
@@ -154,6 +178,10 @@ namespace VallaTra
 				bool result = Module1.apyd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("UseTextColor", value);
+			}
 		}
 
 		public override unsafe ColorItem TextColor
@@ -163,6 +191,10 @@ namespace VallaTra
 				this.EnsureObject();
 				Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber((int)Module1.apyb(nativeFeature));
+			}
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
 			}
 		}
 
@@ -175,6 +207,10 @@ namespace VallaTra
 				bool result = ((Module1.apxz((Dimension2dFeatureBase*)this.GetNativeFeature()) == 0) ? false : true);
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("Bold", value);
+			}
 		}
 
 		public override unsafe double Slant
@@ -183,6 +219,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxx((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Slant", value);
 			}
 		}
 
@@ -193,6 +233,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxv((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("FontHeight", value);
+			}
 		}
 
 		public override unsafe double WidthScale
@@ -201,6 +245,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxt((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("WidthScale", value);
 			}
 		}
 
@@ -211,6 +259,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxx((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("Spacing", value);
+			}
 		}
 
 		public override unsafe int Precision
@@ -219,6 +271,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxq((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Precision", value);
 			}
 		}
 
@@ -231,6 +287,10 @@ namespace VallaTra
 				bool result = Module1.aprx((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowZero", value);
+			}
 		}
 
 		public override unsafe bool ShowAboveZero
@@ -241,6 +301,10 @@ namespace VallaTra
 				this.EnsureObject();
 				bool result = Module1.aprw((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
+			}
+			set
+			{
+				SetDimensionValue("ShowAboveZero", value);
 			}
 		}
 
@@ -253,6 +317,10 @@ namespace VallaTra
 				bool result = Module1.apry((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowUnitZero1", value);
+			}
 		}
 
 		public override unsafe bool ShowUnitZero2
@@ -264,6 +332,10 @@ namespace VallaTra
 				bool result = Module1.aprz((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowUnitZero2", value);
+			}
 		}
 
 		public override unsafe DimensionTextVerticalPosition DimensionTextVerticalPosition
@@ -272,6 +344,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextVerticalPosition", value);
 			}
 		}
 
@@ -282,6 +358,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxo((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextHorizontalPosition", value);
+			}
 		}
 
 		public override unsafe double DimensionTextDistance
@@ -290,6 +370,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxn((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextDistance", value);
 			}
 		}
 
@@ -300,6 +384,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxm((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextAngleType", value);
+			}
 		}
 
 		public override unsafe double DimensionTextAngle
@@ -308,6 +396,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxl((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("DimensionTextAngle", value);
 			}
 		}
 
@@ -320,6 +412,10 @@ namespace VallaTra
 				bool result = Module1.apxk((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("DimensionTextFullWidth", value);
+			}
 		}
 
 		public override unsafe DimensionToleranceType ToleranceType
@@ -328,6 +424,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxj((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceType", value);
 			}
 		}
 
@@ -338,6 +438,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxi((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("Tolerance1", value);
+			}
 		}
 
 		public override unsafe double Tolerance2
@@ -346,6 +450,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxh((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("Tolerance2", value);
 			}
 		}
 
@@ -358,6 +466,10 @@ namespace VallaTra
 				bool result = Module1.apxg((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowDimensionTextToleranceLimits", value);
+			}
 		}
 
 		public override unsafe int TolerancePrecision
@@ -366,6 +478,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxf((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("TolerancePrecision", value);
 			}
 		}
 
@@ -378,6 +494,10 @@ namespace VallaTra
 				bool result = Module1.apsb((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceZero", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceAboveZero
@@ -388,6 +508,10 @@ namespace VallaTra
 				this.EnsureObject();
 				bool result = Module1.apsa((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
+			}
+			set
+			{
+				SetDimensionValue("ShowToleranceAboveZero", value);
 			}
 		}
 
@@ -400,6 +524,10 @@ namespace VallaTra
 				bool result = Module1.apsc((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero1", value);
+			}
 		}
 
 		public override unsafe bool ShowToleranceUnitZero2
@@ -410,6 +538,10 @@ namespace VallaTra
 				this.EnsureObject();
 				bool result = Module1.apsd((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
+			}
+			set
+			{
+				SetDimensionValue("ShowToleranceUnitZero2", value);
 			}
 		}
 
@@ -422,6 +554,10 @@ namespace VallaTra
 				bool result = Module1.apse((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ShowToleranceMinusZeroMark", value);
+			}
 		}
 
 		public override unsafe double ToleranceTextSizeRatio
@@ -430,6 +566,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxe((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceTextSizeRatio", value);
 			}
 		}
 
@@ -440,6 +580,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxd((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ToleranceVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType ToleranceHorizontalArrangeType
@@ -448,6 +592,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apxc((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("ToleranceHorizontalArrangeType", value);
 			}
 		}
 
@@ -460,13 +608,13 @@ namespace VallaTra
 				bool result = Module1.apxb((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("ToleranceAddParenthesis", value);
+			}
 		}
 
-		public override string PreText
-		{
-			get;
-			set;
-		}
+		public override string PreText { get { return GetDimensionValue<string>("PreText"); } set { SetDimensionValue("PreText", value); } }
 
 		public override unsafe DimensionTextStepType InsideTextType
 		{
@@ -475,19 +623,15 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apxa((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("InsideTextType", value);
+			}
 		}
 
-		public override string InsideText1
-		{
-			get;
-			set;
-		}
+		public override string InsideText1 { get { return GetDimensionValue<string>("InsideText1"); } set { SetDimensionValue("InsideText1", value); } }
 
-		public override string InsideTex2
-		{
-			get;
-			set;
-		}
+		public override string InsideTex2 { get { return GetDimensionValue<string>("InsideText2"); } set { SetDimensionValue("InsideText2", value); } }
 
 		public override unsafe double InsideTextSizeRatio
 		{
@@ -495,6 +639,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apwx((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("InsideTextSizeRatio", value);
 			}
 		}
 
@@ -505,6 +653,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apww((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("InsideTextVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType InsideTextHorizontalArrangeType
@@ -513,6 +665,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apwv((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("InsideTextHorizontalArrangeType", value);
 			}
 		}
 
@@ -523,19 +679,15 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apwu((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("PostTextType", value);
+			}
 		}
 
-		public override string PostText1
-		{
-			get;
-			set;
-		}
+		public override string PostText1 { get { return GetDimensionValue<string>("PostText1"); } set { SetDimensionValue("PostText1", value); } }
 
-		public override string PostText2
-		{
-			get;
-			set;
-		}
+		public override string PostText2 { get { return GetDimensionValue<string>("PostText2"); } set { SetDimensionValue("PostText2", value); } }
 
 		public override unsafe double PostTextSizeRatio
 		{
@@ -543,6 +695,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apwt((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("PostTextSizeRatio", value);
 			}
 		}
 
@@ -553,6 +709,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.apws((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("PostTextVerticalArrangeType", value);
+			}
 		}
 
 		public override unsafe TextHorizontalArrangeType PostTextHorizontalArrangeType
@@ -561,6 +721,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apwr((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("PostTextHorizontalArrangeType", value);
 			}
 		}
 
@@ -573,6 +737,10 @@ namespace VallaTra
 				bool result = Module1.apwq((Dimension2dFeatureBase*)this.GetNativeFeature()) == 1;
 				return result;
 			}
+			set
+			{
+				SetDimensionValue("AutoArrowPosition", value);
+			}
 		}
 
 		public override unsafe NotSettledArrowPositionMode NotSettledArrowPositionMode
@@ -581,6 +749,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apwp((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("NotSettledArrowPositionMode", value);
 			}
 		}
 
@@ -591,6 +763,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.alth(this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("ColorNumber", value);
+			}
 		}
 
 		public override unsafe int LinetypeNumber
@@ -599,6 +775,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.altj(this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("LinetypeNumber", value);
 			}
 		}
 
@@ -609,6 +789,10 @@ namespace VallaTra
 				this.EnsureObject();
 				return Module1.altk(this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LinewidthNumber", value);
+			}
 		}
 
 		public override unsafe int TextColorNumber
@@ -617,6 +801,10 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return Module1.apyb((Dimension2dFeatureBase*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("TextColorNumber", value);
 			}
 		}
 	}

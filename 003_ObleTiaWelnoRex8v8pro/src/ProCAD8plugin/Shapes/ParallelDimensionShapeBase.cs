@@ -53,7 +53,7 @@ namespace VallaTra
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			this.Dispose(true);
 			GC.SuppressFinalize(this);
@@ -172,6 +172,15 @@ namespace VallaTra
 					return null;
 				}
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -187,6 +196,29 @@ namespace VallaTra
 				else
 				{
 					return -1;
+				}
+			}
+			set
+			{
+				EnsureObject();
+				switch (shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				unsafe
+				{
+					if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+					{
+						throw new InvalidOperationException();
+					}
 				}
 			}
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Resources;
 using System.Runtime.ExceptionServices;
@@ -22,6 +23,15 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = this.GetNativeFeature();
 				return this.doc.Colors.GetColorByNumber(NativeMethods.GetColorNumber(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -35,6 +45,15 @@ namespace VallaTra
 				}
 				Feature2dBase* nativeFeature = this.GetNativeFeature();
 				return this.doc.Linetypes.GetLinetypeByNumber(NativeMethods.GetLinetypeNumber(nativeFeature));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinetypeNumber = value.Number;
 			}
 		}
 
@@ -50,6 +69,15 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = this.GetNativeFeature();
 				return this.doc.Linewidths.GetLinewidthByNumber(NativeMethods.GetLinewidthNumber(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinewidthNumber = value.Number;
+			}
 		}
 
 		public override unsafe int ColorNumber
@@ -58,6 +86,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return NativeMethods.GetColorNumber(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -68,6 +104,14 @@ namespace VallaTra
 				EnsureObject();
 				return NativeMethods.GetLinetypeNumber(this.GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int LinewidthNumber
@@ -76,6 +120,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return NativeMethods.GetLinewidthNumber(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 

@@ -21,9 +21,13 @@ public override unsafe ObleTia.WelnoRex.ColorItem Color
         {
             return null;
         }
-        VallaTra.Feature2dBase* feature;
+        Feature2dBase* feature;
         feature = GetNativeFeature();
-        return doc.Colors.GetColorByNumber(VallaTra.Module1.alth(feature));
+        return doc.Colors.GetColorByNumber(Module1.alth(feature));
+    }
+    set
+    {
+        SetDimensionValue("ColorNumber", value);
     }
 }
 
@@ -39,9 +43,13 @@ public override unsafe ObleTia.WelnoRex.LinetypeItem Linetype
         {
             return null;
         }
-        VallaTra.Feature2dBase* feature;
+        Feature2dBase* feature;
         feature = GetNativeFeature();
-        return doc.Linetypes.GetLinetypeByNumber(VallaTra.Module1.altj(feature));
+        return doc.Linetypes.GetLinetypeByNumber(Module1.altj(feature));
+    }
+    set
+    {
+        SetDimensionValue("LinetypeNumber", value);
     }
 }
 
@@ -57,9 +65,13 @@ public override unsafe ObleTia.WelnoRex.LinewidthItem Linewidth
         {
             return null;
         }
-        VallaTra.Feature2dBase* feature;
+        Feature2dBase* feature;
         feature = GetNativeFeature();
-        return doc.Linewidths.GetLinewidthByNumber(VallaTra.Module1.altk(feature));
+        return doc.Linewidths.GetLinewidthByNumber(Module1.altk(feature));
+    }
+    set
+    {
+        SetDimensionValue("LinewidthNumber", value);
     }
 }
 
@@ -73,7 +85,7 @@ public override unsafe bool AutoDimensionText
     {
         EnsureObject();
         bool ret;
-        if (VallaTra.Module1.allt((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) != 1)
+        if (Module1.allt((Dimension2dFeatureBase*)GetNativeFeature()) != 1)
         {
             ret = true;
         }
@@ -82,6 +94,10 @@ public override unsafe bool AutoDimensionText
             ret = false;
         }
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("AutoDimensionText", value);
     }
 }
 
@@ -93,7 +109,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextPositionFreeMode DimensionT
     get
     {
         EnsureObject();
-        return VallaTra.Module1.alls((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.alls((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextPositionFreeMode", value);
     }
 }
 
@@ -106,10 +126,14 @@ public override unsafe ObleTia.WelnoRex.Geometry.Point2d DimensionTextPoint
     {
         EnsureObject();
         NativePoint2d* point;
-        point = VallaTra.Module1.alla((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        point = Module1.alla((Dimension2dFeatureBase*)GetNativeFeature());
         ObleTia.WelnoRex.Geometry.Point2d ret;
-        ret = new ObleTia.WelnoRex.Geometry.Point2d(VallaTra.Module1.algb(point), VallaTra.Module1.alfz(point));
+        ret = new ObleTia.WelnoRex.Geometry.Point2d(Module1.algb(point), Module1.alfz(point));
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextPoint", value);
     }
 }
 
@@ -123,10 +147,14 @@ public override unsafe ObleTia.WelnoRex.Geometry.Point2d DimentionTextPoint
     {
         EnsureObject();
         NativePoint2d* point;
-        point = VallaTra.Module1.alla((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        point = Module1.alla((Dimension2dFeatureBase*)GetNativeFeature());
         ObleTia.WelnoRex.Geometry.Point2d ret;
-        ret = new ObleTia.WelnoRex.Geometry.Point2d(VallaTra.Module1.algb(point), VallaTra.Module1.alfz(point));
+        ret = new ObleTia.WelnoRex.Geometry.Point2d(Module1.algb(point), Module1.alfz(point));
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextPoint", value);
     }
 }
 
@@ -140,8 +168,12 @@ public override unsafe bool ExtendDimensionLine
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.aprt((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.aprt((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ExtendDimensionLine", value);
     }
 }
 
@@ -155,8 +187,12 @@ public override unsafe bool AlwaysDimensionLineInside
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apru((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apru((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("AlwaysDimensionLineInside", value);
     }
 }
 
@@ -170,8 +206,12 @@ public override unsafe bool UseTextColor
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apyd((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apyd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("UseTextColor", value);
     }
 }
 
@@ -183,9 +223,13 @@ public override unsafe ObleTia.WelnoRex.ColorItem TextColor
     get
     {
         EnsureObject();
-        VallaTra.Dimension2dFeatureBase* feature;
-        feature = (VallaTra.Dimension2dFeatureBase*)GetNativeFeature();
-        return doc.Colors.GetColorByNumber(VallaTra.Module1.apyb(feature));
+        Dimension2dFeatureBase* feature;
+        feature = (Dimension2dFeatureBase*)GetNativeFeature();
+        return doc.Colors.GetColorByNumber(Module1.apyb(feature));
+    }
+    set
+    {
+        SetDimensionValue("TextColorNumber", value);
     }
 }
 
@@ -199,7 +243,7 @@ public override unsafe bool Bold
     {
         EnsureObject();
         int result;
-        if (VallaTra.Module1.apxz((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 0)
+        if (Module1.apxz((Dimension2dFeatureBase*)GetNativeFeature()) == 0)
         {
             result = 0;
         }
@@ -211,6 +255,10 @@ public override unsafe bool Bold
         ret = result != 0;
         return ret;
     }
+    set
+    {
+        SetDimensionValue("Bold", value);
+    }
 }
 
 /// <summary>
@@ -221,7 +269,11 @@ public override unsafe double Slant
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxx((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("Slant", value);
     }
 }
 
@@ -233,7 +285,11 @@ public override unsafe double FontHeight
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxv((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxv((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("FontHeight", value);
     }
 }
 
@@ -245,7 +301,11 @@ public override unsafe double WidthScale
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxt((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxt((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("WidthScale", value);
     }
 }
 
@@ -257,7 +317,11 @@ public override unsafe double Spacing
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxx((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("Spacing", value);
     }
 }
 
@@ -269,7 +333,11 @@ public override unsafe int Precision
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxq((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxq((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("Precision", value);
     }
 }
 
@@ -283,8 +351,12 @@ public override unsafe bool ShowZero
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.aprx((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.aprx((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowZero", value);
     }
 }
 
@@ -298,8 +370,12 @@ public override unsafe bool ShowAboveZero
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.aprw((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.aprw((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowAboveZero", value);
     }
 }
 
@@ -313,8 +389,12 @@ public override unsafe bool ShowUnitZero1
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apry((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apry((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowUnitZero1", value);
     }
 }
 
@@ -328,8 +408,12 @@ public override unsafe bool ShowUnitZero2
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.aprz((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.aprz((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowUnitZero2", value);
     }
 }
 
@@ -341,7 +425,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextVerticalPosition DimensionT
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxp((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxp((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextVerticalPosition", value);
     }
 }
 
@@ -353,7 +441,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextHorizontalPosition Dimensio
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxo((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxo((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextHorizontalPosition", value);
     }
 }
 
@@ -365,7 +457,11 @@ public override unsafe double DimensionTextDistance
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxn((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxn((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextDistance", value);
     }
 }
 
@@ -377,7 +473,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextPositionAngleType Dimension
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxm((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxm((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextAngleType", value);
     }
 }
 
@@ -389,7 +489,11 @@ public override unsafe double DimensionTextAngle
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxl((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxl((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextAngle", value);
     }
 }
 
@@ -403,8 +507,12 @@ public override unsafe bool DimensionTextFullWidth
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apxk((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apxk((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("DimensionTextFullWidth", value);
     }
 }
 
@@ -416,7 +524,11 @@ public override unsafe ObleTia.WelnoRex.DimensionToleranceType ToleranceType
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxj((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxj((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("ToleranceType", value);
     }
 }
 
@@ -428,7 +540,11 @@ public override unsafe double Tolerance1
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxi((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxi((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("Tolerance1", value);
     }
 }
 
@@ -440,7 +556,11 @@ public override unsafe double Tolerance2
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxh((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxh((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("Tolerance2", value);
     }
 }
 
@@ -454,8 +574,12 @@ public override unsafe bool ShowDimensionTextToleranceLimits
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apxg((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apxg((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowDimensionTextToleranceLimits", value);
     }
 }
 
@@ -467,7 +591,11 @@ public override unsafe int TolerancePrecision
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxf((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxf((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("TolerancePrecision", value);
     }
 }
 
@@ -481,8 +609,12 @@ public override unsafe bool ShowToleranceZero
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apsb((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apsb((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowToleranceZero", value);
     }
 }
 
@@ -496,8 +628,12 @@ public override unsafe bool ShowToleranceAboveZero
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apsa((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apsa((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowToleranceAboveZero", value);
     }
 }
 
@@ -511,8 +647,12 @@ public override unsafe bool ShowToleranceUnitZero1
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apsc((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apsc((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowToleranceUnitZero1", value);
     }
 }
 
@@ -526,8 +666,12 @@ public override unsafe bool ShowToleranceUnitZero2
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apsd((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apsd((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowToleranceUnitZero2", value);
     }
 }
 
@@ -541,8 +685,12 @@ public override unsafe bool ShowToleranceMinusZeroMark
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apse((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apse((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ShowToleranceMinusZeroMark", value);
     }
 }
 
@@ -554,7 +702,11 @@ public override unsafe double ToleranceTextSizeRatio
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxe((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxe((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("ToleranceTextSizeRatio", value);
     }
 }
 
@@ -566,7 +718,11 @@ public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType ToleranceVertica
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxd((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxd((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("ToleranceVerticalArrangeType", value);
     }
 }
 
@@ -578,7 +734,11 @@ public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType ToleranceHoriz
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxc((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxc((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("ToleranceHorizontalArrangeType", value);
     }
 }
 
@@ -592,8 +752,12 @@ public override unsafe bool ToleranceAddParenthesis
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apxb((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apxb((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("ToleranceAddParenthesis", value);
     }
 }
 
@@ -605,7 +769,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextStepType InsideTextType
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apxa((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxa((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("InsideTextType", value);
     }
 }
 
@@ -617,7 +785,11 @@ public override unsafe double InsideTextSizeRatio
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwx((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwx((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("InsideTextSizeRatio", value);
     }
 }
 
@@ -629,7 +801,11 @@ public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType InsideTextVertic
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apww((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apww((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("InsideTextVerticalArrangeType", value);
     }
 }
 
@@ -641,7 +817,11 @@ public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType InsideTextHori
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwv((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwv((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("InsideTextHorizontalArrangeType", value);
     }
 }
 
@@ -653,7 +833,11 @@ public override unsafe ObleTia.WelnoRex.DimensionTextStepType PostTextType
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwu((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwu((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("PostTextType", value);
     }
 }
 
@@ -665,7 +849,11 @@ public override unsafe double PostTextSizeRatio
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwt((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwt((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("PostTextSizeRatio", value);
     }
 }
 
@@ -677,7 +865,11 @@ public override unsafe ObleTia.WelnoRex.TextVerticalArrangeType PostTextVertical
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apws((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apws((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("PostTextVerticalArrangeType", value);
     }
 }
 
@@ -689,7 +881,11 @@ public override unsafe ObleTia.WelnoRex.TextHorizontalArrangeType PostTextHorizo
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwr((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwr((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("PostTextHorizontalArrangeType", value);
     }
 }
 
@@ -703,8 +899,12 @@ public override unsafe bool AutoArrowPosition
     {
         EnsureObject();
         bool ret;
-        ret = VallaTra.Module1.apwq((VallaTra.Dimension2dFeatureBase*)GetNativeFeature()) == 1;
+        ret = Module1.apwq((Dimension2dFeatureBase*)GetNativeFeature()) == 1;
         return ret;
+    }
+    set
+    {
+        SetDimensionValue("AutoArrowPosition", value);
     }
 }
 
@@ -716,7 +916,11 @@ public override unsafe ObleTia.WelnoRex.NotSettledArrowPositionMode NotSettledAr
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apwp((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apwp((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("NotSettledArrowPositionMode", value);
     }
 }
 
@@ -728,7 +932,11 @@ public override unsafe int ColorNumber
     get
     {
         EnsureObject();
-        return VallaTra.Module1.alth(GetNativeFeature());
+        return Module1.alth(GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("ColorNumber", value);
     }
 }
 
@@ -740,7 +948,11 @@ public override unsafe int LinetypeNumber
     get
     {
         EnsureObject();
-        return VallaTra.Module1.altj(GetNativeFeature());
+        return Module1.altj(GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("LinetypeNumber", value);
     }
 }
 
@@ -752,7 +964,11 @@ public override unsafe int LinewidthNumber
     get
     {
         EnsureObject();
-        return VallaTra.Module1.altk(GetNativeFeature());
+        return Module1.altk(GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("LinewidthNumber", value);
     }
 }
 
@@ -764,8 +980,27 @@ public override unsafe int TextColorNumber
     get
     {
         EnsureObject();
-        return VallaTra.Module1.apyb((VallaTra.Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apyb((Dimension2dFeatureBase*)GetNativeFeature());
+    }
+    set
+    {
+        SetDimensionValue("TextColorNumber", value);
     }
 }
+public override string DimensionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
+
+public override string DimentionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
+
+public override string FontName { get { return GetDimensionValue<string>("FontName"); } set { SetDimensionValue("FontName", value); } }
+
+public override string PreText { get { return GetDimensionValue<string>("PreText"); } set { SetDimensionValue("PreText", value); } }
+
+public override string InsideText1 { get { return GetDimensionValue<string>("InsideText1"); } set { SetDimensionValue("InsideText1", value); } }
+
+public override string InsideTex2 { get { return GetDimensionValue<string>("InsideText2"); } set { SetDimensionValue("InsideText2", value); } }
+
+public override string PostText1 { get { return GetDimensionValue<string>("PostText1"); } set { SetDimensionValue("PostText1", value); } }
+
+public override string PostText2 { get { return GetDimensionValue<string>("PostText2"); } set { SetDimensionValue("PostText2", value); } }
 }
 }

@@ -20,7 +20,7 @@ protected VallaTra.MasterDrawComponentClass masterComponent;
 
 protected VallaTra.LayoutClass layout;
 
-protected unsafe VallaTra.Feature2dBase* temporaryFeature;
+protected unsafe Feature2dBase* temporaryFeature;
 
 protected VallaTra.ShapeAttributeCollectionClass attributes;
 
@@ -65,7 +65,7 @@ public override unsafe int Number
     get
     {
         EnsureObject();
-        return VallaTra.Module1.alpv(GetNativeFeature());
+        return Module1.alpv(GetNativeFeature());
     }
 }
 
@@ -117,9 +117,9 @@ public override unsafe ObleTia.WelnoRex.Drawing Drawing
 		var switchSubjectsfsn = shapeClassType;
         if (switchSubjectsfsn == VallaTra.IShapeClassAdaptor.ShapeClassType.Document)
         {
-            VallaTra.DrawingFeatureBase* drawingFeature;
-            drawingFeature = VallaTra.Module1.alhq(GetNativeDrawDocument(), this.recordId);
-            return doc.GetDrawingByID(VallaTra.Module1.alxs(drawingFeature));
+            DrawingFeatureBase* drawingFeature;
+            drawingFeature = Module1.alhq(GetNativeDrawDocument(), this.recordId);
+            return doc.GetDrawingByID(Module1.alxs(drawingFeature));
         }
         else if (switchSubjectsfsn == VallaTra.IShapeClassAdaptor.ShapeClassType.Region)
         {
@@ -149,11 +149,20 @@ public override unsafe ObleTia.WelnoRex.Layer Layer
 		var switchSubjectasfu = shapeClassType;
         if (switchSubjectasfu != VallaTra.IShapeClassAdaptor.ShapeClassType.Temporary && switchSubjectasfu != VallaTra.IShapeClassAdaptor.ShapeClassType.Region && switchSubjectasfu != VallaTra.IShapeClassAdaptor.ShapeClassType.LayoutRegion && switchSubjectasfu != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && switchSubjectasfu != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
         {
-            VallaTra.Feature2dBase* feature;
+            Feature2dBase* feature;
             feature = GetNativeFeature();
-            return doc.LayerTable.GetLayerByID(VallaTra.Module1.altm(feature));
+            return doc.LayerTable.GetLayerByID(Module1.altm(feature));
         }
         return null;
+    }
+    set
+    {
+        EnsureObject();
+        if (value == null)
+        {
+            throw new System.ArgumentNullException();
+        }
+        LayerID = value.ID;
     }
 }
 
@@ -168,9 +177,32 @@ public override unsafe int LayerID
 		var switchSubjectasfw = shapeClassType;
         if (switchSubjectasfw != VallaTra.IShapeClassAdaptor.ShapeClassType.Region && switchSubjectasfw != VallaTra.IShapeClassAdaptor.ShapeClassType.LayoutRegion && switchSubjectasfw != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && switchSubjectasfw != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
         {
-            return VallaTra.Module1.altm(GetNativeFeature());
+            return Module1.altm(GetNativeFeature());
         }
         return -1;
+    }
+    set
+    {
+        EnsureObject();
+        switch (shapeClassType)
+        {
+            case IShapeClassAdaptor.ShapeClassType.Region:
+            case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+            case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+            case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                throw new System.NotSupportedException();
+        }
+        if (!IsValidLayerID(value))
+        {
+            throw new System.ArgumentException();
+        }
+        unsafe
+        {
+            if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+            {
+                throw new System.InvalidOperationException();
+            }
+        }
     }
 }
 
@@ -195,21 +227,21 @@ public override unsafe ObleTia.WelnoRex.DrawGroupShape DrawGroup
     get
     {
         EnsureObject();
-        VallaTra.DrawGroup2dFeature* groupFeature;
-        VallaTra.Feature2dBase* feature;
+        DrawGroup2dFeature* groupFeature;
+        Feature2dBase* feature;
         feature = GetNativeFeature();
-        if (VallaTra.Module1.amgi(feature) == 0)
+        if (Module1.amgi(feature) == 0)
         {
             return null;
         }
-        VallaTra.Draw2dDocument* drawDoc;
+        Draw2dDocument* drawDoc;
         drawDoc = GetNativeDrawDocument();
-        groupFeature = VallaTra.Module1.apgh(feature, drawDoc);
+        groupFeature = Module1.apgh(feature, drawDoc);
         if (groupFeature == null)
         {
             return null;
         }
-        return (ObleTia.WelnoRex.DrawGroupShape)doc.FindShapeByRecordId(VallaTra.Module1.alen((VallaTra.Feature2dBase*)groupFeature));
+        return (ObleTia.WelnoRex.DrawGroupShape)doc.FindShapeByRecordId(Module1.alen((Feature2dBase*)groupFeature));
     }
 }
 
@@ -259,7 +291,7 @@ public override unsafe ObleTia.WelnoRex.Shape Copy()
         throw new System.NotSupportedException();
     }
     long copyRecordId;
-    copyRecordId = VallaTra.Module1.apax(GetNativeDrawDocument(), this.recordId, 0L, 1);
+    copyRecordId = Module1.apax(GetNativeDrawDocument(), this.recordId, 0L, 1);
     if (copyRecordId == (-1L))
     {
         throw new System.InvalidOperationException();
@@ -275,7 +307,7 @@ public override unsafe void Delete()
     EnsureObject();
     if (shapeClassType == VallaTra.IShapeClassAdaptor.ShapeClassType.Document)
     {
-        if (VallaTra.Module1.alov(GetNativeDrawDocument(), this.recordId, 1) == 0)
+        if (Module1.alov(GetNativeDrawDocument(), this.recordId, 1) == 0)
         {
             throw new System.InvalidOperationException();
         }
@@ -293,11 +325,11 @@ public override unsafe void Delete()
 public override unsafe ObleTia.WelnoRex.Shape Clone()
 {
     EnsureObject();
-    VallaTra.Feature2dBase* feature;
-    VallaTra.FeatureType featureType;
+    Feature2dBase* feature;
+    FeatureType featureType;
     feature = GetNativeFeature();
-    featureType = VallaTra.Module1.alem(feature);
-    if (featureType == VallaTra.FeatureType.PartDrawingFeature || featureType == VallaTra.FeatureType.HatchFeature)
+    featureType = Module1.alem(feature);
+    if (featureType == FeatureType.PartDrawingFeature || featureType == FeatureType.HatchFeature)
     {
         throw new System.NotSupportedException();
     }
@@ -392,52 +424,52 @@ public virtual void SetHatchInnerRegionShape(VallaTra.DocumentClass doc, VallaTr
 /// この図形が参照しているネイティブ図形フィーチャのポインタを得る。
 /// </summary>
 /// <returns>図形フィーチャのポインタ。</returns>
-public virtual unsafe VallaTra.Feature2dBase* GetNativeFeature()
+public virtual unsafe Feature2dBase* GetNativeFeature()
 {
-    VallaTra.DrawGroup2dFeature* subList;
+    DrawGroup2dFeature* subList;
     long subFeatureCount;
     var switchSubjectours = shapeClassType;
     if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.Document) {
-        VallaTra.Draw2dDocument* drawDoc;
+        Draw2dDocument* drawDoc;
         drawDoc = GetNativeDrawDocument();
         if (drawDoc == null)
         {
             return null;
         }
-        return VallaTra.Module1.algg(drawDoc, this.recordId);
+        return Module1.algg(drawDoc, this.recordId);
     }
     else if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.Region) {
-        VallaTra.Region2dFeature* regionFeature;
+        Region2dFeature* regionFeature;
         regionFeature = GetNativeRegionFeature();
         if (regionFeature == null)
         {
             return null;
         }
-        return VallaTra.Module1.amhv(regionFeature, (int)recordId);
+        return Module1.amhv(regionFeature, (int)recordId);
     }
     else if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.MasterDrawComponent) {
-        VallaTra.DrawComponent2dFeatureDefine* drawComponent;
+        DrawComponent2dFeatureDefine* drawComponent;
         drawComponent = GetNativeDrawComponentDefine();
         if (drawComponent == null)
         {
             return null;
         }
-        return VallaTra.Module1.apfr((VallaTra.DrawingFeatureBase*)drawComponent, this.recordId);
+        return Module1.apfr((DrawingFeatureBase*)drawComponent, this.recordId);
     }
     else if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.LayoutRegion) {
-        return (VallaTra.Feature2dBase*)GetNativeRegionFeature();
+        return (Feature2dBase*)GetNativeRegionFeature();
     }
     else if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.HatchOuterRegion) {
-        VallaTra.Hatch2dFeature* hatchFeature;
+        Hatch2dFeature* hatchFeature;
         hatchFeature = GetNativeHatchFeature();
         if (hatchFeature == null)
         {
             return null;
         }
-        return (VallaTra.Feature2dBase*)VallaTra.Module1.amjs(hatchFeature);
+        return (Feature2dBase*)Module1.amjs(hatchFeature);
     }
     else if (switchSubjectours == VallaTra.IShapeClassAdaptor.ShapeClassType.HatchInnerRegion) {
-        VallaTra.Hatch2dFeature* hatchFeature;
+        Hatch2dFeature* hatchFeature;
         hatchFeature = GetNativeHatchFeature();
         if (hatchFeature == null)
         {
@@ -445,11 +477,11 @@ public virtual unsafe VallaTra.Feature2dBase* GetNativeFeature()
         }
         if (recordId >= 0L)
         {
-            subFeatureCount = VallaTra.Module1.amjt(hatchFeature);
+            subFeatureCount = Module1.amjt(hatchFeature);
             if (recordId < subFeatureCount)
             {
-                subList = VallaTra.Module1.amju(hatchFeature, (int)recordId);
-                return (VallaTra.Feature2dBase*)subList;
+                subList = (DrawGroup2dFeature*)Module1.amju(hatchFeature, (int)recordId);
+                return (Feature2dBase*)subList;
             }
         }
         return null;
@@ -464,7 +496,7 @@ public virtual unsafe VallaTra.Feature2dBase* GetNativeFeature()
 /// この図形が参照しているネイティブ図形フィーチャのコピーを作る
 /// </summary>
 /// <returns>図形フィーチャのコピー。</returns>
-public virtual unsafe VallaTra.Feature2dBase* CopyNativeFeature()
+public virtual unsafe Feature2dBase* CopyNativeFeature()
 {
     return this.CopyNativeFeature(3);
 }
@@ -472,9 +504,9 @@ public virtual unsafe VallaTra.Feature2dBase* CopyNativeFeature()
 /// <summary>
 /// この図形が参照しているネイティブ領域図形フィーチャのポインタを得る。
 /// </summary>
-public virtual unsafe VallaTra.Region2dFeature* GetNativeRegionFeature()
+public virtual unsafe Region2dFeature* GetNativeRegionFeature()
 {
-    VallaTra.PartDrawingLayout* layoutFeature;
+    PartDrawingLayout* layoutFeature;
     var switchSubjectatc = shapeClassType;
     if (switchSubjectatc != VallaTra.IShapeClassAdaptor.ShapeClassType.Region && switchSubjectatc != VallaTra.IShapeClassAdaptor.ShapeClassType.LayoutRegion)
     {
@@ -482,7 +514,7 @@ public virtual unsafe VallaTra.Region2dFeature* GetNativeRegionFeature()
     }
     if (switchSubjectatc == VallaTra.IShapeClassAdaptor.ShapeClassType.Region)
     {
-        return (VallaTra.Region2dFeature*)this.regionShape.GetNativeFeature();
+        return (Region2dFeature*)this.regionShape.GetNativeFeature();
     }
     else if (switchSubjectatc == VallaTra.IShapeClassAdaptor.ShapeClassType.LayoutRegion)
     {
@@ -491,7 +523,7 @@ public virtual unsafe VallaTra.Region2dFeature* GetNativeRegionFeature()
         {
             return null;
         }
-        return VallaTra.Module1.apfq(layoutFeature);
+        return Module1.apfq(layoutFeature);
     }
     return null;
 }
@@ -500,20 +532,20 @@ public virtual unsafe VallaTra.Region2dFeature* GetNativeRegionFeature()
 /// この図形が参照しているネイティブハッチフィーチャのポインタを得る。
 /// </summary>
 /// <returns>ハッチフィーチャのポインタ。</returns>
-public virtual unsafe VallaTra.Hatch2dFeature* GetNativeHatchFeature()
+public virtual unsafe Hatch2dFeature* GetNativeHatchFeature()
 {
     var switchSubjectatb = shapeClassType;
     if (switchSubjectatb != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchOuterRegion && switchSubjectatb != VallaTra.IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
     {
         return null;
     }
-    return (VallaTra.Hatch2dFeature*)this.hatchShape.GetNativeFeature();
+    return (Hatch2dFeature*)this.hatchShape.GetNativeFeature();
 }
 
 /// <summary>
 /// この図形が参照しているネイティブ部品図フィーチャのポインタを得る。
 /// </summary>
-public virtual unsafe VallaTra.DrawComponent2dFeatureDefine* GetNativeDrawComponentDefine()
+public virtual unsafe DrawComponent2dFeatureDefine* GetNativeDrawComponentDefine()
 {
     if (shapeClassType != VallaTra.IShapeClassAdaptor.ShapeClassType.MasterDrawComponent)
     {
@@ -531,13 +563,13 @@ public virtual unsafe void EnsureObject()
     {
         throw new System.ObjectDisposedException("");
     }
-    VallaTra.Feature2dBase* feature;
+    Feature2dBase* feature;
     feature = GetNativeFeature();
     if (feature == null)
     {
         throw new System.ObjectDisposedException("");
     }
-    if (VallaTra.ShapeClass.GetShapeClassType(VallaTra.Module1.alem(feature)) != this.GetType())
+    if (VallaTra.ShapeClass.GetShapeClassType(Module1.alem(feature)) != this.GetType())
     {
         throw new System.ObjectDisposedException("");
     }
@@ -553,7 +585,7 @@ public virtual VallaTra.IShapeClassAdaptor.ShapeClassType GetClassType()
 /// この図形に保持しているネイティブ図形フィーチャを書き換えます
 /// </summary>
 /// <param name="feature">書き換えるフィーチャのポインタ。</param>
-public virtual unsafe void UpdateNativeFeature(VallaTra.Feature2dBase* feature)
+public virtual unsafe void UpdateNativeFeature(Feature2dBase* feature)
 {
     this.UpdateNativeFeature(feature, 3);
     return ;
@@ -568,22 +600,22 @@ public virtual unsafe void UpdateNativeFeature(VallaTra.Feature2dBase* feature)
 protected unsafe bool IsValidLayerID(int layerId)
 {
     bool ret;
-    VallaTra.LayerFeature* layer;
-    VallaTra.FeatureType featureType;
-    featureType = VallaTra.Module1.alem(GetNativeFeature());
+    LayerFeature* layer;
+    FeatureType featureType;
+    featureType = Module1.alem(GetNativeFeature());
     ret = false;
     if (shapeClassType != VallaTra.IShapeClassAdaptor.ShapeClassType.Temporary)
     {
         var switchSubjectasyd = featureType;
-        layer = VallaTra.Module1.aopg(VallaTra.Module1.alwi(GetNativeDrawDocument()), layerId);
-        if (switchSubjectasyd == VallaTra.FeatureType.PartDrawingFeatureForWrite || switchSubjectasyd == VallaTra.FeatureType.PartDrawingFeature) {
-            if (layerId == 0 || (layer != null && VallaTra.Module1.aoda(layer) == 0))
+        layer = Module1.aopg(Module1.alwi(GetNativeDrawDocument()), layerId);
+        if (switchSubjectasyd == FeatureType.PartDrawingFeatureForWrite || switchSubjectasyd == FeatureType.PartDrawingFeature) {
+            if (layerId == 0 || (layer != null && Module1.aoda(layer) == 0))
             {
                 ret = true;
             }
         }
         else {
-            if (layer != null && VallaTra.Module1.aoda(layer) == 0)
+            if (layer != null && Module1.aoda(layer) == 0)
             {
                 ret = true;
             }
@@ -592,7 +624,7 @@ protected unsafe bool IsValidLayerID(int layerId)
     else
     {
         var switchSubjectasyh = featureType;
-        if (switchSubjectasyh == VallaTra.FeatureType.PartDrawingFeatureForWrite || switchSubjectasyh == VallaTra.FeatureType.PartDrawingFeature) {
+        if (switchSubjectasyh == FeatureType.PartDrawingFeatureForWrite || switchSubjectasyh == FeatureType.PartDrawingFeature) {
             if (layerId == 0 || layerId >= 1)
             {
                 ret = true;
@@ -623,7 +655,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     return ;
 }
 
-public sealed override void Dispose()
+public void Dispose()
 {
     this.Dispose(true);
     System.GC.SuppressFinalize(this);

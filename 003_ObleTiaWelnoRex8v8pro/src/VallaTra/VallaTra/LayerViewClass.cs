@@ -8,4 +8,16 @@ internal class LayerViewClass : NativeLayerViewBase
         : base(tabviews, viewHWnd)
     {
     }
+
+    public override unsafe int TabIndex
+    {
+        set
+        {
+            EnsureObject();
+            if (Module1.MoveTab((CRcBCGPTabView*)((WindowClass)tabviews.Window).GetNativeTabView(), TabIndex, value) == 0)
+            {
+                throw new System.ArgumentOutOfRangeException();
+            }
+        }
+    }
 }

@@ -40,7 +40,7 @@ internal abstract partial class NativeDrawingViewBase : DrawingView, ITabViewCla
         get
         {
             EnsureObject();
-            nint num = new nint(viewHWnd);
+            nint num = (nint)viewHWnd;
             return num;
         }
     }

@@ -36,12 +36,12 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
             nint result;
             if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Document)
             {
-                nint num = new nint(recordId);
+                nint num = (nint)recordId;
                 result = num;
             }
             else
             {
-                nint num2 = new nint(-1L);
+                nint num2 = (nint)(-1L);
                 result = num2;
             }
 
@@ -132,6 +132,15 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
             Feature2dBase* nativeFeature = GetNativeFeature();
             return doc.LayerTable.GetLayerByID((int)Module1.altm(nativeFeature));
         }
+        set
+        {
+            EnsureObject();
+            if (value == null)
+            {
+                throw new ArgumentNullException();
+            }
+            LayerID = value.ID;
+        }
     }
 
     public override int LayerID
@@ -146,6 +155,26 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
             }
 
             return -1;
+        }
+        set
+        {
+            EnsureObject();
+            switch (shapeClassType)
+            {
+                case IShapeClassAdaptor.ShapeClassType.Region:
+                case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+                case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+                case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+                    throw new NotSupportedException();
+            }
+            if (!IsValidLayerID(value))
+            {
+                throw new ArgumentException();
+            }
+            if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+            {
+                throw new InvalidOperationException();
+            }
         }
     }
 
@@ -510,7 +539,7 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
         }
     }
 
-    public sealed override void Dispose()
+    public void Dispose()
     {
         Dispose(true);
         GC.SuppressFinalize(this);

@@ -40,7 +40,7 @@ internal abstract partial class NativeTabViewBase : TabView, ITabViewClassAdapto
         get
         {
             EnsureObject();
-            nint num = new nint(viewHWnd);
+            nint num = (nint)viewHWnd;
             return num;
         }
     }

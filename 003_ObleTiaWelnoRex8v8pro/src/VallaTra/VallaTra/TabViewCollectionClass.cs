@@ -43,4 +43,71 @@ internal class TabViewCollectionClass : TabViewCollection
     {
         this.window = window;
     }
+
+    public unsafe int Count
+    {
+        get
+        {
+            EnsureObject();
+            return Module1.GetTabCount(window.GetNativeTabView());
+        }
+    }
+
+    public unsafe TabView this[int index]
+    {
+        get
+        {
+            EnsureObject();
+            if (index < 0 || index >= Count)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+
+            return GetTabView(Module1.GetTabWnd(window.GetNativeTabView(), index));
+        }
+    }
+
+    public unsafe int IndexOf(TabView tabview)
+    {
+        EnsureObject();
+        if (tabview == null)
+        {
+            throw new ArgumentNullException();
+        }
+
+        return Module1.FindTab(window.GetNativeTabView(), ((ITabViewClassAdaptor)tabview).GetNativeHWnd());
+    }
+
+    public unsafe TabView GetTabView(HWND__* hWnd)
+    {
+        EnsureObject();
+        if (hWnd == null)
+        {
+            return null;
+        }
+
+        if (viewList == null)
+        {
+            viewList = new Dictionary<nint, TabView>();
+        }
+
+        nint key = (nint)hWnd;
+        if (viewList.ContainsKey(key))
+        {
+            return viewList[key];
+        }
+
+        TabView tabview;
+        if (Module1.ashv(Module1.GetDJ2ViewRuntimeClass(), Module1.aldy(hWnd)) != null)
+        {
+            tabview = new DrawingViewClass(this, hWnd);
+        }
+        else
+        {
+            tabview = new LayerViewClass(this, hWnd);
+        }
+
+        viewList.Add(key, tabview);
+        return tabview;
+    }
 }

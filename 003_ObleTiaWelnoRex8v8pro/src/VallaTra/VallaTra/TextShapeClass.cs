@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
@@ -19,6 +20,12 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             Point2d result = new Point2d(Module1.algb(ptr), Module1.alfz(ptr));
             return result;
         }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            SetTextPoint((Text2dFeature*)GetNativeFeature(), value.X, value.Y);
+        }
     }
 
     public override double LayoutWidth
@@ -28,6 +35,16 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             return Module1.aqjj((Text2dFeature*)GetNativeFeature());
         }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0.0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            SetTextLayoutWidth((Text2dFeature*)GetNativeFeature(), value);
+        }
     }
 
     public override double LayoutHeight
@@ -36,6 +53,16 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.aqjk((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0.0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            SetTextLayoutHeight((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -51,6 +78,19 @@ internal unsafe class TextShapeClass : NativeShapeBase5
 
             return doc.Colors.GetColorByNumber((int)Module1.alth(GetNativeFeature()));
         }
+        set
+        {
+            EnsureObject();
+            if (value == null)
+            {
+                throw new ArgumentNullException();
+            }
+            if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+            {
+                throw new ArgumentException();
+            }
+            ColorNumber = value.Number;
+        }
     }
 
     public override bool Bold
@@ -62,6 +102,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             int num = ((Module1.aqjo((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
         }
+        set
+        {
+            EnsureObject();
+            SetTextBold((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
     }
 
     public override double Slant
@@ -70,6 +115,12 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.aqjp((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            SetTextSlant((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -82,6 +133,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             bool result = Module1.aoft((Text2dFeature*)GetNativeFeature()) == TextOrientType.TextOrient_Vertical;
             return result;
         }
+        set
+        {
+            EnsureObject();
+            SetTextOrient((Text2dFeature*)GetNativeFeature(), value ? TextOrientType.Vertical : 0);
+        }
     }
 
     public override double FontHeight
@@ -90,6 +146,16 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.apno((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0.0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            SetTextFontHeight((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -100,6 +166,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             return Module1.aofs((Text2dFeature*)GetNativeFeature());
         }
+        set
+        {
+            EnsureObject();
+            SetTextAlignment((Text2dFeature*)GetNativeFeature(), value);
+        }
     }
 
     public override double WidthScale
@@ -108,6 +179,16 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.aqjq((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            if (value <= 0.0)
+            {
+                throw new ArgumentOutOfRangeException();
+            }
+            SetTextWidthScale((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -118,6 +199,12 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             return Module1.aqjl((Text2dFeature*)GetNativeFeature());
         }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            SetTextSpacing((Text2dFeature*)GetNativeFeature(), value);
+        }
     }
 
     public override double LineSpacing
@@ -126,6 +213,12 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.aqjm((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            SetTextLineSpacing((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -138,6 +231,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             int num = ((Module1.aqjs((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
         }
+        set
+        {
+            EnsureObject();
+            SetTextOutline((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
     }
 
     public override bool VerticalReverse
@@ -148,6 +246,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             int num = ((Module1.aqju((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
+        }
+        set
+        {
+            EnsureObject();
+            SetTextVerticalReverse((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
         }
     }
 
@@ -160,6 +263,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             int num = ((Module1.aqjw((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
         }
+        set
+        {
+            EnsureObject();
+            SetTextHorizontalReverse((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
     }
 
     public override int ColorNumber
@@ -169,6 +277,14 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             return Module1.alth(GetNativeFeature());
         }
+        set
+        {
+            EnsureObject();
+            if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+            {
+                throw new ArgumentException();
+            }
+        }
     }
 
     public override double Angle
@@ -177,6 +293,12 @@ internal unsafe class TextShapeClass : NativeShapeBase5
         {
             EnsureObject();
             return Module1.apnm((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            ApiUtility.EnsureFiniteValue(value);
+            SetTextAngle((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 
@@ -189,6 +311,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             int num = ((Module1.aqjy((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
         }
+        set
+        {
+            EnsureObject();
+            SetTextUnderline((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
     }
 
     public override bool Overline
@@ -200,6 +327,11 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             int num = ((Module1.aqka((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
         }
+        set
+        {
+            EnsureObject();
+            SetTextOverline((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
     }
 
     public override bool Strikeout
@@ -210,6 +342,47 @@ internal unsafe class TextShapeClass : NativeShapeBase5
             EnsureObject();
             int num = ((Module1.aqkc((Text2dFeature*)GetNativeFeature()) != 0) ? 1 : 0);
             return (byte)num != 0;
+        }
+        set
+        {
+            EnsureObject();
+            SetTextStrikeout((Text2dFeature*)GetNativeFeature(), value ? 1 : 0);
+        }
+    }
+
+    public override unsafe string Text
+    {
+        get
+        {
+            EnsureObject();
+            return GetTextString((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            if (value == null)
+            {
+                throw new ArgumentNullException();
+            }
+            SetTextString((Text2dFeature*)GetNativeFeature(), value);
+        }
+    }
+
+    public override unsafe string FontName
+    {
+        get
+        {
+            EnsureObject();
+            return GetTextFontName((Text2dFeature*)GetNativeFeature());
+        }
+        set
+        {
+            EnsureObject();
+            if (value == null)
+            {
+                throw new ArgumentNullException();
+            }
+            SetTextFontName((Text2dFeature*)GetNativeFeature(), value);
         }
     }
 }

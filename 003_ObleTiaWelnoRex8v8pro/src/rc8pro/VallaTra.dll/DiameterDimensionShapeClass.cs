@@ -19,6 +19,10 @@ namespace VallaTra
 				Point2d point2d = new Point2d((double)Module1.algb(native), (double)Module1.alfz(native));
 				return point2d;
 			}
+			set
+			{
+				SetDimensionValue("StartPoint", value);
+			}
 		}
 
 		public override unsafe Point2d EndPoint
@@ -29,6 +33,10 @@ namespace VallaTra
 				NativePoint2d* native = Module1.amqe((DiameterDimension2dFeature*)this.GetNativeFeature());
 				Point2d point2d = new Point2d((double)Module1.algb(native), (double)Module1.alfz(native));
 				return point2d;
+			}
+			set
+			{
+				SetDimensionValue("EndPoint", value);
 			}
 		}
 
@@ -41,6 +49,10 @@ namespace VallaTra
 				bool flag = Module1.apti((DiameterDimension2dFeature*)this.GetNativeFeature()) == 1;
 				return flag;
 			}
+			set
+			{
+				SetDimensionValue("ShowStartDimensionLine", value);
+			}
 		}
 
 		public override unsafe bool ShowEndDimensionLine
@@ -52,6 +64,10 @@ namespace VallaTra
 				bool flag = Module1.aptk((DiameterDimension2dFeature*)this.GetNativeFeature()) == 1;
 				return flag;
 			}
+			set
+			{
+				SetDimensionValue("ShowEndDimensionLine", value);
+			}
 		}
 
 		public override unsafe ArrowType StartArrowType
@@ -60,6 +76,10 @@ namespace VallaTra
 			{
 				base.EnsureObject();
 				return Module1.aptl((DiameterDimension2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("StartArrowType", value);
 			}
 		}
 
@@ -70,6 +90,10 @@ namespace VallaTra
 				base.EnsureObject();
 				return Module1.aptm((DiameterDimension2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("EndArrowType", value);
+			}
 		}
 
 		public override unsafe double StartArrowSize
@@ -78,6 +102,10 @@ namespace VallaTra
 			{
 				base.EnsureObject();
 				return Module1.aptn((DiameterDimension2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("StartArrowSize", value);
 			}
 		}
 
@@ -88,6 +116,10 @@ namespace VallaTra
 				base.EnsureObject();
 				return Module1.apto((DiameterDimension2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("EndArrowSize", value);
+			}
 		}
 
 		public override unsafe double StartOutsideLength
@@ -96,6 +128,10 @@ namespace VallaTra
 			{
 				base.EnsureObject();
 				return Module1.aptp((DiameterDimension2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("StartOutsideLength", value);
 			}
 		}
 
@@ -106,6 +142,10 @@ namespace VallaTra
 				base.EnsureObject();
 				return Module1.aptq((DiameterDimension2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("EndOutsideLength", value);
+			}
 		}
 
 		public override unsafe LengthUnitFormatType LengthUnitFormatType
@@ -114,6 +154,10 @@ namespace VallaTra
 			{
 				base.EnsureObject();
 				return Module1.apts((DiameterDimension2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("LengthUnitFormatType", value);
 			}
 		}
 
@@ -124,6 +168,10 @@ namespace VallaTra
 				base.EnsureObject();
 				return Module1.apud((DiameterDimension2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LengthScale", value);
+			}
 		}
 
 		public override unsafe double LengthRound
@@ -133,6 +181,10 @@ namespace VallaTra
 				base.EnsureObject();
 				return Module1.aptt((DiameterDimension2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				SetDimensionValue("LengthRound", value);
+			}
 		}
 
 		public override unsafe DimensionSeparateTextType SeparateText
@@ -141,6 +193,10 @@ namespace VallaTra
 			{
 				base.EnsureObject();
 				return Module1.aptu((DiameterDimension2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				SetDimensionValue("SeparateText", value);
 			}
 		}
 
@@ -153,6 +209,11 @@ namespace VallaTra
 				bool flag = Module1.aptv((DiameterDimension2dFeature*)this.GetNativeFeature()) == 1;
 				return flag;
 			}
+			set
+			{
+				SetDimensionValue("AddRPhi", value);
+			}
 		}
+		public override ObleTia.WelnoRex.DimensionArrowPosition ArrowPosition { get { return GetDimensionValue<ObleTia.WelnoRex.DimensionArrowPosition>("ArrowPosition"); } set { SetDimensionValue("ArrowPosition", value); } }
 	}
 }

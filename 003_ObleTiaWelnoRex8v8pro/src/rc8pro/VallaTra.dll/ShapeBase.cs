@@ -128,6 +128,15 @@ namespace VallaTra
 				}
 				return null;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -141,6 +150,29 @@ namespace VallaTra
 					return -1;
 				}
 				return Module1.altm(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				switch (shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				unsafe
+				{
+					if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+					{
+						throw new InvalidOperationException();
+					}
+				}
 			}
 		}
 
@@ -433,7 +465,7 @@ namespace VallaTra
 			this.asfq();
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			this.Dispose(true);
 			GC.SuppressFinalize(this);

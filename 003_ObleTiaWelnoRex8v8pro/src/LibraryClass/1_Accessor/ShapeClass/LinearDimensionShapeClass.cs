@@ -1,6 +1,5 @@
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Extensibility;
 
 namespace VallaTra
 {
@@ -29,6 +28,10 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                SetDimensionValue("ColorNumber", value);
+            }
         }
 
         //線種
@@ -49,6 +52,10 @@ namespace VallaTra
                             return doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
                         }
                 }
+            }
+            set
+            {
+                SetDimensionValue("LinetypeNumber", value);
             }
         }
 
@@ -71,13 +78,17 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                SetDimensionValue("LinewidthNumber", value);
+            }
         }
 
         //寸法文字
-        public override string DimensionText { get; set; }
+        public override string DimensionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
         //寸法文字(スペルミス)
-        public override string DimentionText { get; set; }
+        public override string DimentionText { get { return GetDimensionValue<string>("DimensionText"); } set { SetDimensionValue("DimensionText", value); } }
 
         //寸法文字自動決定
         public override bool AutoDimensionText
@@ -91,6 +102,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.allt(nativeFeature) == 1 ? false : true;
                 }
+            }
+            set
+            {
+                SetDimensionValue("AutoDimensionText", value);
             }
         }
 
@@ -106,6 +121,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.alls(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("DimensionTextPositionFreeMode", value);
             }
         }
 
@@ -124,6 +143,10 @@ namespace VallaTra
                     return point;
                 }
             }
+            set
+            {
+                SetDimensionValue("DimensionTextPoint", value);
+            }
         }
 
         //寸法文字位置(スペルミス)
@@ -141,6 +164,10 @@ namespace VallaTra
                     return point;
                 }
             }
+            set
+            {
+                SetDimensionValue("DimensionTextPoint", value);
+            }
         }
 
         //寸法線をはみ出す
@@ -155,6 +182,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.aprt(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ExtendDimensionLine", value);
             }
         }
 
@@ -171,10 +202,14 @@ namespace VallaTra
                     return Module1.apru(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("AlwaysDimensionLineInside", value);
+            }
         }
 
         //フォント名
-        public override string FontName { get; set; }
+        public override string FontName { get { return GetDimensionValue<string>("FontName"); } set { SetDimensionValue("FontName", value); } }
 
         //寸法文字色
         public override bool UseTextColor
@@ -188,6 +223,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apyd(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("UseTextColor", value);
             }
         }
 
@@ -204,6 +243,10 @@ namespace VallaTra
                     return doc.Colors.GetColorByNumber(Module1.apyb(nativeFeature));
                 }
             }
+            set
+            {
+                SetDimensionValue("TextColorNumber", value);
+            }
         }
 
         //太字
@@ -218,6 +261,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxz(nativeFeature) == 0 ? false : true;
                 }
+            }
+            set
+            {
+                SetDimensionValue("Bold", value);
             }
         }
 
@@ -234,6 +281,10 @@ namespace VallaTra
                     return Module1.apxx(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("Slant", value);
+            }
         }
 
         //文字高さ
@@ -248,6 +299,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxv(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("FontHeight", value);
             }
         }
 
@@ -264,6 +319,10 @@ namespace VallaTra
                     return Module1.apxt(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("WidthScale", value);
+            }
         }
 
         //間隔
@@ -278,6 +337,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxx(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("Spacing", value);
             }
         }
 
@@ -294,6 +357,10 @@ namespace VallaTra
                     return Module1.apxq(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("Precision", value);
+            }
         }
 
         //0を表示
@@ -308,6 +375,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.aprx(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowZero", value);
             }
         }
 
@@ -324,6 +395,10 @@ namespace VallaTra
                     return Module1.aprw(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowAboveZero", value);
+            }
         }
 
         //1倍を表示
@@ -338,6 +413,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apry(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowUnitZero1", value);
             }
         }
 
@@ -354,6 +433,10 @@ namespace VallaTra
                     return Module1.aprz(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowUnitZero2", value);
+            }
         }
 
         //寸法文字位置垂直位置
@@ -368,6 +451,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxp(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("DimensionTextVerticalPosition", value);
             }
         }
 
@@ -384,6 +471,10 @@ namespace VallaTra
                     return Module1.apxo(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("DimensionTextHorizontalPosition", value);
+            }
         }
 
         //垂直位置寸法文字との距離
@@ -398,6 +489,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxn(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("DimensionTextDistance", value);
             }
         }
 
@@ -414,6 +509,10 @@ namespace VallaTra
                     return Module1.apxm(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("DimensionTextAngleType", value);
+            }
         }
 
         //寸法文字位置角度
@@ -428,6 +527,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxl(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("DimensionTextAngle", value);
             }
         }
 
@@ -444,6 +547,10 @@ namespace VallaTra
                     return Module1.apxk(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("DimensionTextFullWidth", value);
+            }
         }
 
         //通常公差種類
@@ -458,6 +565,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxj(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("ToleranceType", value);
             }
         }
 
@@ -474,6 +585,10 @@ namespace VallaTra
                     return Module1.apxi(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("Tolerance1", value);
+            }
         }
 
         //寸法公差２
@@ -488,6 +603,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxh(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("Tolerance2", value);
             }
         }
 
@@ -504,6 +623,10 @@ namespace VallaTra
                     return Module1.apxg(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowDimensionTextToleranceLimits", value);
+            }
         }
 
         //精度
@@ -518,6 +641,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxf(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("TolerancePrecision", value);
             }
         }
 
@@ -534,6 +661,10 @@ namespace VallaTra
                     return Module1.apsb(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowToleranceZero", value);
+            }
         }
 
         //0を省く
@@ -548,6 +679,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apsa(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowToleranceAboveZero", value);
             }
         }
 
@@ -564,6 +699,10 @@ namespace VallaTra
                     return Module1.apsc(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowToleranceUnitZero1", value);
+            }
         }
 
         //1倍を省く
@@ -578,6 +717,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apsd(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowToleranceUnitZero2", value);
             }
         }
 
@@ -594,6 +737,10 @@ namespace VallaTra
                     return Module1.apse(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowToleranceMinusZeroMark", value);
+            }
         }
 
         //文字割合
@@ -608,6 +755,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxe(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("ToleranceTextSizeRatio", value);
             }
         }
 
@@ -624,6 +775,10 @@ namespace VallaTra
                     return Module1.apxd(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("ToleranceVerticalArrangeType", value);
+            }
         }
 
         //水平整列
@@ -638,6 +793,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apxc(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("ToleranceHorizontalArrangeType", value);
             }
         }
 
@@ -654,10 +813,14 @@ namespace VallaTra
                     return Module1.apxb(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ToleranceAddParenthesis", value);
+            }
         }
 
         //前総称文字
-        public override string PreText { get; set; }
+        public override string PreText { get { return GetDimensionValue<string>("PreText"); } set { SetDimensionValue("PreText", value); } }
 
         //内側文字タイプ
         public override DimensionTextStepType InsideTextType
@@ -672,13 +835,17 @@ namespace VallaTra
                     return Module1.apxa(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("InsideTextType", value);
+            }
         }
        
        //内側文字１
-        public override string InsideText1 { get; set; }
+        public override string InsideText1 { get { return GetDimensionValue<string>("InsideText1"); } set { SetDimensionValue("InsideText1", value); } }
 
         //内側文字２
-        public override string InsideTex2 { get; set; }
+        public override string InsideTex2 { get { return GetDimensionValue<string>("InsideText2"); } set { SetDimensionValue("InsideText2", value); } }
 
         //内側文字割合
         public override double InsideTextSizeRatio
@@ -692,6 +859,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apwx(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("InsideTextSizeRatio", value);
             }
         }
 
@@ -708,6 +879,10 @@ namespace VallaTra
                     return Module1.apww(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("InsideTextVerticalArrangeType", value);
+            }
         }
 
        //内側水平整列
@@ -722,6 +897,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apwv(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("InsideTextHorizontalArrangeType", value);
             }
         }
 
@@ -738,13 +917,17 @@ namespace VallaTra
                     return Module1.apwu(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("PostTextType", value);
+            }
         }
 
         //後総称文字１
-        public override string PostText1 { get; set; }
+        public override string PostText1 { get { return GetDimensionValue<string>("PostText1"); } set { SetDimensionValue("PostText1", value); } }
 
         //後総称文字２
-        public override string PostText2 { get; set; }
+        public override string PostText2 { get { return GetDimensionValue<string>("PostText2"); } set { SetDimensionValue("PostText2", value); } }
 
         //後総称文字割合
         public override double PostTextSizeRatio
@@ -758,6 +941,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apwt(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("PostTextSizeRatio", value);
             }
         }
 
@@ -774,6 +961,10 @@ namespace VallaTra
                     return Module1.apws(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("PostTextVerticalArrangeType", value);
+            }
         }
 
         //後総称文字水平整列
@@ -788,6 +979,10 @@ namespace VallaTra
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
                     return Module1.apwr(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("PostTextHorizontalArrangeType", value);
             }
         }
 
@@ -804,6 +999,10 @@ namespace VallaTra
                     return Module1.apwq(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("AutoArrowPosition", value);
+            }
         }
 
         //矢印位置未決定時のモード
@@ -819,6 +1018,10 @@ namespace VallaTra
                     return Module1.apwp(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("NotSettledArrowPositionMode", value);
+            }
         }
 
         //色番号
@@ -832,6 +1035,10 @@ namespace VallaTra
                 {
                     return Module1.alth(GetNativeFeature());
                 }
+            }
+            set
+            {
+                SetDimensionValue("ColorNumber", value);
             }
         }
 
@@ -847,6 +1054,10 @@ namespace VallaTra
                     return Module1.altj(GetNativeFeature());
                 }
             }
+            set
+            {
+                SetDimensionValue("LinetypeNumber", value);
+            }
         }
 
         //線幅番号
@@ -861,6 +1072,10 @@ namespace VallaTra
                     return Module1.altk(GetNativeFeature());
                 }
             }
+            set
+            {
+                SetDimensionValue("LinewidthNumber", value);
+            }
         }
 
         //寸法文字色番号
@@ -874,6 +1089,10 @@ namespace VallaTra
                 {
                     return Module1.apyb((Dimension2dFeatureBase*)GetNativeFeature());
                 }
+            }
+            set
+            {
+                SetDimensionValue("TextColorNumber", value);
             }
         }
     }
@@ -899,6 +1118,10 @@ namespace VallaTra
                     return point;
                 }
             }
+            set
+            {
+                SetDimensionValue("StartPoint", value);
+            }
         }
 
         //寸法線終点位置
@@ -916,6 +1139,10 @@ namespace VallaTra
                     return point;
                 }
             }
+            set
+            {
+                SetDimensionValue("EndPoint", value);
+            }
         }
 
         //投影線長さ
@@ -930,6 +1157,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.aotr(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineLength", value);
             }
         }
 
@@ -946,6 +1177,10 @@ namespace VallaTra
                     return Module1.aotq(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("ProjectionAngle", value);
+            }
         }
 
         //寸法線角度
@@ -960,6 +1195,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.aotp(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("DimensionAngle", value);
             }
         }
 
@@ -976,6 +1215,10 @@ namespace VallaTra
                     return Module1.apsk(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowStartDimensionLine", value);
+            }
         }
 
         //終点寸法線表示
@@ -990,6 +1233,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apsm(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowEndDimensionLine", value);
             }
         }
 
@@ -1006,6 +1253,10 @@ namespace VallaTra
                     return Module1.apwn(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("StartArrowType", value);
+            }
         }
 
         //終点矢印種類
@@ -1020,6 +1271,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apwl(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("EndArrowType", value);
             }
         }
 
@@ -1036,6 +1291,10 @@ namespace VallaTra
                     return Module1.apwj(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("StartArrowSize", value);
+            }
         }
 
         //終点矢印大きさ
@@ -1051,10 +1310,14 @@ namespace VallaTra
                     return Module1.apwh(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("EndArrowSize", value);
+            }
         }
         
         //矢印位置
-        public override DimensionArrowPosition ArrowPosition { get; set; }
+        public override DimensionArrowPosition ArrowPosition { get { return GetDimensionValue<DimensionArrowPosition>("ArrowPosition"); } set { SetDimensionValue("ArrowPosition", value); } }
 
         //始点外側長さ
         public override double StartOutsideLength
@@ -1068,6 +1331,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apwf(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("StartOutsideLength", value);
             }
         }
 
@@ -1084,6 +1351,10 @@ namespace VallaTra
                     return Module1.apwd(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("EndOutsideLength", value);
+            }
         }
 
         //投影線表示モード
@@ -1098,6 +1369,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apwb(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineMode", value);
             }
         }
 
@@ -1114,6 +1389,10 @@ namespace VallaTra
                     return Module1.apvz(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("StartProjectionLineOffset", value);
+            }
         }
 
         //終端投影線端部の寸法補助線基点からのオフセット長さ
@@ -1128,6 +1407,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvx(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("EndProjectionLineOffset", value);
             }
         }
 
@@ -1144,6 +1427,10 @@ namespace VallaTra
                     return Module1.apvv(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("StartProjectionLineExtension", value);
+            }
         }
 
         //終端投影線終端の延長長さ
@@ -1158,6 +1445,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvt(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("EndProjectionLineExtension", value);
             }
         }
 
@@ -1175,6 +1466,10 @@ namespace VallaTra
                     return Module1.apvr(nativeFeature) == 1 ? true : false;
                 }
             }
+            set
+            {
+                SetDimensionValue("ShowStartProjectionLine", value);
+            }
         }
 
         //終点投影線表示
@@ -1189,6 +1484,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvp(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("ShowEndProjectionLine", value);
             }
         }
 
@@ -1205,6 +1504,10 @@ namespace VallaTra
                     return Module1.apso(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("LengthUnitFormatType", value);
+            }
         }
 
         //長さ尺度
@@ -1219,6 +1522,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvn(nativeFeature);
                 }
+            }
+            set
+            {
+                SetDimensionValue("LengthScale", value);
             }
         }
 
@@ -1235,6 +1542,10 @@ namespace VallaTra
                     return Module1.apvl(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("LengthRound", value);
+            }
         }
 
         //寸法文字区切り文字
@@ -1250,6 +1561,10 @@ namespace VallaTra
                     return Module1.apvj(nativeFeature);
                 }
             }
+            set
+            {
+                SetDimensionValue("SeparateText", value);
+            }
         }
 
         //投影線色を使用
@@ -1264,6 +1579,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvh(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("UseProjectionLineColor", value);
             }
         }
 
@@ -1286,6 +1605,10 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineColorNumber", value);
+            }
         }
 
         //投影線線種を使用
@@ -1300,6 +1623,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apvd(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("UseProjectionLineLinetype", value);
             }
         }
 
@@ -1322,6 +1649,10 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinetypeNumber", value);
+            }
         }
 
         //投影線線幅を使用
@@ -1336,6 +1667,10 @@ namespace VallaTra
                     LinearDimension2dFeature* nativeFeature = (LinearDimension2dFeature*)GetNativeFeature();
                     return Module1.apuz(nativeFeature) == 1 ? true : false;
                 }
+            }
+            set
+            {
+                SetDimensionValue("UseProjectionLineLinewidth", value);
             }
         }
 
@@ -1358,6 +1693,10 @@ namespace VallaTra
                         }
                 }
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinewidthNumber", value);
+            }
         }
 
         //投影線色番号
@@ -1371,6 +1710,10 @@ namespace VallaTra
                 {
                     return Module1.apvf((LinearDimension2dFeature*)GetNativeFeature());
                 }
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineColorNumber", value);
             }
         }
 
@@ -1386,6 +1729,10 @@ namespace VallaTra
                     return Module1.apvb((LinearDimension2dFeature*)GetNativeFeature());
                 }
             }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinetypeNumber", value);
+            }
         }
 
         //投影線線幅番号
@@ -1399,6 +1746,10 @@ namespace VallaTra
                 {
                     return Module1.apux((LinearDimension2dFeature*)GetNativeFeature());
                 }
+            }
+            set
+            {
+                SetDimensionValue("ProjectionLineLinewidthNumber", value);
             }
         }
     }

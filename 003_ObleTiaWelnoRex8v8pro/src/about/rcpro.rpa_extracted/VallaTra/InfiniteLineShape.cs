@@ -133,6 +133,15 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.LayerTable.GetLayerByID(Module1.altm(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -146,6 +155,26 @@ namespace VallaTra
 					return -1;
 				}
 				return Module1.altm(GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				switch (shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -486,7 +515,7 @@ namespace VallaTra
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			Dispose(disposing: true);
 			GC.SuppressFinalize(this);

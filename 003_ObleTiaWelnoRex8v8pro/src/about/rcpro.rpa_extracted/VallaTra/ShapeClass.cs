@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 using System.Runtime.InteropServices;
@@ -20,6 +21,19 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Colors.GetColorByNumber((int)Module1.alth(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe LinetypeItem Linetype
@@ -33,6 +47,19 @@ namespace VallaTra
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linetypes.GetLinetypeByNumber((int)Module1.altj(nativeFeature));
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				LinetypeNumber = value.Number;
 			}
 		}
 
@@ -48,6 +75,19 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Linewidths.GetLinewidthByNumber((int)Module1.altk(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				LinewidthNumber = value.Number;
+			}
 		}
 
 		public override unsafe int ColorNumber
@@ -56,6 +96,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return (int)Module1.alth(GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -66,6 +114,14 @@ namespace VallaTra
 				EnsureObject();
 				return (int)Module1.altj(GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		public override unsafe int LinewidthNumber
@@ -74,6 +130,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return (int)Module1.altk(GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -94,6 +158,11 @@ namespace VallaTra
 				Point2d result = new Point2d(Module1.algb(position), Module1.alfz(position));
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				SetInfiniteLinePoint((InfiniteLine2dFeature*)GetNativeFeature(), value.X, value.Y);
+			}
 		}
 
 		public override unsafe double Angle
@@ -104,6 +173,29 @@ namespace VallaTra
 				InfiniteLine2dFeature* lineFeature = (InfiniteLine2dFeature*)GetNativeFeature();
 				double num = Module1.anny(Module1.alkj(Module1.alki(), Module1.aonj(lineFeature)));
 				return Module1.alkz(num);
+			}
+			set
+			{
+				EnsureObject();
+				SetInfiniteLineAngle((InfiniteLine2dFeature*)GetNativeFeature(), value);
+			}
+		}
+
+		public override unsafe double StartParameter
+		{
+			get
+			{
+				EnsureObject();
+				return GetInfiniteLineStartParameter(GetNativeFeature());
+			}
+		}
+
+		public override double EndParameter
+		{
+			get
+			{
+				EnsureObject();
+				return double.PositiveInfinity;
 			}
 		}
 	}

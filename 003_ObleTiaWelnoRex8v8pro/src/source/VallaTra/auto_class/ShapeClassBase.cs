@@ -35,8 +35,8 @@ namespace VallaTra
         public override ShapeAttributeCollection Attributes { get { EnsureObject(); switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Document: case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent: case IShapeClassAdaptor.ShapeClassType.Temporary: if (attributes == null) attributes = new ShapeAttributeCollectionClass(doc, this); return attributes; } return null; } }
         public override Document Document { get { EnsureObject(); if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary) return null; return doc; } }
         public override Drawing Drawing { get { EnsureObject(); unsafe { DrawingFeatureBase *ptr; switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Document: ptr = Module1.alhq(GetNativeDrawDocument(), recordId); return doc.GetDrawingByID(Module1.alxs(ptr)); case IShapeClassAdaptor.ShapeClassType.Region: return regionShape.Drawing; case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: return hatchShape.Drawing; case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.Temporary: return null; } return null; } } }
-        public override Layer Layer { get { EnsureObject(); unsafe { switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Temporary: case IShapeClassAdaptor.ShapeClassType.Region: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: return null; } return doc.LayerTable.GetLayerByID(Module1.altm(GetNativeFeature())); } } }
-        public override int LayerID { get { EnsureObject(); unsafe { switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Region: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: return -1; } return Module1.altm(GetNativeFeature()); } } }
+        public override Layer Layer { get { EnsureObject(); unsafe { switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Temporary: case IShapeClassAdaptor.ShapeClassType.Region: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: return null; } return doc.LayerTable.GetLayerByID(Module1.altm(GetNativeFeature())); } } set { EnsureObject(); if (value == null) { throw new ArgumentNullException(); } LayerID = value.ID; } }
+        public override int LayerID { get { EnsureObject(); unsafe { switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Region: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: return -1; } return Module1.altm(GetNativeFeature()); } } set { EnsureObject(); switch (shapeClassType) { case IShapeClassAdaptor.ShapeClassType.Region: case IShapeClassAdaptor.ShapeClassType.LayoutRegion: case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion: case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion: throw new NotSupportedException(); } if (!IsValidLayerID(value)) { throw new ArgumentException(); } unsafe { if (SetFeatureLayerID(GetNativeFeature(), value) == 0) { throw new InvalidOperationException(); } } } }
         public override bool IsTemporary { get { EnsureObject(); return shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary; } }
         public override DrawGroupShape DrawGroup { get { EnsureObject(); unsafe { Feature2dBase *feature = GetNativeFeature(); if (Module1.amgi(feature) == 0) return null; Draw2dDocument *draw2dDocument = GetNativeDrawDocument(); Feature2dBase *child = (Feature2dBase*)Module1.apgh(feature, draw2dDocument); if (child == null) return null; return (DrawGroupShape)doc.FindShapeByRecordId(Module1.alen(child)); } } }
         public override bool IsComposite { get; }
@@ -61,7 +61,7 @@ namespace VallaTra
         }
         public override Shape Clone()
         {
-            EnsureObject(); unsafe { Feature2dBase *feature = GetNativeFeature(); switch (Module1.alem(feature)) { case FeatureType.HatchRegion: case FeatureType.PartDrawing: throw new NotSupportedException(); } return ShapeClass.CreateShape(feature); } }
+            EnsureObject(); unsafe { Feature2dBase *feature = GetNativeFeature(); switch (Module1.alem(feature)) { case FeatureType.FEATURE_SHAPE_GROUP: case FeatureType.FEATURE_FLOATING_NOTATION: throw new NotSupportedException(); } return ShapeClass.CreateShape(feature); } }
         public virtual void SetDocumentShape(DocumentClass doc, long recordId)
         {
             this.doc = doc;
@@ -187,8 +187,8 @@ namespace VallaTra
                 LayerFeature *layerById = Module1.aopg(Module1.alwi(GetNativeDrawDocument()), layerId);
                 switch (shapeType)
                 {
-                    case FeatureType.Region:
-                    case FeatureType.HatchRegion:
+                    case FeatureType.FEATURE_DRAW_GROUP:
+                    case FeatureType.FEATURE_SHAPE_GROUP:
                         if (layerId == 0 || (layerById != null && Module1.aoda(layerById) == 0)) result = true;
                         break;
                     default:
@@ -200,8 +200,8 @@ namespace VallaTra
             {
                 switch (shapeType)
                 {
-                    case FeatureType.Region:
-                    case FeatureType.HatchRegion:
+                    case FeatureType.FEATURE_DRAW_GROUP:
+                    case FeatureType.FEATURE_SHAPE_GROUP:
                         if (layerId == 0 || layerId >= 1) result = true;
                         break;
                     default:
@@ -223,7 +223,7 @@ namespace VallaTra
                 DisposeUnmanagedResources();
             }
         }
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Command;
 using ObleTia.WelnoRex.Geometry;
@@ -22,6 +23,14 @@ namespace VallaTra
 				NativePoint2d* ptr = SDK.Arc2dFeature_getCenter((Arc2dFeature*)this.GetNativeFeature());
 				return new Point2d(SDK.NativePoint2d_getX(ptr), SDK.NativePoint2d_getY(ptr));
 			}
+			set
+			{
+				EnsureObject();
+				if (SetCurveCenter(GetNativeFeature(), value.X, value.Y) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -31,6 +40,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return SDK.Arc2dFeature_getRadius((Arc2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetCurveRadius(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentOutOfRangeException();
+				}
 			}
 		}
 
@@ -55,6 +72,14 @@ namespace VallaTra
 				this.EnsureObject();
 				return SDK.Arc2dFeature_getStart((Arc2dFeature*)this.GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetCurveStartAngle(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -64,6 +89,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return SDK.Arc2dFeature_getEnd((Arc2dFeature*)this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetCurveEndAngle(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -76,6 +109,78 @@ namespace VallaTra
 				this.EnsureObject();
 				bool result = SDK.Arc2dFeature_getDirection((Arc2dFeature*)this.GetNativeFeature()) == ArcDirection.ANTI_CLOCKWISE;
 				return result;
+			}
+			set
+			{
+				EnsureObject();
+				if (SetCurveDirection(GetNativeFeature(), value ? ArcDirection.ArcCounterclockWise : 0) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
+		}
+
+		public override unsafe double StartParameter
+		{
+			get
+			{
+				EnsureObject();
+				double start, end;
+				int periodic;
+				GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+				return start;
+			}
+		}
+
+		public override unsafe double EndParameter
+		{
+			get
+			{
+				EnsureObject();
+				double start, end;
+				int periodic;
+				GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+				return end;
+			}
+		}
+
+		public override unsafe bool IsPeriodic
+		{
+			get
+			{
+				EnsureObject();
+				double start, end;
+				int periodic;
+				GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+				return periodic != 0;
+			}
+		}
+
+		public override unsafe double Period
+		{
+			get
+			{
+				EnsureObject();
+				double start, end;
+				int periodic;
+				GetCurveParameterRange(GetNativeFeature(), out start, out end, out periodic);
+				return periodic != 0 ? end - start : 0.0;
+			}
+		}
+
+		public override Point2d StartPoint
+		{
+			get
+			{
+				return GetPointAtParameter(StartParameter);
+			}
+		}
+
+		public override Point2d EndPoint
+		{
+			get
+			{
+				return GetPointAtParameter(EndParameter);
 			}
 		}
 	}

@@ -172,6 +172,15 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -191,6 +200,26 @@ namespace VallaTra
 					result = -1;
 				}
 				return result;
+			}
+			set
+			{
+				EnsureObject();
+				switch (shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -603,7 +632,7 @@ namespace VallaTra
 		}
 
 		[DebuggerNonUserCode]
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			this.Dispose(true);
 			GC.SuppressFinalize(this);

@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Command;
 using ObleTia.WelnoRex.Geometry;
@@ -31,6 +32,15 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -50,6 +60,15 @@ namespace VallaTra
 					result = this.doc.Linetypes.GetLinetypeByNumber((int)SDK.Shape2dFeature_getLinetype(nativeFeature));
 				}
 				return result;
+			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinetypeNumber = value.Number;
 			}
 		}
 
@@ -71,6 +90,15 @@ namespace VallaTra
 				}
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LinewidthNumber = value.Number;
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -80,6 +108,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return (int)SDK.Shape2dFeature_getColor(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 
@@ -91,6 +127,14 @@ namespace VallaTra
 				this.EnsureObject();
 				return (int)SDK.Shape2dFeature_getLinetype(this.GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinetypeNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
+			}
 		}
 
 		[DebuggerNonUserCode]
@@ -100,6 +144,14 @@ namespace VallaTra
 			{
 				this.EnsureObject();
 				return (int)SDK.Shape2dFeature_getLinewidth(this.GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureLinewidthNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 

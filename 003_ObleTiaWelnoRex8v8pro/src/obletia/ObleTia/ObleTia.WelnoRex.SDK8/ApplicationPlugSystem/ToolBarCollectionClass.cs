@@ -46,5 +46,16 @@ namespace VallaTra
 				throw new ObjectDisposedException("");
 			}
 		}
+
+		public override unsafe int IndexOf(ToolBar toolbar)
+		{
+			this.EnsureObject();
+			if (toolbar == null)
+			{
+				throw new ArgumentNullException();
+			}
+			((ToolBarClass)toolbar).EnsureObject();
+			return Module1.GetToolBarIndex(Module1.AfxGetMainWnd(), ((ToolBarClass)toolbar).GetNativeToolBar());
+		}
 	}
 }

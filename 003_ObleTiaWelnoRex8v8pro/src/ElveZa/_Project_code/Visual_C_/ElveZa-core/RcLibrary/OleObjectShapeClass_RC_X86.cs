@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
@@ -16,6 +17,14 @@ namespace VallaTra
 				result.Y = Module1.alfz(ptr);
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetOleObjectPoint((OleObject2dFeature*)GetNativeFeature(), value.X, value.Y) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
 		}
 
 		public override unsafe double Width
@@ -25,6 +34,18 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.amck((OleObject2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (value <= 0.0)
+				{
+					throw new ArgumentOutOfRangeException();
+				}
+				if (SetOleObjectWidth((OleObject2dFeature*)GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
 		}
 
 		public override unsafe double Height
@@ -33,6 +54,18 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.amcl((OleObject2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (value <= 0.0)
+				{
+					throw new ArgumentOutOfRangeException();
+				}
+				if (SetOleObjectHeight((OleObject2dFeature*)GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -52,6 +85,14 @@ namespace VallaTra
 				}
 				return result != 0;
 			}
+			set
+			{
+				EnsureObject();
+				if (SetOleObjectFillBackground((OleObject2dFeature*)GetNativeFeature(), value ? 1 : 0) == 0)
+				{
+					throw new InvalidOperationException();
+				}
+			}
 		}
 
 		public override unsafe ColorItem BackgroundColor
@@ -66,6 +107,19 @@ namespace VallaTra
 				OleObject2dFeature* nativeFeature = (OleObject2dFeature*)GetNativeFeature();
 				return doc.Colors.GetColorByNumber((int)Module1.aqhv(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				BackgroundColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe int BackgroundColorNumber
@@ -74,6 +128,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqhv((OleObject2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetOleObjectBackgroundColorNumber((OleObject2dFeature*)GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 	}

@@ -116,6 +116,15 @@ namespace VallaTra
 				}
 				return null;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -129,6 +138,22 @@ namespace VallaTra
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return Module1.altm(nativeFeature);
+			}
+			set
+			{
+				EnsureObject();
+				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region || shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchOuterRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
+				{
+					throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -463,7 +488,7 @@ namespace VallaTra
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			Dispose(true);
 			GC.SuppressFinalize(this);

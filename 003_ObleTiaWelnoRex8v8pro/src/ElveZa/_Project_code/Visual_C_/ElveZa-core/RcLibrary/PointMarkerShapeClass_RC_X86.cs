@@ -1,3 +1,4 @@
+using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
@@ -16,6 +17,11 @@ namespace VallaTra
 				result.Y = Module1.alfz(ptr);
 				return result;
 			}
+			set
+			{
+				EnsureObject();
+				SetPointMarkerPoint((PointMarker2dFeature*)GetNativeFeature(), value.X, value.Y);
+			}
 		}
 
 		public override unsafe double Angle
@@ -24,6 +30,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.aqif((PointMarker2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				SetPointMarkerAngle((PointMarker2dFeature*)GetNativeFeature(), value);
 			}
 		}
 
@@ -34,6 +45,14 @@ namespace VallaTra
 				EnsureObject();
 				return Module1.apdp((PointMarker2dFeature*)GetNativeFeature());
 			}
+			set
+			{
+				EnsureObject();
+				if (SetPointMarkerSize((PointMarker2dFeature*)GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentOutOfRangeException();
+				}
+			}
 		}
 
 		public override unsafe PointMarkerType MarkerType
@@ -42,6 +61,11 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.apdn((PointMarker2dFeature*)GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				SetPointMarkerType((PointMarker2dFeature*)GetNativeFeature(), value);
 			}
 		}
 
@@ -57,6 +81,19 @@ namespace VallaTra
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return doc.Colors.GetColorByNumber((int)Module1.alth(nativeFeature));
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Temporary && value.Document != doc)
+				{
+					throw new ArgumentException();
+				}
+				ColorNumber = value.Number;
+			}
 		}
 
 		public override unsafe int ColorNumber
@@ -65,6 +102,14 @@ namespace VallaTra
 			{
 				EnsureObject();
 				return Module1.alth(GetNativeFeature());
+			}
+			set
+			{
+				EnsureObject();
+				if (SetFeatureColorNumber(GetNativeFeature(), value) == 0)
+				{
+					throw new ArgumentException();
+				}
 			}
 		}
 	}

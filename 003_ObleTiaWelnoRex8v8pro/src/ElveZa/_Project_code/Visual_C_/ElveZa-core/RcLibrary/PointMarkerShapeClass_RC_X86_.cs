@@ -116,6 +116,15 @@ namespace VallaTra
 				}
 				return null;
 			}
+			set
+			{
+				EnsureObject();
+				if (value == null)
+				{
+					throw new ArgumentNullException();
+				}
+				LayerID = value.ID;
+			}
 		}
 
 		public override unsafe int LayerID
@@ -129,6 +138,26 @@ namespace VallaTra
 				}
 				Feature2dBase* nativeFeature = GetNativeFeature();
 				return Module1.altm(nativeFeature);
+			}
+			set
+			{
+				EnsureObject();
+				switch (shapeClassType)
+				{
+					case IShapeClassAdaptor.ShapeClassType.Region:
+					case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
+					case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
+						throw new NotSupportedException();
+				}
+				if (!IsValidLayerID(value))
+				{
+					throw new ArgumentException();
+				}
+				if (SetFeatureLayerID(GetNativeFeature(), value) == 0)
+				{
+					throw new InvalidOperationException();
+				}
 			}
 		}
 
@@ -463,7 +492,7 @@ namespace VallaTra
 			}
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			Dispose(true);
 			GC.SuppressFinalize(this);

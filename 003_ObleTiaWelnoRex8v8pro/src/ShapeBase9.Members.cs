@@ -1,0 +1,147 @@
+using System;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra;
+
+internal abstract partial class ShapeBase9
+{
+	public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
+	{
+		EnsureObject();
+		if (TransformTextFeature(GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
+		{
+			throw new InvalidOperationException();
+		}
+	}
+
+	public override unsafe Point2d[] GetBoundingBox()
+	{
+		EnsureObject();
+		double x0, y0, x1, y1;
+		if (GetTextFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+		{
+			return new Point2d[0];
+		}
+		return new Point2d[] { new Point2d(x0, y0), new Point2d(x1, y1) };
+	}
+
+	public override unsafe Point2d[] GetBoundingPoints()
+	{
+		EnsureObject();
+		double x0, y0, x1, y1;
+		if (GetTextFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+		{
+			return new Point2d[0];
+		}
+		return new Point2d[] { new Point2d(x0, y0), new Point2d(x1, y0), new Point2d(x1, y1), new Point2d(x0, y1) };
+	}
+
+	public override unsafe Shape[] GetExplodedShapes()
+	{
+		EnsureObject();
+		Feature2dBase*[] features = GetExplodedFeatures(GetNativeFeature());
+		Shape[] shapes = new Shape[features.Length];
+		for (int i = 0; i < features.Length; i++)
+		{
+			shapes[i] = ShapeClass.CreateShape(features[i]);
+			DeleteFeature(features[i]);
+		}
+		return shapes;
+	}
+
+	public override unsafe Shape[] Explode()
+	{
+		EnsureObject();
+		if (shapeClassType != IShapeClassAdaptor.ShapeClassType.Document)
+		{
+			throw new NotSupportedException();
+		}
+		long[] ids = ExplodeFeature(GetNativeDrawDocument(), recordId, 1);
+		if (ids == null)
+		{
+			throw new InvalidOperationException();
+		}
+		Shape[] shapes = new Shape[ids.Length];
+		for (int i = 0; i < ids.Length; i++)
+		{
+			shapes[i] = doc.FindShapeByRecordId(ids[i]);
+		}
+		return shapes;
+	}
+
+	public virtual unsafe void SetTemporaryShape(Feature2dBase* feature)
+	{
+		shapeClassType = IShapeClassAdaptor.ShapeClassType.Temporary;
+		temporaryFeature = feature;
+	}
+
+	public virtual unsafe void CopyFromSettings(ShapeSettings settings)
+	{
+		EnsureObject();
+		if (settings == null)
+		{
+			throw new ArgumentNullException();
+		}
+		LeadSettings source = settings as LeadSettings;
+		if (source == null)
+		{
+			throw new ArgumentException();
+		}
+		LeadShape shape = (LeadShape)Clone();
+		shape.ArrowType = source.ArrowType;
+		shape.ArrowSize = source.ArrowSize;
+		shape.ColorNumber = source.Color.Number;
+		shape.LinetypeNumber = source.Linetype.Number;
+		shape.LinewidthNumber = source.Linewidth.Number;
+		shape.FontName = source.FontName;
+		shape.UseTextColor = source.UseTextColor;
+		shape.TextColorNumber = source.TextColor.Number;
+		shape.Bold = source.Bold;
+		shape.Slant = source.Slant;
+		shape.FontHeight = source.FontHeight;
+		shape.WidthScale = source.WidthScale;
+		shape.Spacing = source.Spacing;
+		shape.TextVerticalPosition = source.TextVerticalPosition;
+		shape.TextVerticalDistance = source.TextVerticalDistance;
+		shape.TextLastpointDistance = source.TextLastpointDistance;
+		shape.TextAngleType = source.TextAngleType;
+		shape.TextAngle = source.TextAngle;
+		shape.TextUnderline = source.TextUnderline;
+		shape.TextUnderlineExtension = source.TextUnderlineExtension;
+		UpdateNativeFeature(((IShapeClassAdaptor)shape).GetNativeFeature());
+		((IDisposable)shape).Dispose();
+	}
+
+	public unsafe Draw2dDocument* GetNativeDrawDocument()
+	{
+		DocumentClass d = doc;
+		if (d == null)
+		{
+			return null;
+		}
+		return d.GetNativeDrawDocument();
+	}
+
+	public virtual unsafe Feature2dBase* CopyNativeFeature(int flags)
+	{
+		return CopyFeature(GetNativeFeature());
+	}
+
+	public virtual unsafe void UpdateNativeFeature(Feature2dBase* feature, int flags)
+	{
+		if (UpdateFeature(GetNativeFeature(), feature, flags) == 0)
+		{
+			throw new InvalidOperationException();
+		}
+	}
+
+	private unsafe void asgv()
+	{
+		if (temporaryFeature != null)
+		{
+			DeleteFeature(temporaryFeature);
+			temporaryFeature = null;
+		}
+	}
+}

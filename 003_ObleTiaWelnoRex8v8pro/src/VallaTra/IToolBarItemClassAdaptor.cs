@@ -1,0 +1,9 @@
+namespace VallaTra
+{
+	internal interface IToolBarItemClassAdaptor
+	{
+		unsafe CBCGPToolbarButton* GetNativeToolbarButton();
+
+		void EnsureObject();
+	}
+}

@@ -1,0 +1,207 @@
+using System;
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
+
+namespace VallaTra
+{
+	internal abstract partial class ShapeBase8
+	{
+		~ShapeBase8()
+		{
+			Dispose(false);
+		}
+
+		public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
+		{
+			EnsureObject();
+			if (TransformFeature(GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
+			{
+				throw new InvalidOperationException();
+			}
+		}
+
+		public override Point2d[] GetBoundingBox()
+		{
+			EnsureObject();
+			return new Point2d[0];
+		}
+
+		public override Point2d[] GetBoundingPoints()
+		{
+			EnsureObject();
+			return new Point2d[0];
+		}
+
+		public override unsafe Shape[] GetExplodedShapes()
+		{
+			EnsureObject();
+			Feature2dBase*[] features = GetExplodedFeatures(GetNativeFeature());
+			Shape[] shapes = new Shape[features.Length];
+			for (int i = 0; i < features.Length; i++)
+			{
+				shapes[i] = ShapeClass.CreateShape(features[i]);
+				DeleteFeature(features[i]);
+			}
+			return shapes;
+		}
+
+		public override Shape[] Explode()
+		{
+			EnsureObject();
+			throw new NotSupportedException();
+		}
+
+		public override unsafe Point2d GetPointAtParameter(double param)
+		{
+			EnsureObject();
+			double x, y;
+			if (GetInfiniteLinePointAtParameter(GetNativeFeature(), param, out x, out y) == 0)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			return new Point2d(x, y);
+		}
+
+		public override unsafe double GetParameterAtPoint(Point2d point)
+		{
+			EnsureObject();
+			return GetInfiniteLineClosestParameter(GetNativeFeature(), point.X, point.Y);
+		}
+
+		public override unsafe PointOnShape GetClosestPoint(Point2d point)
+		{
+			EnsureObject();
+			return new PointOnShapeClass(this, GetInfiniteLineClosestParameter(GetNativeFeature(), point.X, point.Y));
+		}
+
+		public override unsafe bool IsPointOnShape(Point2d point)
+		{
+			EnsureObject();
+			return IsPointOnInfiniteLine(GetNativeFeature(), point.X, point.Y) != 0;
+		}
+
+		public override unsafe bool IsValidParameter(double param)
+		{
+			EnsureObject();
+			return IsValidInfiniteLineParameter(GetNativeFeature(), param) != 0;
+		}
+
+		public override unsafe double GetLength(double startParam, double endParam)
+		{
+			EnsureObject();
+			double length = GetInfiniteLineLength(GetNativeFeature(), startParam, endParam);
+			if (length < 0)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			return length;
+		}
+
+		public override unsafe PointOnShape GetPointAtLength(double param, double length)
+		{
+			EnsureObject();
+			double result;
+			if (GetInfiniteLineParameterAtLength(GetNativeFeature(), param, length, out result) == 0)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			return new PointOnShapeClass(this, result);
+		}
+
+		public override unsafe PointSide GetPointSide(Point2d point)
+		{
+			EnsureObject();
+			return (PointSide)GetInfiniteLinePointSide(GetNativeFeature(), point.X, point.Y);
+		}
+
+		public override unsafe BasicShape GetOffsetShape(double offset)
+		{
+			EnsureObject();
+			Feature2dBase* feature = GetOffsetInfiniteLine(GetNativeFeature(), offset);
+			if (feature == null)
+			{
+				throw new ArgumentOutOfRangeException();
+			}
+			BasicShape shape = (BasicShape)ShapeClass.CreateShape(feature);
+			DeleteFeature(feature);
+			return shape;
+		}
+
+		public override unsafe IntersectionPoint[] GetIntersectionPoint(BasicShape shape)
+		{
+			EnsureObject();
+			if (shape == null)
+			{
+				throw new ArgumentNullException();
+			}
+			IShapeClassAdaptor adaptor = (IShapeClassAdaptor)shape;
+			adaptor.EnsureObject();
+			double[] parameters = GetShapeIntersections(GetNativeFeature(), adaptor.GetNativeFeature());
+			if (parameters == null)
+			{
+				throw new ArgumentException();
+			}
+			IntersectionPoint[] points = new IntersectionPoint[parameters.Length / 2];
+			for (int i = 0; i < points.Length; i++)
+			{
+				points[i] = new IntersectionPointClass(new PointOnShapeClass(this, parameters[2 * i]), new PointOnShapeClass(shape, parameters[2 * i + 1]));
+			}
+			return points;
+		}
+
+		public virtual unsafe void SetTemporaryShape(Feature2dBase* feature)
+		{
+			shapeClassType = IShapeClassAdaptor.ShapeClassType.Temporary;
+			temporaryFeature = feature;
+		}
+
+		public virtual void CopyFromSettings(ShapeSettings settings)
+		{
+			EnsureObject();
+			if (settings == null)
+			{
+				throw new ArgumentNullException();
+			}
+			BasicShapeSettings basic = settings as BasicShapeSettings;
+			if (basic == null)
+			{
+				throw new ArgumentException();
+			}
+			ColorNumber = basic.Color.Number;
+			LinetypeNumber = basic.Linetype.Number;
+			LinewidthNumber = basic.Linewidth.Number;
+		}
+
+		public unsafe Draw2dDocument* GetNativeDrawDocument()
+		{
+			DocumentClass d = doc;
+			if (null == d)
+			{
+				return null;
+			}
+			return d.GetNativeDrawDocument();
+		}
+
+		public virtual unsafe Feature2dBase* CopyNativeFeature(int flags)
+		{
+			return CopyFeature(GetNativeFeature());
+		}
+
+		public virtual unsafe void UpdateNativeFeature(Feature2dBase* feature, int flags)
+		{
+			if (UpdateFeature(GetNativeFeature(), feature, flags) == 0)
+			{
+				throw new InvalidOperationException();
+			}
+		}
+
+		private unsafe void asgt()
+		{
+			if (null != temporaryFeature)
+			{
+				DeleteFeature(temporaryFeature);
+				temporaryFeature = null;
+			}
+		}
+	}
+}
