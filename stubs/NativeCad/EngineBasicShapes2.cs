@@ -415,8 +415,6 @@ namespace NativeCad
         public static IEnumerable<double[]> BoundPoints(FeatureModel f)
         {
             var c = Of(f);
-            if (c == null)
-                return Shapes.BoundPoints(f);
             if (!(c is EllipseCurve e))
                 return c.Flatten(0, 2048);
             var ts = e.Extremes().ToList();
@@ -658,25 +656,13 @@ internal static unsafe partial class Native
         return c == null || maxCount < 2 ? null : c.Flatten(resolution, maxCount).SelectMany(p => p).ToArray();
     }
 
+    /// <summary>Transforms a feature (TransformFeature); 0 when a circle or arc would not stay one.</summary>
     internal static int TransformCurve(Feature2dBase* feature, double x1, double y1, double scaleX, double scaleY, double angle, double x2, double y2)
     {
-        var f = Shapes.Feature(feature);
-        var copy = f.Clone();
-        if (Curves.Transform(copy, scaleX, scaleY, angle) == 0)
-            return 0;
-        f.Doc?.Changing();
-        f.Props = copy.Props;
-        Shapes.Transform(f, x1, y1, scaleX, scaleY, angle, x2, y2);
-        Events.ShapeChanged(f);
-        return 1;
+        return Curves.Transform(Shapes.Feature(feature).Clone(), scaleX, scaleY, angle) == 0 ? 0 : TransformFeature(feature, x1, y1, scaleX, scaleY, angle, x2, y2);
     }
 
-    internal static int GetCurveBoundingBox(Feature2dBase* feature, out double x0, out double y0, out double x1, out double y1)
-    {
-        var box = Shapes.Box(Curves.BoundPoints(Shapes.Feature(feature)));
-        x0 = box?[0] ?? 0; y0 = box?[1] ?? 0; x1 = box?[2] ?? 0; y1 = box?[3] ?? 0;
-        return box == null ? 0 : 1;
-    }
+    internal static int GetCurveBoundingBox(Feature2dBase* feature, out double x0, out double y0, out double x1, out double y1) => GetFeatureBoundingBox(feature, out x0, out y0, out x1, out y1);
 
     static int SetValues(void* feature, params object[] keyValues)
     {

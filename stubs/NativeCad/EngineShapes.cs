@@ -121,6 +121,7 @@ namespace NativeCad
         public static void Transform(FeatureModel f, double x1, double y1, double sx, double sy, double angle, double x2, double y2)
         {
             double c = Math.Cos(angle * Math.PI / 180), s = Math.Sin(angle * Math.PI / 180);
+            Curves.Transform(f, sx, sy, angle);
             double[] Map(double[] pts)
             {
                 var q = (double[])pts.Clone();
@@ -176,6 +177,8 @@ namespace NativeCad
                         return BoundPoints(corners);
                     }
             }
+            if (Curves.Of(f) != null)
+                return Curves.BoundPoints(f);
             return Pairs("Point").Concat(Pairs("Points")).Concat(f.Children.SelectMany(BoundPoints)).ToList();
         }
 

@@ -151,6 +151,7 @@ internal static unsafe partial class Module1
     internal static void SetVisualManager2007Style(CBCGPVisualManager2007.Style style, int reload) { }
     internal static void SetVisualManager2010Style(CBCGPVisualManager2010.Style style, int reload) { }
 
+    // The native command manager: nested, so that the VallaTra classes keep the SDK's CommandManager.
     internal struct CommandManager { }
 
     internal static ColorParameterItem* aafh(ColorParameterItem* d) => d;
@@ -204,18 +205,18 @@ internal static unsafe partial class Module1
     internal static CDimensionSettingPage* abon(CDimensionSettingPage* d) => d;
     internal static AFX_MSGMAP* abos() => null;
     internal static void abpe(CDimensionSettingPage* dimensionSettingPage) { }
-    internal static void acwy(CDJ2PreviewView* dJ2PreviewView) { }
+    internal static void acwy(CDJ2PreviewView* previewView) { }
     internal static CRuntimeClass* aczq() => null;
     internal static void AddLengthModifierExtraData(DJ2Command.LengthParameterModifierBase* lengthParameterModifierBase) { }
     internal static void AddPointModifierExtraData(DJ2Command.PointParameterModifierBase* pointParameterModifierBase) { }
-    internal static int AddToolbarComboBoxButtonMenu(CDJ2ToolbarComboBoxButton* dJ2ToolbarComboBoxButton, CMenu* pPopup) => 0;
+    internal static int AddToolbarComboBoxButtonMenu(CDJ2ToolbarComboBoxButton* toolbarComboBoxButton, CMenu* pPopup) => 0;
     internal static AFX_MSGMAP* adel() => null;
     internal static CRuntimeClass* adep() => null;
-    internal static void adeu(CDJ2ToolbarComboBoxButton* dJ2ToolbarComboBoxButton, CArchive* ar) { }
-    internal static int adev(CDJ2ToolbarComboBoxButton* dJ2ToolbarComboBoxButton, CMenu* pPopup) => 0;
+    internal static void adeu(CDJ2ToolbarComboBoxButton* toolbarComboBoxButton, CArchive* ar) { }
+    internal static int adev(CDJ2ToolbarComboBoxButton* toolbarComboBoxButton, CMenu* pPopup) => 0;
     internal static AFX_MSGMAP* adfd() => null;
     internal static CRuntimeClass* adfn() => null;
-    internal static void adfs(CDJ2ToolbarMenuButton* dJ2ToolbarMenuButton) { }
+    internal static void adfs(CDJ2ToolbarMenuButton* toolbarMenuButton) { }
     internal static AFX_MSGMAP* adgc() => null;
     internal static AFX_MSGMAP* adhc() => null;
     internal static CDJ2View* adhd(CDJ2View* d) => d;
@@ -575,7 +576,7 @@ internal static unsafe partial class Module1
     internal static void RefreshLayerTable(CLayerTableView* layerTableView, int value) { }
     internal static void ResetToolbarComboBoxButton(CBCGPToolbarComboBoxButton* toolbarComboBoxButton) { }
     internal static void RunCommandBase(DJ2Command.CommandBase* commandBase) { }
-    internal static void SerializeToolbarComboBoxButton(CDJ2ToolbarComboBoxButton* dJ2ToolbarComboBoxButton, CArchive* ar) { }
+    internal static void SerializeToolbarComboBoxButton(CDJ2ToolbarComboBoxButton* toolbarComboBoxButton, CArchive* ar) { }
     internal static void SetButtonsAlwaysMode(CBCGPMDIFrameWnd* mDIFrameWnd, int value) { }
     internal static void SetButtonsColorMode(CBCGPMDIFrameWnd* mDIFrameWnd, int value) { }
     internal static void SetLayerTableExtentMode(CLayerTableView* layerTableView, TableViewExtentMode curDocumentMode) { }
@@ -603,6 +604,7 @@ internal static unsafe partial class Module1
     internal static DJ2Command.ScaleParameterItem* zzs(DJ2Command.ScaleParameterItem* d) => d;
 }
 
+// The structs they name: opaque, only ever handled by pointer.
 internal struct _TREEITEM { }
 internal struct AFX_CMDHANDLERINFO { }
 internal struct BalloonSettingStyles { }

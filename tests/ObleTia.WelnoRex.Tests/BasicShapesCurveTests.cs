@@ -257,6 +257,18 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void GroupedCircleScalesAndBounds()
+        {
+            var circle = Shapes.AddCircle(new Point2d(0, 0), 1);
+            var group = Shapes.AddDrawGroup(new Shape[] { circle, Shapes.AddArc(new Point2d(5, 0), 1, 0, 90) }, false);
+            var box = group.GetBoundingBox();
+            AssertPoint(-1, -1, box[0]);
+            AssertPoint(6, 1, box[1]);
+            group.Scale(new Point2d(0, 0), 2, 2);
+            Assert.Equal(2, circle.Radius, 12);
+        }
+
+        [Fact]
         public void ErrorPaths()
         {
             var circle = Shapes.AddCircle(new Point2d(0, 0), 1);
