@@ -14,5 +14,14 @@ namespace VallaTra
 			ApiUtility.EnsureFiniteValue(y);
 			return new Point2d(x, y);
 		}
+
+		public override double GetDistance(Point2d point1, Point2d point2)
+		{
+			ApiUtility.EnsureFiniteValue(point1);
+			ApiUtility.EnsureFiniteValue(point2);
+			double dx = point2.X - point1.X;
+			double dy = point2.Y - point1.Y;
+			return System.Math.Sqrt(dx * dx + dy * dy);
+		}
 	}
 }

@@ -53,7 +53,7 @@ internal static unsafe partial class Native
     /// <summary>The engine document of an MFC document.</summary>
     internal static Draw2dDocument* GetDrawDocument(CDJ2Doc* doc) => Handles.Of<Draw2dDocument>(Handles.Get<DocModel>(doc));
 
-    /// <summary>Attaches the managed document object to the MFC document, in the document's gcroot.</summary>
+    /// <summary>Attaches the managed document object to the MFC document, in the document's gcroot, and tells the application.</summary>
     internal static void alil_SetCAPIApp2(CDJ2Doc* doc, VallaTra.DocumentClass managed)
     {
         var model = Handles.Get<DocModel>(doc);
@@ -63,6 +63,7 @@ internal static unsafe partial class Native
             Module1.AllocGCHandle((GCHandleHolder*)model.Holder);
         }
         Module1.SetDocumentInGCHandle((GCHandleHolder*)model.Holder, managed);
+        Events.NewDocument(model);
     }
 
     internal static LayerFeature* RCdoFindLayerByID(LayerFeatureTable* table, int layerId) => Module1.aopg(table, layerId);

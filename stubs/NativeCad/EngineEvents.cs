@@ -36,6 +36,8 @@ namespace NativeCad
 
         public static void ApplicationQuit() => application?.RaiseEvent<EventArgs>(hookup, null, null, application.RaiseApplicationQuit, EventArgs.Empty);
 
+        public static void NewDocument(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseNewDocument, new DocumentEventArgs(m)));
+
         public static void DocumentActivated(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseDocumentActivated, new DocumentEventArgs(m)));
 
         public static void DocumentClosed(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseDocumentClosed, new DocumentEventArgs(m)));

@@ -18,14 +18,14 @@ namespace WelnoRexHost
 
         public VstaRunTimeIntegration Integration => Module1.GetVstaIntegration((VstaIntegrationHandle*)hookup);
 
-        /// <summary>Starts the managed side: the document, the application, and the add-ins and scripts.</summary>
+        /// <summary>Starts the managed side: the application with the add-ins and scripts, then the first document.</summary>
         public void Start(string[] addInPaths, string[] scriptPaths)
         {
-            CDJ2Doc* doc = Native.NewDocument();
-            Document = new DocumentClass(doc);
             Application = new ApplicationClass();
             hookup = Module1.InitLibraryHookup((RcLibraryHookup*)Marshal.AllocHGlobal(sizeof(RcLibraryHookup)));
             Module1.ConnectLibraryHookup(hookup, Application, addInPaths, scriptPaths);
+            CDJ2Doc* doc = Native.NewDocument();
+            Document = new DocumentClass(doc);
         }
 
         /// <summary>Disconnects (which saves the add-ins' options) and frees the hookup.</summary>

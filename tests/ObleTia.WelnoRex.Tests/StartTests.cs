@@ -44,6 +44,17 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void StartingTellsTheNewDocumentToEventScripts()
+        {
+            Directory.CreateDirectory(Path.Combine(scripts, "NewDocument"));
+            File.WriteAllText(Path.Combine(scripts, "NewDocument", "new.csx"),
+                "Variables[\"new\"] = ((DocumentEventArgs)EventArgs).Document.CurrentDrawing.Name;");
+            host.Start(new[] { addIns }, new[] { scripts });
+
+            Assert.Equal("Paper1", host.Execute("eval Variables[\"new\"]"));
+        }
+
+        [Fact]
         public void AddInLoadedThroughTheHookSeesTheApplication()
         {
             var dir = Directory.CreateDirectory(Path.Combine(addIns, "TestAddIn")).FullName;

@@ -8,7 +8,12 @@ namespace ObleTia.WelnoRex.Geometry
         /// <summary>
         /// トリムされていない
         /// </summary>
-        NotTrimmed
+        NotTrimmed,
+
+        /// <summary>
+        /// トリムされた
+        /// </summary>
+        Trimmed
     }
 
     /// <summary>
@@ -16,5 +21,14 @@ namespace ObleTia.WelnoRex.Geometry
     /// </summary>
     public enum TrimMode
     {
+        /// <summary>
+        /// 元の図形をトリムする
+        /// </summary>
+        Trim,
+
+        /// <summary>
+        /// 元の図形をトリムしない
+        /// </summary>
+        NoTrim
     }
 }

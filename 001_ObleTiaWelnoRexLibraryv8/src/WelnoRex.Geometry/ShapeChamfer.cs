@@ -19,5 +19,10 @@ namespace ObleTia.WelnoRex.Geometry
         /// コーナー処理モードを取得または設定します。
         /// </summary>
         public abstract TrimMode TrimMode { get; set; }
+
+        /// <summary>
+        /// 使用しているリソースを解放します。
+        /// </summary>
+        public abstract void Dispose();
     }
 }

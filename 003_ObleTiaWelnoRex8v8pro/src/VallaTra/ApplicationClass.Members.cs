@@ -26,6 +26,7 @@ namespace VallaTra
 			return cancelled();
 		}
 
+		internal void RaiseNewDocument(DocumentEventArgs e) => OnNewDocument(e);
 		internal void RaiseDocumentClosed(DocumentEventArgs e) => OnDocumentClosed(e);
 		internal void RaiseDocumentAfterSave(DocumentEventArgs e) => OnDocumentAfterSave(e);
 		internal void RaiseDocumentBeforeSave(DocumentBeforeSaveEventArgs e) => OnDocumentBeforeSave(e);

@@ -25,6 +25,9 @@ namespace VallaTra
 		protected PdfSaveConverterSettingsClass pdfSaveConverterSettings;
 		protected JwLoadConverterSettingsClass jwLoadConverterSettings;
 		protected JwSaveConverterSettingsClass jwSaveConverterSettings;
+		protected GeometryClass geometry;
+		protected ShapeFilletClass shapeFillet;
+		protected ShapeChamferClass shapeChamfer;
 
 		public ApplicationClass()
 		{
@@ -90,7 +93,16 @@ namespace VallaTra
 			PostQuitMessage();
 		}
 
-		public override Geometry Geometry { get { throw new NotSupportedException(); } }
+		public override Geometry Geometry
+		{
+			get
+			{
+				if (geometry == null)
+					geometry = new GeometryClass();
+
+				return geometry;
+			}
+		}
 
 		public override WindowCollection Windows
 		{
@@ -316,8 +328,26 @@ namespace VallaTra
 			}
 		}
 
-		public override ShapeFillet ShapeFillet { get { throw new NotSupportedException(); } }
+		public override ShapeFillet ShapeFillet
+		{
+			get
+			{
+				if (shapeFillet == null)
+					shapeFillet = new ShapeFilletClass();
 
-		public override ShapeChamfer ShapeChamfer { get { throw new NotSupportedException(); } }
+				return shapeFillet;
+			}
+		}
+
+		public override ShapeChamfer ShapeChamfer
+		{
+			get
+			{
+				if (shapeChamfer == null)
+					shapeChamfer = new ShapeChamferClass();
+
+				return shapeChamfer;
+			}
+		}
 	}
 }
