@@ -38,7 +38,8 @@ namespace ObleTia.WelnoRex.Tests
 
         ShapeCollection Shapes => doc.CurrentDrawing.Shapes;
 
-        ImageShape Rect(double x, double y, double width, double height) => Shapes.AddImage(png, new Point2d(x, y), default(Alignment), width, height, 0);
+        Shape Rect(double x, double y, double width, double height) => Shapes.AddPolyline(new[] { new Point2d(x, y), new Point2d(x + width, y),
+            new Point2d(x + width, y + height), new Point2d(x, y + height), new Point2d(x, y) });
 
         static void AssertBox(Shape shape, double x0, double y0, double x1, double y1)
         {
@@ -59,12 +60,12 @@ namespace ObleTia.WelnoRex.Tests
 
             Assert.Equal(1, hatch.OuterRegion.Shapes.Count);
             Assert.Equal(1, hatch.InnerRegions.Count);
-            var hole = (ImageShape)hatch.InnerRegions[0].Shapes[0];
-            Assert.Equal(new Point2d(40, 30), hole.Point);
+            var hole = (PolylineShape)hatch.InnerRegions[0].Shapes[0];
+            Assert.Equal(new Point2d(40, 30), hole.Points[0]);
             AssertBox(hatch, 0, 0, 100, 80);
 
             hatch.Move(new Point2d(0, 0), new Point2d(10, 5));
-            Assert.Equal(new Point2d(50, 35), ((ImageShape)hatch.InnerRegions[0].Shapes[0]).Point);
+            Assert.Equal(new Point2d(50, 35), ((PolylineShape)hatch.InnerRegions[0].Shapes[0]).Points[0]);
             Assert.Equal(2, hatch.GetExplodedShapes().Length);
 
             var custom = Native.CreateCustomHatch(NativeDoc, "Brick");
@@ -80,7 +81,7 @@ namespace ObleTia.WelnoRex.Tests
 
             var region = (RegionShape)Shapes.Add(host.Application.ShapeFactory.CreateRegion(new Shape[] { Rect(0, 0, 10, 10), Rect(20, 0, 5, 5) }));
             Assert.Equal(2, region.Shapes.Count);
-            Assert.Equal(new Point2d(20, 0), ((ImageShape)region.Shapes[1]).Point);
+            Assert.Equal(new Point2d(20, 0), ((PolylineShape)region.Shapes[1]).Points[0]);
             AssertBox(region, 0, 0, 25, 10);
         }
 
@@ -125,7 +126,7 @@ namespace ObleTia.WelnoRex.Tests
             AssertBox(group, 0, 0, 30, 10);
 
             group.Move(new Point2d(0, 0), new Point2d(5, 5));
-            Assert.Equal(new Point2d(25, 5), b.Point);
+            Assert.Equal(new Point2d(25, 5), ((PolylineShape)b).Points[0]);
 
             group.Ungroup();
             Assert.Null(a.DrawGroup);
@@ -206,7 +207,7 @@ namespace ObleTia.WelnoRex.Tests
             var a = Rect(0, 0, 1, 1);
             Shapes.AddDrawGroup(new Shape[] { a, Rect(2, 0, 1, 1) }, false);
             Assert.Throws<InvalidOperationException>(() => Shapes.AddDrawGroup(new Shape[] { a }, false));
-            Assert.Throws<InvalidOperationException>(() => a.Explode());
+            Assert.Throws<InvalidOperationException>(() => Shapes.AddImage(png, new Point2d(0, 0), default(Alignment), 1, 1, 0).Explode());
             Assert.Throws<ArgumentOutOfRangeException>(() => a.Attributes.RemoveAt(0));
 
             var other = new Host();

@@ -37,12 +37,9 @@ namespace ObleTia.WelnoRex.Tests
             }
         }
 
-        /// <summary> Shapes put in the engine's model (no basic shape kind is in the build yet), found through the document. </summary>
         Shape[] AddShapes(int count)
         {
-            var model = NativeCad.DocModel.Active;
-            return Enumerable.Range(0, count).Select(i => doc.GetShapeByID(new IntPtr(model.AddFeature(
-                new NativeCad.FeatureModel { Doc = model, Type = FeatureType.DrawGroupShape }, doc.CurrentDrawing.ID).RecordId))).ToArray();
+            return Enumerable.Range(0, count).Select(i => (Shape)doc.CurrentDrawing.Shapes.AddLine(new Point2d(i, 0), new Point2d(i, 1))).ToArray();
         }
 
         static long[] Ids(SelectedShapeCollection shapes) => shapes.Select(s => s.Shape.RecordID.ToInt64()).ToArray();

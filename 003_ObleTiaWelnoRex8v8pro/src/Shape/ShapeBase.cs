@@ -48,7 +48,7 @@ namespace VallaTra
             Dispose(false);
         }
 
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);

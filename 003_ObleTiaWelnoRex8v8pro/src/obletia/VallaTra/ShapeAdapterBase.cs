@@ -1,9 +1,10 @@
 using System;
 using ObleTia.WelnoRex;
-using WelnoRex = ObleTia.WelnoRex;
 
 namespace VallaTra
 {
+	using WelnoRex = ObleTia.WelnoRex;
+
 	internal abstract partial class ShapeAdapterBase : Shape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
@@ -470,7 +471,7 @@ namespace VallaTra
 			asay();
 		}
 
-		public sealed override void Dispose()
+		public void Dispose()
 		{
 			Dispose(true);
 			GC.SuppressFinalize(this);
