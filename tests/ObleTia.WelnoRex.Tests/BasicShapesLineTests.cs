@@ -289,6 +289,18 @@ namespace ObleTia.WelnoRex.Tests
             Assert.Throws<NotSupportedException>(() => Factory.CreatePolyline(new[] { new Point2d(0, 0), new Point2d(1, 0) }).Split());
             Assert.Throws<ArgumentOutOfRangeException>(() => Shapes.AddPolyline(new[] { new Point2d(0, 0), new Point2d(1, 0) }).RemovePoint(2));
             Assert.Throws<InvalidOperationException>(() => Shapes.AddPolyline(new[] { new Point2d(0, 0), new Point2d(1, 0) }).RemovePoint(0));
+
+            var other = new Host();
+            other.Start(new string[0], new string[0]);
+            try
+            {
+                Assert.Throws<ArgumentException>(() => line.Color = other.Document.Colors[1]);
+                Assert.Throws<ArgumentException>(() => line.Linetype = other.Document.Linetypes[1]);
+            }
+            finally
+            {
+                other.Quit();
+            }
         }
     }
 }

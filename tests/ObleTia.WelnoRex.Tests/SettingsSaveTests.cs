@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using NativeCad;
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Geometry;
 using WelnoRexHost;
 using Xunit;
 
@@ -137,37 +138,24 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
-        public void PrintOutWalksThePrintableShapesInOrder()
+        public void PrintOutRaisesThePrintEventsForThePrintableShapesInOrder()
         {
-            var model = DocModel.Active;
-            int paper = model.State.Props.Get("CurrentDrawing", -1);
-            var first = model.AddFeature(new FeatureModel { Doc = model, Type = FeatureType.Line }, paper);
-            var second = model.AddFeature(new FeatureModel { Doc = model, Type = FeatureType.Circle }, paper);
+            var first = doc.CurrentDrawing.Shapes.AddLine(new Point2d(0, 0), new Point2d(10, 0));
+            var second = doc.CurrentDrawing.Shapes.AddCircle(new Point2d(0, 0), 5);
 
             var log = new List<string>();
-            DocumentPrintNotification begin = (d, preview) => log.Add("begin " + preview);
-            ShapePrintingNotification shape = (d, layoutId, recordId, preview) => log.Add("shape " + recordId);
-            DocumentPrintNotification end = (d, preview) => log.Add("end " + preview);
-            Notify.BeginPrint += begin;
-            Notify.ShapePrinting += shape;
-            Notify.EndPrint += end;
-            try
-            {
-                doc.PrintOut(null, 1);
-                Assert.Equal(new[] { "begin 0", "shape " + first.RecordId, "shape " + second.RecordId, "end 0" }, log);
+            app.DocumentBeginPrint += (sender, e) => log.Add("begin");
+            app.ShapePrinting += (sender, e) => log.Add("shape " + e.Shape.Number);
+            app.DocumentEndPrint += (sender, e) => log.Add("end");
 
-                log.Clear();
-                doc.CurrentDrawing.Printable = false;
-                doc.PrintPreview();
-                Assert.Equal(new[] { "begin 1", "end 1" }, log);
-                Assert.Throws<ArgumentOutOfRangeException>(() => doc.PrintOut(null, 0));
-            }
-            finally
-            {
-                Notify.BeginPrint -= begin;
-                Notify.ShapePrinting -= shape;
-                Notify.EndPrint -= end;
-            }
+            doc.PrintOut(null, 1);
+            Assert.Equal(new[] { "begin", "shape " + first.Number, "shape " + second.Number, "end" }, log);
+
+            log.Clear();
+            doc.CurrentDrawing.Printable = false;
+            doc.PrintPreview();
+            Assert.Equal(new[] { "begin", "end" }, log);
+            Assert.Throws<ArgumentOutOfRangeException>(() => doc.PrintOut(null, 0));
         }
     }
 }
