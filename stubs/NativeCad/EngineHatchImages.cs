@@ -188,9 +188,6 @@ internal static unsafe partial class Native
     }
 
     internal static int SetImageSize(Image2dFeature* image, double width, double height) => Pictures.Resize(image, width, height);
-    internal static string GetImageFileName(Image2dFeature* image) => Shapes.Get<string>(image, "FileName");
-    internal static int GetImagePixelWidth(Image2dFeature* image) => Shapes.Get(image, "PixelWidth", 0);
-    internal static int GetImagePixelHeight(Image2dFeature* image) => Shapes.Get(image, "PixelHeight", 0);
 
     internal static NativePoint2d* RCimgGetPoint(Image2dFeature* image) => Shapes.Point(Shapes.Feature(image));
     internal static ObleTia.WelnoRex.Alignment RCimgGetAlignment(Image2dFeature* image) => (ObleTia.WelnoRex.Alignment)Shapes.Get(image, "Alignment", 0);

@@ -505,9 +505,6 @@ internal static unsafe partial class Module1
         return id.HasValue && frame.Doc.State.Masters.Any(m => m.Number == id.Value) ? Handles.Of<DrawComponent2dFeatureDefine>(frame.Doc.Drawing(id.Value)) : null;
     }
 
-    /// <summary>The user clicks a master draw component in the draw component bar.</summary>
-    internal static void SelectDrawComponentBarItem(CDrawComponentBar* bar, int id) => Ui.ActiveFrame().SelectedComponent = id;
-
     internal static CBCGPToolBar* GetToolBarByID(CWnd* mainWnd, int id) => Handles.Of<CBCGPToolBar>(Ui.ToolBars.FirstOrDefault(b => b.Id == id && !b.Destroyed));
 
     internal static int GetToolBarIndex(CWnd* mainWnd, CBCGPToolBar* toolBar) => Ui.ToolBars.IndexOf(Wnd<ToolBarModel>(toolBar));

@@ -60,7 +60,7 @@ namespace WelnoRexHost
                 case "run":
                     return Module1.RunScript(hookup, int.Parse(argument)) != 0 ? "done" : "failed";
                 case "event":
-                    return Module1.RunEventScript(hookup, argument, Application, EventArgs.Empty) != 0 ? "done" : "no such event";
+                    return Module1.RunEventScript(hookup, argument, Application, EventArgsFor(argument)) != 0 ? "done" : "no such event";
                 case "eval":
                     var result = new ScriptResult();
                     if (Module1.RunWindowScript(hookup, argument, result) == 0)
@@ -81,6 +81,16 @@ namespace WelnoRexHost
                 default:
                     return "commands: addins, scripts, load N, unload N, run N, event NAME, eval CODE, reset, complete POS CODE, command NAME, quit";
             }
+        }
+
+        /// <summary>The arguments of an SDK event ("ObleTia.WelnoRex.Document.BeforeSave") for the active document.</summary>
+        EventArgs EventArgsFor(string eventName)
+        {
+            var dot = eventName.LastIndexOf('.');
+            var type = dot < 0 ? null : typeof(ObleTia.WelnoRex.Application).Assembly.GetType(eventName.Substring(0, dot));
+            var argsType = type?.GetEvent(eventName.Substring(dot + 1))?.EventHandlerType.GetMethod("Invoke").GetParameters()[1].ParameterType;
+            var constructor = argsType?.GetConstructor(new[] { typeof(ObleTia.WelnoRex.Document) });
+            return constructor != null ? (EventArgs)constructor.Invoke(new object[] { Application.ActiveDocument }) : EventArgs.Empty;
         }
 
         /// <summary>WelnoRexHost [--addins DIR]... [--scripts DIR]...; then one command a line on standard input.</summary>
