@@ -9,7 +9,7 @@ internal abstract partial class ShapeBase9
 	public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
 	{
 		EnsureObject();
-		if (TransformTextFeature(GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
+		if (TransformFeature(GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
 		{
 			throw new InvalidOperationException();
 		}
@@ -19,7 +19,7 @@ internal abstract partial class ShapeBase9
 	{
 		EnsureObject();
 		double x0, y0, x1, y1;
-		if (GetTextFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+		if (GetFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
 		{
 			return new Point2d[0];
 		}
@@ -30,7 +30,7 @@ internal abstract partial class ShapeBase9
 	{
 		EnsureObject();
 		double x0, y0, x1, y1;
-		if (GetTextFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+		if (GetFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
 		{
 			return new Point2d[0];
 		}

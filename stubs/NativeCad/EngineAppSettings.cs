@@ -26,16 +26,13 @@ namespace NativeCad
 
         public static void Set(void* setting, string key, object value) => Handles.Get<Bag>(setting).Set(key, value);
 
-        static readonly double[][] isoSizes = { new[] { 1189.0, 841.0 }, new[] { 841.0, 594.0 }, new[] { 594.0, 420.0 }, new[] { 420.0, 297.0 }, new[] { 297.0, 210.0 } };
-
         /// <summary>The width (0) or height (1) of the paper of a converter setting: from its ISO size and orientation, or as stored for a custom size.</summary>
         public static double PaperSize(void* setting, int side)
         {
             var type = Get(setting, "PaperType", ObleTia.WelnoRex.PaperType.A3);
             if (type == ObleTia.WelnoRex.PaperType.Custom)
-                return Get(setting, side == 0 ? "PaperWidth" : "PaperHeight", isoSizes[3][side]);
-            bool landscape = Get(setting, "Landscape", 1) != 0;
-            return isoSizes[(int)type][landscape ? side : 1 - side];
+                return Get(setting, side == 0 ? "PaperWidth" : "PaperHeight", Docs.IsoSize(3, true, side));
+            return Docs.IsoSize((int)type, Get(setting, "Landscape", 1) != 0, side);
         }
 
         /// <summary>Gives the paper of a converter setting a custom size, keeping the other side as it is.</summary>

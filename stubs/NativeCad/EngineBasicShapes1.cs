@@ -373,19 +373,6 @@ internal static unsafe partial class Native
     internal static int SetPointMarkerSize(PointMarker2dFeature* marker, double size) => size <= 0 ? 0 : Shapes.Set(marker, "Size", size);
     internal static int SetPointMarkerType(PointMarker2dFeature* marker, ObleTia.WelnoRex.PointMarkerType type) => Shapes.Set(marker, "MarkerType", type);
 
-    /// <summary>Transforms a point marker: its point as any feature's, its angle turned with it.</summary>
-    internal static int TransformPointMarker(PointMarker2dFeature* marker, double x1, double y1, double scaleX, double scaleY, double angle, double x2, double y2)
-    {
-        var f = Shapes.Feature(marker);
-        f.Doc?.Changing();
-        Shapes.Transform(f, x1, y1, scaleX, scaleY, angle, x2, y2);
-        f.Props.Set("Angle", f.Props.Get("Angle", 0.0) + angle);
-        return 1;
-    }
-
-    /// <summary>A temporary copy of a polyline offset to the right of its direction (miter joins), or null.</summary>
-    internal static Feature2dBase* GetOffsetPolyline(Polyline2dFeature* polyline, double offset) => Shapes.Of(Polylines.Offset(Shapes.Feature(polyline), offset));
-
     internal static double GetInfiniteLineStartParameter(Feature2dBase* line) => InfiniteLines.Start(Shapes.Feature(line));
     internal static int IsValidInfiniteLineParameter(Feature2dBase* line, double t) => InfiniteLines.IsValid(Shapes.Feature(line), t) ? 1 : 0;
 

@@ -292,14 +292,14 @@ namespace NativeCad
         }
     }
 
-    /// <summary>Straight segments through points (a line: its two ends); the parameter is the vertex index.</summary>
+    /// <summary>Straight segments through points (a line: its two ends; periodic when the last is the first); the parameter is the vertex index.</summary>
     internal class PointsCurve : Curve
     {
         public double[][] V;
 
         public PointsCurve(double[][] points, bool closed)
         {
-            V = closed ? points.Concat(points.Take(1)).ToArray() : points;
+            V = points;
             T1 = V.Length - 1;
             Periodic = closed;
         }
@@ -358,7 +358,7 @@ namespace NativeCad
     {
         static double Rad(double degrees) => degrees * Math.PI / 180;
 
-        static double Deg(double radians) => (radians * 180 / Math.PI % 360 + 360) % 360;
+        public static double Deg(double radians) => (radians * 180 / Math.PI % 360 + 360) % 360;
 
         static double[][] Pairs(double[] p) => Enumerable.Range(0, p.Length / 2).Select(i => new[] { p[2 * i], p[2 * i + 1] }).ToArray();
 
@@ -387,7 +387,7 @@ namespace NativeCad
                 case FeatureType.Polyline:
                     {
                         var p = props.Get("Points", new double[0]);
-                        return p.Length < 4 ? null : new PointsCurve(Pairs(p), props.Get("Closed", false));
+                        return p.Length < 4 ? null : new PointsCurve(Pairs(p), Polylines.IsClosed(p));
                     }
             }
             return null;
@@ -469,7 +469,10 @@ namespace NativeCad
             return result;
         }
 
-        /// <summary>A curve offset to the outside (circles and ellipses) or to the right of its direction; null when it vanishes.</summary>
+        /// <summary>
+        /// A curve offset to the outside (circles and ellipses) or to the right of its direction (a line or polyline: see
+        /// Polylines.Offset; an ellipse, elliptic arc or B-spline: a B-spline through offset points); null when it vanishes.
+        /// </summary>
         public static FeatureModel Offset(FeatureModel f, double offset)
         {
             var c = Of(f);
@@ -486,19 +489,12 @@ namespace NativeCad
                         return copy;
                     }
                 case FeatureType.Line:
-                    {
-                        var p = f.Props.Get<double[]>("Points");
-                        double dx = p[2] - p[0], dy = p[3] - p[1], len = Math.Sqrt(dx * dx + dy * dy);
-                        if (len == 0)
-                            return null;
-                        double nx = dy / len * offset, ny = -dx / len * offset;
-                        copy.Props.Set("Points", new[] { p[0] + nx, p[1] + ny, p[2] + nx, p[3] + ny });
-                        return copy;
-                    }
+                case FeatureType.Polyline:
+                    return Polylines.Offset(f, offset);
             }
             var e = c as EllipseCurve;
             double side = e != null ? e.Dir : 1;
-            var ts = c is PointsCurve ? c.Samples() : Enumerable.Range(0, 129).Select(i => c.T0 + (c.T1 - c.T0) * i / 128).ToList();
+            var ts = Enumerable.Range(0, 129).Select(i => c.T0 + (c.T1 - c.T0) * i / 128).ToList();
             if (c.Periodic)
                 ts.RemoveAt(ts.Count - 1);
             var points = new List<double>();
@@ -512,7 +508,7 @@ namespace NativeCad
                 points.Add(p[0] + d[1] / len * offset * side);
                 points.Add(p[1] - d[0] / len * offset * side);
             }
-            copy.Type = c is PointsCurve ? f.Type : FeatureType.BSplineCurve;
+            copy.Type = FeatureType.BSplineCurve;
             copy.Props = new Bag();
             copy.Props.CopyFrom(f.Props);
             foreach (var key in new[] { "Point", "Radius", "MajorRadius", "MinorRadius", "Angle", "StartAngle", "EndAngle", "CounterClockwise" })
@@ -574,8 +570,6 @@ namespace NativeCad
                 props.Set("CounterClockwise", !props.Get("CounterClockwise", true));
             return 1;
         }
-
-        public static Feature2dBase* New(FeatureModel f) => f == null ? null : Shapes.Of(f);
     }
 }
 
@@ -638,7 +632,7 @@ internal static unsafe partial class Native
     internal static Feature2dBase* GetOffsetCurve(Feature2dBase* feature, double offset)
     {
         var f = Shapes.Feature(feature);
-        return Curves.Of(f) == null ? null : Curves.New(Curves.Offset(f, offset));
+        return Curves.Of(f) == null ? null : Shapes.Of(Curves.Offset(f, offset));
     }
 
     /// <summary>The parameters (of the first curve, of the second, ...) where two curves meet; null when one is no curve.</summary>
@@ -661,8 +655,6 @@ internal static unsafe partial class Native
     {
         return Curves.Transform(Shapes.Feature(feature).Clone(), scaleX, scaleY, angle) == 0 ? 0 : TransformFeature(feature, x1, y1, scaleX, scaleY, angle, x2, y2);
     }
-
-    internal static int GetCurveBoundingBox(Feature2dBase* feature, out double x0, out double y0, out double x1, out double y1) => GetFeatureBoundingBox(feature, out x0, out y0, out x1, out y1);
 
     static int SetValues(void* feature, params object[] keyValues)
     {

@@ -18,7 +18,7 @@ namespace NativeCad
         public static List<KeyValuePair<long, int>> Selected(DocModel doc)
         {
             var selected = new List<KeyValuePair<long, int>>();
-            foreach (var g in Docs.Groups(doc))
+            foreach (var g in doc.Selection)
             {
                 for (int i = 0; i < g.RecordIds.Count; i++)
                 {

@@ -319,7 +319,7 @@ internal static unsafe partial class Module1
     internal static int apxq(Dimension2dFeatureBase* dimension) => Dimensions.Get<int>(dimension, "Precision");
     internal static double apxt(Dimension2dFeatureBase* dimension) => Dimensions.Get<double>(dimension, "WidthScale");
     internal static double apxv(Dimension2dFeatureBase* dimension) => Dimensions.Get<double>(dimension, "FontHeight");
-    internal static double apxx(Dimension2dFeatureBase* dimension) => Dimensions.Get<double>(dimension, "Spacing");
+    internal static double apxx(Dimension2dFeatureBase* dimension) => Dimensions.Get<double>(dimension, "Slant");
     internal static int apxz(Dimension2dFeatureBase* dimension) => Dimensions.Get<int>(dimension, "Bold");
     internal static int apyb(Dimension2dFeatureBase* dimension) => Dimensions.Get<int>(dimension, "TextColorNumber");
     internal static int apyd(Dimension2dFeatureBase* dimension) => Dimensions.Get<int>(dimension, "UseTextColor");

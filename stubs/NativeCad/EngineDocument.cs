@@ -77,14 +77,16 @@ namespace NativeCad
 
         static readonly int[][] isoSizes = { new[] { 841, 1189 }, new[] { 594, 841 }, new[] { 420, 594 }, new[] { 297, 420 }, new[] { 210, 297 } };
 
+        /// <summary>The width (0) or height (1) of an ISO sheet, A0 (0) to A4 (4), landscape or portrait.</summary>
+        public static double IsoSize(int type, bool landscape, int side) => isoSizes[type][landscape ? 1 - side : side];
+
         /// <summary>The width (0) or height (1) of a paper: from its ISO size and orientation, or as stored for a custom size.</summary>
         public static double PaperSize(DrawingModel paper, int side)
         {
             var type = paper.Props.Get("PaperSizeType", PaperSizeType.A4);
             if (type == PaperSizeType.Custom)
                 return paper.Props.Get(side == 0 ? "PaperWidth" : "PaperHeight", side == 0 ? 297.0 : 210.0);
-            bool landscape = paper.Props.Get("PaperOrient", PaperOrientType.Landscape) == PaperOrientType.Landscape;
-            return isoSizes[(int)type][landscape ? 1 - side : side];
+            return IsoSize((int)type, paper.Props.Get("PaperOrient", PaperOrientType.Landscape) == PaperOrientType.Landscape, side);
         }
 
         /// <summary>A corner of a drawing's print range (or grid bounds): as set, or that of the paper's whole sheet.</summary>
@@ -114,11 +116,6 @@ namespace NativeCad
 
         static readonly ConditionalWeakTable<DocModel, DocumentFile> files = new ConditionalWeakTable<DocModel, DocumentFile>();
         static int untitled;
-
-        /// <summary>The selection groups of a document; DocModel.Selection holds the record ids of all of them.</summary>
-        public static List<SelectionGroupModel> Groups(DocModel doc) => selections.GetValue(doc, d => new List<SelectionGroupModel>());
-
-        static readonly ConditionalWeakTable<DocModel, List<SelectionGroupModel>> selections = new ConditionalWeakTable<DocModel, List<SelectionGroupModel>>();
     }
 
     internal class DocumentFile
@@ -126,18 +123,15 @@ namespace NativeCad
         public string PathName = "";
         public string Title;
         public string TemplateName = "";
-        public string PdfFileName;
         public int Format;
         public DocState SavedMark;
     }
 
-    /// <summary>One selection step: the shapes it selected (record ids and layout ids, -1 for none), its kind and its points.</summary>
+    /// <summary>One selection step: the shapes it selected (record ids and layout ids, -1 for none).</summary>
     internal class SelectionGroupModel
     {
         public List<long> RecordIds = new List<long>();
         public List<int> LayoutIds = new List<int>();
-        public int Type;
-        public List<double[]> Points = new List<double[]>();
     }
 
     /// <summary>A command of the program (a custom command added by an add-in) and its parameter items.</summary>
@@ -190,7 +184,7 @@ internal static unsafe partial class Module1
 
     internal static int anzd(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Props.Get("Visible", true) ? 1 : 0;
 
-    internal static int aqbv(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Props.Get("Editable", true) ? 1 : 0;
+    internal static int aqbv(DrawingFeatureBase* drawing) => Hatches.Editable(Docs.Drawing(drawing)) ? 1 : 0;
 
     internal static DrawingFeatureState alzk(DrawingFeatureBase* drawing)
     {
@@ -608,11 +602,11 @@ internal static unsafe partial class Module1
 
     internal static ObleTia.WelnoRex.SelectionManager* GetSelectionManager(Draw2dDocument* doc) => (ObleTia.WelnoRex.SelectionManager*)doc;
 
-    internal static int alew(ObleTia.WelnoRex.SelectionManager* manager) => Docs.Groups(Docs.Doc(manager)).Count;
+    internal static int alew(ObleTia.WelnoRex.SelectionManager* manager) => Docs.Doc(manager).Selection.Count;
 
     internal static ObleTia.WelnoRex.SelectionGroup* alit(ObleTia.WelnoRex.SelectionManager* manager, int index)
     {
-        var groups = Docs.Groups(Docs.Doc(manager));
+        var groups = Docs.Doc(manager).Selection;
         return index < 0 || index >= groups.Count ? null : (ObleTia.WelnoRex.SelectionGroup*)Handles.Of<byte>(groups[index]);
     }
 
@@ -621,7 +615,7 @@ internal static unsafe partial class Module1
         var d = Docs.Doc(manager);
         if (mode < 0 || mode > 4 || recordIds.Any(id => d.Feature(id) == null))
             return 0;
-        var groups = Docs.Groups(d);
+        var groups = d.Selection;
         if (mode == 0)
             groups.Clear();
         var selected = new HashSet<long>(groups.SelectMany(g => g.RecordIds));
@@ -648,8 +642,6 @@ internal static unsafe partial class Module1
         groups.RemoveAll(g => g.RecordIds.Count == 0);
         if (group.RecordIds.Count > 0)
             groups.Add(group);
-        d.Selection.Clear();
-        d.Selection.AddRange(groups.SelectMany(g => g.RecordIds).Distinct());
         Events.SelectionChanged(d);
         return 1;
     }
@@ -665,16 +657,17 @@ internal static unsafe partial class Module1
     internal static void ClearFeatureSelection(ObleTia.WelnoRex.SelectionManager* manager)
     {
         var d = Docs.Doc(manager);
-        Docs.Groups(d).Clear();
         d.Selection.Clear();
         Events.SelectionChanged(d);
     }
 
-    internal static int GetSelectionGroupType(ObleTia.WelnoRex.SelectionGroup* group) => Handles.Get<SelectionGroupModel>(group).Type;
+    // A selection step by record ids has no pick kind and no picked points.
 
-    internal static int GetSelectionGroupPointCount(ObleTia.WelnoRex.SelectionGroup* group) => Handles.Get<SelectionGroupModel>(group).Points.Count;
+    internal static int GetSelectionGroupType(ObleTia.WelnoRex.SelectionGroup* group) => 0;
 
-    internal static NativePoint2d* GetSelectionGroupPoint(ObleTia.WelnoRex.SelectionGroup* group, int index) => Docs.Point(Handles.Get<SelectionGroupModel>(group).Points[index]);
+    internal static int GetSelectionGroupPointCount(ObleTia.WelnoRex.SelectionGroup* group) => 0;
+
+    internal static NativePoint2d* GetSelectionGroupPoint(ObleTia.WelnoRex.SelectionGroup* group, int index) => null;
 
     // Commands and their parameter items
 
@@ -858,10 +851,7 @@ internal static unsafe partial class Native
     internal static int SaveDocumentAsPdf(CDJ2Doc* doc, string fileName, string userPassword, string ownerPassword, int permissions, string[] embeddedFileNames)
     {
         var embedded = embeddedFileNames == null ? "" : ", embedded " + string.Join(", ", embeddedFileNames);
-        if (WriteDocumentListing(Docs.Doc(doc), fileName, "PDF, permissions " + permissions + embedded) == 0)
-            return 0;
-        Docs.File(doc).PdfFileName = Path.GetFullPath(fileName);
-        return 1;
+        return WriteDocumentListing(Docs.Doc(doc), fileName, "PDF, permissions " + permissions + embedded);
     }
 
     static int WriteDocumentListing(DocModel d, string fileName, string format)

@@ -113,8 +113,6 @@ namespace NativeCad
 
         static double Distance(double[] a, double[] b) => Math.Sqrt((a[0] - b[0]) * (a[0] - b[0]) + (a[1] - b[1]) * (a[1] - b[1]));
 
-        static double Deg(double radians) => (radians * 180 / Math.PI % 360 + 360) % 360;
-
         /// <summary>A new temporary shape of a kind on the layer of a shape.</summary>
         static FeatureModel New(FeatureType type, FeatureModel like) => new FeatureModel { Type = type, LayerId = like.LayerId };
 
@@ -135,7 +133,7 @@ namespace NativeCad
             bool ccw = f.Props.Get("CounterClockwise", true);
             string from = ccw ? "StartAngle" : "EndAngle", to = ccw ? "EndAngle" : "StartAngle";
             bool forward = (c[1] - q[1]) * keep[0] + (q[0] - c[0]) * keep[1] > 0;
-            copy.Props.Set(forward ? from : to, Deg(Math.Atan2(q[1] - c[1], q[0] - c[0])));
+            copy.Props.Set(forward ? from : to, Curves.Deg(Math.Atan2(q[1] - c[1], q[0] - c[0])));
             return copy;
         }
 
@@ -202,8 +200,8 @@ namespace NativeCad
                 arc = New(FeatureType.Arc, f1);
                 arc.Props.Set("Point", centre);
                 arc.Props.Set("Radius", r);
-                arc.Props.Set("StartAngle", Deg(ccw ? a1 : a2));
-                arc.Props.Set("EndAngle", Deg(ccw ? a2 : a1));
+                arc.Props.Set("StartAngle", Curves.Deg(ccw ? a1 : a2));
+                arc.Props.Set("EndAngle", Curves.Deg(ccw ? a2 : a1));
                 arc.Props.Set("CounterClockwise", true);
             }
             else

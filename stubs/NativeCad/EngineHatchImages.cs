@@ -180,9 +180,6 @@ internal static unsafe partial class Native
         }
         var f = Shapes.Feature(image);
         f.Doc?.Changing();
-        f.Props.Set("FileName", Path.GetFullPath(fileName));
-        f.Props.Set("PixelWidth", pixelWidth);
-        f.Props.Set("PixelHeight", pixelHeight);
         Pictures.Place(f, x, y, alignment, pixelWidth * 25.4 / dpiX, pixelHeight * 25.4 / dpiY, angle);
         return 1;
     }

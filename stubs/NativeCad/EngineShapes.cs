@@ -117,7 +117,10 @@ namespace NativeCad
                     m.Props.Remove("Group");
         }
 
-        /// <summary>q = R(angle) S(scaleX, scaleY) (p - p1) + p2, the angle in degrees.</summary>
+        /// <summary>
+        /// q = R(angle) S(scaleX, scaleY) (p - p1) + p2, the angle in degrees, for the points of a feature (a lead's text point
+        /// too); a draw component, point marker or text turns by the angle, a text's characters scale.
+        /// </summary>
         public static void Transform(FeatureModel f, double x1, double y1, double sx, double sy, double angle, double x2, double y2)
         {
             double c = Math.Cos(angle * Math.PI / 180), s = Math.Sin(angle * Math.PI / 180);
@@ -133,14 +136,20 @@ namespace NativeCad
                 }
                 return q;
             }
-            foreach (var key in new[] { "Point", "Points" })
+            foreach (var key in new[] { "Point", "Points", "TextPoint" })
                 if (f.Props.Has(key))
                     f.Props.Set(key, Map(f.Props.Get<double[]>(key)));
+            if (f.Type == FeatureType.DrawComponent || f.Type == FeatureType.PointMarker || f.Type == FeatureType.Text)
+                f.Props.Set("Angle", f.Props.Get("Angle", 0.0) + angle);
             if (f.Type == FeatureType.DrawComponent)
             {
-                f.Props.Set("Angle", f.Props.Get("Angle", 0.0) + angle);
                 f.Props.Set("ScaleX", f.Props.Get("ScaleX", 1.0) * sx);
                 f.Props.Set("ScaleY", f.Props.Get("ScaleY", 1.0) * sy);
+            }
+            if (f.Type == FeatureType.Text)
+            {
+                f.Props.Set("FontHeight", f.Props.Get("FontHeight", 3.5) * Math.Abs(sy));
+                f.Props.Set("WidthScale", f.Props.Get("WidthScale", 1.0) * Math.Abs(sx / sy));
             }
             if (f.Type == FeatureType.DrawGroupShape && f.Doc != null)
                 foreach (var m in Members(f).Select(f.Doc.Feature).Where(m => m != null))
@@ -149,17 +158,27 @@ namespace NativeCad
                 Transform(child, x1, y1, sx, sy, angle, x2, y2);
         }
 
-        /// <summary>The points that bound a feature's geometry (a draw component: its master's box placed by it).</summary>
-        public static IEnumerable<double[]> BoundPoints(FeatureModel f)
+        /// <summary>The points of a feature's "Point" and "Points".</summary>
+        public static IEnumerable<double[]> OwnPoints(FeatureModel f)
         {
-            IEnumerable<double[]> Pairs(string key)
+            foreach (var key in new[] { "Point", "Points" })
             {
                 var p = f.Props.Get<double[]>(key);
                 for (int i = 0; p != null && i + 1 < p.Length; i += 2)
                     yield return new[] { p[i], p[i + 1] };
             }
+        }
+
+        /// <summary>The points that bound a feature's geometry (a draw component: its master's box placed by it; text kinds: TextShapes).</summary>
+        public static IEnumerable<double[]> BoundPoints(FeatureModel f)
+        {
             switch (f.Type)
             {
+                case FeatureType.Text:
+                case FeatureType.Tolerance:
+                case FeatureType.Balloon:
+                case FeatureType.Lead:
+                    return TextShapes.BoundPoints(f);
                 case FeatureType.HatchShape:
                     return f.Children.Take(1).SelectMany(BoundPoints);
                 case FeatureType.DrawGroupShape:
@@ -179,7 +198,7 @@ namespace NativeCad
             }
             if (Curves.Of(f) != null)
                 return Curves.BoundPoints(f);
-            return Pairs("Point").Concat(Pairs("Points")).Concat(f.Children.SelectMany(BoundPoints)).ToList();
+            return OwnPoints(f).Concat(f.Children.SelectMany(BoundPoints)).ToList();
         }
 
         /// <summary>The box (x0, y0, x1, y1) of points, or null.</summary>
@@ -315,7 +334,7 @@ internal static unsafe partial class Module1
     /// <summary>The master id of a draw component.</summary>
     internal static int alpk(DrawComponent2dFeature* component) => Shapes.Get(component, "Master", 0);
 
-    internal static FeatureAttribute* alpl(DrawComponent2dFeature* component) => Handles.Of<FeatureAttribute>(Shapes.Feature(component));
+    internal static FeatureAttribute* alpl(DrawComponent2dFeature* component) => alpu((Feature2dBase*)component);
     internal static DrawComponent2dFeatureDefine* alpt(DrawComponent2dFeatureDefineTable* table, int id) => VallaTra.Api.alpt(table, id);
     internal static FeatureAttribute* alpu(Feature2dBase* feature) => Handles.Of<FeatureAttribute>(Shapes.Feature(feature));
     internal static int alpv(Feature2dBase* feature) => Shapes.Feature(feature).Number;

@@ -66,16 +66,14 @@ namespace NativeCad
             }
         }
 
-        public static DocModel Doc(void* p) => Handles.Get<DocModel>(p);
-
         public static LayerModel Layer(void* p) => Handles.Get<LayerModel>(p);
 
         public static ItemModel Item(void* p) => Handles.Get<ItemModel>(p);
 
         public static ItemModel Find(List<ItemModel> items, int number) => items.FirstOrDefault(i => i.Number == number);
 
-        /// <summary>Whether a layer is a group layer (the root, or one made as a group): it holds layers, not shapes.</summary>
-        public static bool IsGroup(LayerModel layer) => layer.Id == -1 || layer.Props.Get("Group", false);
+        /// <summary>Whether a layer is a group layer (the root): it holds layers, not shapes.</summary>
+        public static bool IsGroup(LayerModel layer) => layer.Id == -1;
 
         public static List<LayerModel> Children(DocModel doc, int layerId)
         {
@@ -112,7 +110,7 @@ namespace NativeCad
 
         public static int SetLayer(Draw2dDocument* doc, int layerId, string key, object value)
         {
-            var d = Doc(doc);
+            var d = Docs.Doc(doc);
             var layer = d.Layer(layerId);
             if (layer == null)
                 return 0;
@@ -125,7 +123,7 @@ namespace NativeCad
         /// <summary>Gives a layer a colour, linetype or linewidth of the document's table; a group layer has none.</summary>
         public static int SetLayerItem(Draw2dDocument* doc, int layerId, string key, List<ItemModel> items, int number)
         {
-            var layer = Doc(doc).Layer(layerId);
+            var layer = Docs.Doc(doc).Layer(layerId);
             if (layer == null || IsGroup(layer) || Find(items, number) == null)
                 return 0;
             return SetLayer(doc, layerId, key, number);
@@ -137,7 +135,7 @@ namespace NativeCad
             var item = Find(items, number);
             if (item == null || item.System)
                 return 0;
-            Doc(doc).Changing();
+            Docs.Doc(doc).Changing();
             item.Props.Set(key, value);
             return 1;
         }
@@ -148,7 +146,7 @@ namespace NativeCad
             var item = Find(items, id);
             if (item == null || string.IsNullOrEmpty(name) || items.Any(i => i != item && i.Props.Get<string>("Name") == name))
                 return 0;
-            Doc(doc).Changing();
+            Docs.Doc(doc).Changing();
             item.Props.Set("Name", name);
             return 1;
         }
@@ -171,12 +169,12 @@ namespace VallaTra
         /// <summary>The id of a master draw component's drawing.</summary>
         internal static int alpi(DrawComponent2dFeatureDefine* master) => Handles.Get<DrawingModel>(master).Id;
 
-        internal static DrawComponent2dFeatureDefineTable* alpj(Draw2dDocument* doc) => Handles.Of<DrawComponent2dFeatureDefineTable>(Tables.Doc(doc));
+        internal static DrawComponent2dFeatureDefineTable* alpj(Draw2dDocument* doc) => Handles.Of<DrawComponent2dFeatureDefineTable>(Docs.Doc(doc));
 
         /// <summary>A master draw component: its drawing (of type PartMasterDrawing), which shares its id.</summary>
         internal static DrawComponent2dFeatureDefine* alpt(DrawComponent2dFeatureDefineTable* table, int id)
         {
-            var doc = Tables.Doc(table);
+            var doc = Docs.Doc(table);
             return Tables.Find(doc.State.Masters, id) == null ? null : Handles.Of<DrawComponent2dFeatureDefine>(doc.Drawing(id));
         }
 
@@ -185,7 +183,7 @@ namespace VallaTra
         /// <summary>Begins editing a master draw component.</summary>
         internal static DrawComponent2dFeatureDefine* amnj(Draw2dDocument* doc, int id, int activate, int update)
         {
-            var d = Tables.Doc(doc);
+            var d = Docs.Doc(doc);
             var master = Tables.Find(d.State.Masters, id);
             if (master == null)
                 return null;
@@ -200,7 +198,7 @@ namespace VallaTra
         /// <summary>Ends editing a master draw component.</summary>
         internal static void ansb(Draw2dDocument* doc, int id)
         {
-            var d = Tables.Doc(doc);
+            var d = Docs.Doc(doc);
             var master = Tables.Find(d.State.Masters, id);
             if (master == null || !master.Props.Get("Editing", false))
                 return;
@@ -214,11 +212,11 @@ namespace VallaTra
             return Tables.Find(drawing.Doc.State.Masters, drawing.Id).Props.Get("AttributePrompt", false) ? 1 : 0;
         }
 
-        internal static int anwk(DrawComponent2dFeatureDefineTable* table) => Tables.Doc(table).State.Masters.Count;
+        internal static int anwk(DrawComponent2dFeatureDefineTable* table) => Docs.Doc(table).State.Masters.Count;
 
         internal static int anwq(Draw2dDocument* doc, int id, int drawingId, int attributePrompt)
         {
-            var d = Tables.Doc(doc);
+            var d = Docs.Doc(doc);
             var master = Tables.Find(d.State.Masters, id);
             if (master == null || drawingId != id)
                 return 0;
@@ -230,7 +228,7 @@ namespace VallaTra
         /// <summary>Deletes a master draw component that no shape uses, with its drawing and shapes.</summary>
         internal static int anwr(Draw2dDocument* doc, int id)
         {
-            var d = Tables.Doc(doc);
+            var d = Docs.Doc(doc);
             if (Tables.Find(d.State.Masters, id) == null || anwt(doc, id) != 0)
                 return 0;
             Events.MasterDrawComponentDeleting(d, id);
@@ -243,31 +241,31 @@ namespace VallaTra
         }
 
         /// <summary>Whether a master draw component is being edited.</summary>
-        internal static int anws(Draw2dDocument* doc, int id) => Tables.Find(Tables.Doc(doc).State.Masters, id)?.Props.Get("Editing", false) == true ? 1 : 0;
+        internal static int anws(Draw2dDocument* doc, int id) => Tables.Find(Docs.Doc(doc).State.Masters, id)?.Props.Get("Editing", false) == true ? 1 : 0;
 
         /// <summary>Whether a draw component shape uses a master draw component.</summary>
         internal static int anwt(Draw2dDocument* doc, int id)
         {
-            return Tables.Features(Tables.Doc(doc)).Any(f => f.Props.Get("Master", 0) == id) ? 1 : 0;
+            return Tables.Features(Docs.Doc(doc)).Any(f => f.Props.Get("Master", 0) == id) ? 1 : 0;
         }
 
-        internal static int apkb(DrawComponent2dFeatureDefineTable* table, int index) => Tables.Doc(table).State.Masters[index].Number;
+        internal static int apkb(DrawComponent2dFeatureDefineTable* table, int index) => Docs.Doc(table).State.Masters[index].Number;
 
-        internal static int aqhq(DrawComponent2dFeatureDefineTable* table, int id) => Tables.Find(Tables.Doc(table).State.Masters, id) != null ? 1 : 0;
+        internal static int aqhq(DrawComponent2dFeatureDefineTable* table, int id) => Tables.Find(Docs.Doc(table).State.Masters, id) != null ? 1 : 0;
 
-        internal static int aqhr(DrawComponent2dFeatureDefineTable* table, int id) => Tables.IndexOf(Tables.Doc(table).State.Masters, id);
+        internal static int aqhr(DrawComponent2dFeatureDefineTable* table, int id) => Tables.IndexOf(Docs.Doc(table).State.Masters, id);
     }
 }
 
 internal static unsafe partial class Module1
 {
     /// <summary>The id of the current layer.</summary>
-    internal static int aljp(Draw2dDocument* doc) => Tables.Doc(doc).State.Props.Get("CurrentLayer", 0);
+    internal static int aljp(Draw2dDocument* doc) => Docs.Doc(doc).State.Props.Get("CurrentLayer", 0);
 
     /// <summary>Makes a layer the current one; a group layer cannot be.</summary>
     internal static int alyw(Draw2dDocument* doc, int layerId, int update)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var layer = d.Layer(layerId);
         if (layer == null || Tables.IsGroup(layer))
             return 0;
@@ -282,29 +280,29 @@ internal static unsafe partial class Module1
 
     internal static int aocz(LayerFeature* layer) => Tables.Layer(layer).Id;
 
-    internal static LineTypeFeatureTable* aodh(Draw2dDocument* doc) => Handles.Of<LineTypeFeatureTable>(Tables.Doc(doc));
+    internal static LineTypeFeatureTable* aodh(Draw2dDocument* doc) => Handles.Of<LineTypeFeatureTable>(Docs.Doc(doc));
 
-    internal static LineWidthFeatureTable* aodp(Draw2dDocument* doc) => Handles.Of<LineWidthFeatureTable>(Tables.Doc(doc));
+    internal static LineWidthFeatureTable* aodp(Draw2dDocument* doc) => Handles.Of<LineWidthFeatureTable>(Docs.Doc(doc));
 
-    internal static double aodq(LineWidthFeatureTable* table, short number) => Tables.Find(Tables.Doc(table).State.Linewidths, number)?.Props.Get("Width", 0.0) ?? 0.0;
+    internal static double aodq(LineWidthFeatureTable* table, short number) => Tables.Find(Docs.Doc(table).State.Linewidths, number)?.Props.Get("Width", 0.0) ?? 0.0;
 
-    internal static HatchPatternTable* aojr(Draw2dDocument* doc) => Handles.Of<HatchPatternTable>(Tables.Doc(doc));
+    internal static HatchPatternTable* aojr(Draw2dDocument* doc) => Handles.Of<HatchPatternTable>(Docs.Doc(doc));
 
-    internal static int aojv(HatchPatternTable* table) => Tables.Doc(table).State.CustomHatches.Count;
+    internal static int aojv(HatchPatternTable* table) => Docs.Doc(table).State.CustomHatches.Count;
 
-    internal static HatchPatternBase* aoka(HatchPatternTable* table, int index) => Handles.Of<HatchPatternBase>(Tables.Doc(table).State.CustomHatches[index]);
+    internal static HatchPatternBase* aoka(HatchPatternTable* table, int index) => Handles.Of<HatchPatternBase>(Docs.Doc(table).State.CustomHatches[index]);
 
     internal static int aokl(HatchPatternBase* hatch) => Tables.Item(hatch).Number;
 
     /// <summary>Whether a shape or a hatch setting uses a custom hatch.</summary>
     internal static int aokq(Draw2dDocument* doc, int id)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         return Tables.Features(d).Any(f => f.Props.Get("CustomHatchID", 0) == id)
             || d.State.Settings.Values.Concat(d.State.Styles.Values.SelectMany(s => s)).Any(s => s.Props.Get("CustomHatchID", 0) == id) ? 1 : 0;
     }
 
-    internal static HatchPatternBase* aokr(HatchPatternTable* table, int id) => Handles.Of<HatchPatternBase>(Tables.Find(Tables.Doc(table).State.CustomHatches, id));
+    internal static HatchPatternBase* aokr(HatchPatternTable* table, int id) => Handles.Of<HatchPatternBase>(Tables.Find(Docs.Doc(table).State.CustomHatches, id));
 
     internal static int aony(LayerFeature* layer) => Tables.Layer(layer).Props.Get("Hide", false) ? 1 : 0;
 
@@ -319,7 +317,7 @@ internal static unsafe partial class Module1
     /// <summary>Deletes a layer and the layers under it, unless one of them is current or holds shapes.</summary>
     internal static int aoon(Draw2dDocument* doc, int layerId, int update)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var layer = d.Layer(layerId);
         if (layer == null || layer.Id == -1)
             return 0;
@@ -340,20 +338,20 @@ internal static unsafe partial class Module1
 
     internal static int aope(LayerFeature* layer) => Tables.Layer(layer).Props.Get<int>("Linewidth");
 
-    internal static int aopi(Draw2dDocument* doc, int layerId, short linewidth, int update) => Tables.SetLayerItem(doc, layerId, "Linewidth", Tables.Doc(doc).State.Linewidths, linewidth);
+    internal static int aopi(Draw2dDocument* doc, int layerId, short linewidth, int update) => Tables.SetLayerItem(doc, layerId, "Linewidth", Docs.Doc(doc).State.Linewidths, linewidth);
 
-    internal static int aopj(Draw2dDocument* doc, int layerId, short linetype, int update) => Tables.SetLayerItem(doc, layerId, "Linetype", Tables.Doc(doc).State.Linetypes, linetype);
+    internal static int aopj(Draw2dDocument* doc, int layerId, short linetype, int update) => Tables.SetLayerItem(doc, layerId, "Linetype", Docs.Doc(doc).State.Linetypes, linetype);
 
-    internal static int aopk(Draw2dDocument* doc, int layerId, short color, int update) => Tables.SetLayerItem(doc, layerId, "Color", Tables.Doc(doc).State.Colors, color);
+    internal static int aopk(Draw2dDocument* doc, int layerId, short color, int update) => Tables.SetLayerItem(doc, layerId, "Color", Docs.Doc(doc).State.Colors, color);
 
     /// <summary>The number of entries of the linetype table, the layer linetype first.</summary>
-    internal static int aopt(LineTypeFeatureTable* table) => Tables.Doc(table).State.Linetypes.Count + 1;
+    internal static int aopt(LineTypeFeatureTable* table) => Docs.Doc(table).State.Linetypes.Count + 1;
 
     /// <summary>The id of a layer's child layer at an index, or 0.</summary>
-    internal static int aopv(LayerFeatureTable* table, int layerId, int index) => Tables.Children(Tables.Doc(table), layerId).ElementAtOrDefault(index)?.Id ?? 0;
+    internal static int aopv(LayerFeatureTable* table, int layerId, int index) => Tables.Children(Docs.Doc(table), layerId).ElementAtOrDefault(index)?.Id ?? 0;
 
     /// <summary>The id of a layer's parent layer.</summary>
-    internal static int aoqj(LayerFeatureTable* table, int layerId) => Tables.Doc(table).Layer(layerId).ParentId;
+    internal static int aoqj(LayerFeatureTable* table, int layerId) => Docs.Doc(table).Layer(layerId).ParentId;
 
     /// <summary>Whether a layer is shown: neither it nor a layer above it is hidden or inactive.</summary>
     internal static int aoqp(LayerFeature* layer)
@@ -364,12 +362,12 @@ internal static unsafe partial class Module1
     /// <summary>The number of a linetype entry (null: the layer linetype).</summary>
     internal static int aoul(LineTypeFeature* linetype) => linetype == null ? 0 : Tables.Item(linetype).Number;
 
-    internal static LineTypeFeature* aoun(LineTypeFeatureTable* table, int index) => index == 0 ? null : Handles.Of<LineTypeFeature>(Tables.Doc(table).State.Linetypes[index - 1]);
+    internal static LineTypeFeature* aoun(LineTypeFeatureTable* table, int index) => index == 0 ? null : Handles.Of<LineTypeFeature>(Docs.Doc(table).State.Linetypes[index - 1]);
 
     /// <summary>The number of entries of the linewidth table, the layer linewidth first; the number is the index.</summary>
-    internal static int aovf(LineWidthFeatureTable* table) => Tables.Doc(table).State.Linewidths.Count + 1;
+    internal static int aovf(LineWidthFeatureTable* table) => Docs.Doc(table).State.Linewidths.Count + 1;
 
-    internal static int aprr(HatchPatternTable* table, int id) => Tables.IndexOf(Tables.Doc(table).State.CustomHatches, id);
+    internal static int aprr(HatchPatternTable* table, int id) => Tables.IndexOf(Docs.Doc(table).State.CustomHatches, id);
 
     internal static int aqfp(LayerFeature* layer) => Tables.Children(Tables.Layer(layer).Doc, Tables.Layer(layer).Id).Count;
 
@@ -382,7 +380,7 @@ internal static unsafe partial class Module1
     /// <summary>Whether a shape lies on a layer or on a layer under it.</summary>
     internal static int aqfr(Draw2dDocument* doc, int layerId)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var layer = d.Layer(layerId);
         if (layer == null)
             return 0;
@@ -393,14 +391,14 @@ internal static unsafe partial class Module1
     /// <summary>The display order of a layer: its place in the layer tree, parents first.</summary>
     internal static int aqfs(LayerFeatureTable* table, int layerId)
     {
-        var d = Tables.Doc(table);
+        var d = Docs.Doc(table);
         return Tables.Tree(d, d.Layer(-1)).Skip(1).ToList().FindIndex(l => l.Id == layerId);
     }
 
     /// <summary>Moves a user linetype to another index of the table.</summary>
     internal static int aqhe(Draw2dDocument* doc, short number, int index)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var linetype = Tables.Find(d.State.Linetypes, number);
         if (linetype == null || linetype.System || index < 1 || index > d.State.Linetypes.Count)
             return 0;
@@ -414,13 +412,13 @@ internal static unsafe partial class Module1
     /// <summary>The index of a linetype in the table, or -1.</summary>
     internal static int aqhf(LineTypeFeatureTable* table, short number)
     {
-        return number == 0 ? 0 : Tables.IndexOf(Tables.Doc(table).State.Linetypes, number) is int i && i >= 0 ? i + 1 : -1;
+        return number == 0 ? 0 : Tables.IndexOf(Docs.Doc(table).State.Linetypes, number) is int i && i >= 0 ? i + 1 : -1;
     }
 
     /// <summary>Deletes a user linetype that no layer uses.</summary>
     internal static int aqhk(Draw2dDocument* doc, int number, int update)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var linetype = Tables.Find(d.State.Linetypes, number);
         if (linetype == null || linetype.System || d.State.Layers.Any(l => l.Props.Get<int>("Linetype") == number))
             return 0;
@@ -432,7 +430,7 @@ internal static unsafe partial class Module1
 
     internal static int aqhn(Draw2dDocument* doc, short number, double width, int update)
     {
-        return Events.LinewidthItemChanged(Tables.Doc(doc), number, width > 0 ? Tables.SetItem(doc, Tables.Doc(doc).State.Linewidths, number, "Width", width) : 0);
+        return Events.LinewidthItemChanged(Docs.Doc(doc), number, width > 0 ? Tables.SetItem(doc, Docs.Doc(doc).State.Linewidths, number, "Width", width) : 0);
     }
 
     /// <summary>The record id after a position of a drawing's shapes (-1: the first), or -1.</summary>
@@ -451,23 +449,23 @@ internal static unsafe partial class Module1
 
 internal static unsafe partial class Native
 {
-    internal static string GetLinetypeName(LineTypeFeatureTable* table, short number) => Tables.Find(Tables.Doc(table).State.Linetypes, number)?.Props.Get<string>("Name");
+    internal static string GetLinetypeName(LineTypeFeatureTable* table, short number) => Tables.Find(Docs.Doc(table).State.Linetypes, number)?.Props.Get<string>("Name");
 
-    internal static int SetLinetypeName(Draw2dDocument* doc, short number, string name, int update) => Events.LinetypeItemChanged(Tables.Doc(doc), number, Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Name", name));
+    internal static int SetLinetypeName(Draw2dDocument* doc, short number, string name, int update) => Events.LinetypeItemChanged(Docs.Doc(doc), number, Tables.SetItem(doc, Docs.Doc(doc).State.Linetypes, number, "Name", name));
 
     internal static double[] GetLinetypePitches(LineTypeFeatureTable* table, short number)
     {
-        return (double[])(Tables.Find(Tables.Doc(table).State.Linetypes, number)?.Props.Get("Pitches", new double[0]) ?? new double[0]).Clone();
+        return (double[])(Tables.Find(Docs.Doc(table).State.Linetypes, number)?.Props.Get("Pitches", new double[0]) ?? new double[0]).Clone();
     }
 
-    internal static int SetLinetypePitches(Draw2dDocument* doc, short number, double[] pitches, int update) => Events.LinetypeItemChanged(Tables.Doc(doc), number, Tables.SetItem(doc, Tables.Doc(doc).State.Linetypes, number, "Pitches", pitches));
+    internal static int SetLinetypePitches(Draw2dDocument* doc, short number, double[] pitches, int update) => Events.LinetypeItemChanged(Docs.Doc(doc), number, Tables.SetItem(doc, Docs.Doc(doc).State.Linetypes, number, "Pitches", pitches));
 
     internal static string GetLayerName(LayerFeature* layer) => Tables.Layer(layer).Props.Get<string>("Name");
 
     /// <summary>Renames a layer; names are unique among the layers of one parent.</summary>
     internal static int SetLayerName(Draw2dDocument* doc, int layerId, string name, int update)
     {
-        var d = Tables.Doc(doc);
+        var d = Docs.Doc(doc);
         var layer = d.Layer(layerId);
         if (layer == null || string.IsNullOrEmpty(name) || Tables.Children(d, layer.ParentId).Any(l => l != layer && l.Props.Get<string>("Name") == name))
             return 0;
@@ -476,7 +474,7 @@ internal static unsafe partial class Native
 
     internal static string GetHatchPatternName(HatchPatternBase* hatch) => Tables.Item(hatch).Props.Get<string>("Name");
 
-    internal static int SetHatchPatternName(Draw2dDocument* doc, int id, string name, int update) => Tables.SetName(doc, Tables.Doc(doc).State.CustomHatches, id, name);
+    internal static int SetHatchPatternName(Draw2dDocument* doc, int id, string name, int update) => Tables.SetName(doc, Docs.Doc(doc).State.CustomHatches, id, name);
 
     internal static string GetDrawComponentName(DrawComponent2dFeatureDefine* master)
     {
@@ -484,7 +482,7 @@ internal static unsafe partial class Native
         return Tables.Find(drawing.Doc.State.Masters, drawing.Id).Props.Get<string>("Name");
     }
 
-    internal static int SetDrawComponentName(Draw2dDocument* doc, int id, string name, int update) => Tables.SetName(doc, Tables.Doc(doc).State.Masters, id, name);
+    internal static int SetDrawComponentName(Draw2dDocument* doc, int id, string name, int update) => Tables.SetName(doc, Docs.Doc(doc).State.Masters, id, name);
 
     /// <summary>A picture of a master draw component (GDI; none here).</summary>
     internal static HBITMAP__* CreateDrawComponentThumbnail(Draw2dDocument* doc, int id, int width, int height, int backColor) => null;
@@ -497,28 +495,28 @@ namespace VallaTra
         /// <summary>The RGB (COLORREF, red in the low byte) of a colour; the layer colour (0) has none.</summary>
         internal static int GetColorTableEntry(ColorFeatureTable* table, short number)
         {
-            var color = Tables.Find(Tables.Doc(table).State.Colors, number);
+            var color = Tables.Find(Docs.Doc(table).State.Colors, number);
             return color == null ? 0 : color.Props.Get<byte>("R") | color.Props.Get<byte>("G") << 8 | color.Props.Get<byte>("B") << 16;
         }
 
         internal static int GetColorTableEntryRGB(int entry) => entry;
 
         /// <summary>The number of entries of the colour table, the layer colour first; the number is the index.</summary>
-        internal static int GetColorTableSize(ColorFeatureTable* table) => Tables.Doc(table).State.Colors.Count + 1;
+        internal static int GetColorTableSize(ColorFeatureTable* table) => Docs.Doc(table).State.Colors.Count + 1;
 
-        internal static ColorFeatureTable* GetDrawDocumentColorTable(Draw2dDocument* doc) => Handles.Of<ColorFeatureTable>(Tables.Doc(doc));
+        internal static ColorFeatureTable* GetDrawDocumentColorTable(Draw2dDocument* doc) => Handles.Of<ColorFeatureTable>(Docs.Doc(doc));
 
         /// <summary>Sets the RGB of a user colour; a system colour keeps its own.</summary>
         internal static int SetDrawDocumentColor(Draw2dDocument* doc, short number, uint rgb, int update)
         {
-            var color = Tables.Find(Tables.Doc(doc).State.Colors, number);
+            var color = Tables.Find(Docs.Doc(doc).State.Colors, number);
             if (color == null || color.System)
                 return 0;
-            Tables.Doc(doc).Changing();
+            Docs.Doc(doc).Changing();
             color.Props.Set("R", (byte)rgb);
             color.Props.Set("G", (byte)(rgb >> 8));
             color.Props.Set("B", (byte)(rgb >> 16));
-            Events.ColorItemChanged(Tables.Doc(doc), number);
+            Events.ColorItemChanged(Docs.Doc(doc), number);
             return 1;
         }
     }

@@ -75,7 +75,7 @@ namespace NativeCad
         /// <summary>
         /// The points that bound a text (its box), a tolerance (its frame: a column as wide as its longest cell plus one
         /// character, a row twice the font height), a balloon (its points and the circle of diameter Size at the last) and a
-        /// lead (its points and its text point).
+        /// lead (the rest: its points and its text point).
         /// </summary>
         public static IEnumerable<double[]> BoundPoints(FeatureModel f)
         {
@@ -97,7 +97,7 @@ namespace NativeCad
                     }
                 case FeatureType.Balloon:
                     {
-                        var points = Shapes.BoundPoints(f).ToList();
+                        var points = Shapes.OwnPoints(f).ToList();
                         double r = f.Props.Get("Size", 5.0) / 2;
                         if (points.Count > 0)
                         {
@@ -107,10 +107,8 @@ namespace NativeCad
                         }
                         return points;
                     }
-                case FeatureType.Lead:
-                    return Shapes.BoundPoints(f).Concat(new[] { LeadTextPoint(f) }).ToList();
             }
-            return Shapes.BoundPoints(f);
+            return Shapes.OwnPoints(f).Concat(new[] { LeadTextPoint(f) }).ToList();
         }
 
         /// <summary>A lead's text point: the free one, or the last point moved TextLastpointDistance along the last segment.</summary>
@@ -124,24 +122,6 @@ namespace NativeCad
             int n = p.Length;
             double dx = p[n - 2] - p[n - 4], dy = p[n - 1] - p[n - 3], len = Math.Sqrt(dx * dx + dy * dy), d = f.Props.Get("TextLastpointDistance", 1.0);
             return len == 0 ? new[] { p[n - 2], p[n - 1] } : new[] { p[n - 2] + dx / len * d, p[n - 1] + dy / len * d };
-        }
-
-        /// <summary>Maps a feature's points as Shapes.Transform does; a text also turns by the angle and its characters scale.</summary>
-        public static void Transform(FeatureModel f, double x1, double y1, double sx, double sy, double angle, double x2, double y2)
-        {
-            Shapes.Transform(f, x1, y1, sx, sy, angle, x2, y2);
-            if (f.Props.Has("TextPoint"))
-            {
-                var point = new FeatureModel();
-                point.Props.Set("Point", f.Props.Get<double[]>("TextPoint"));
-                Shapes.Transform(point, x1, y1, sx, sy, angle, x2, y2);
-                f.Props.Set("TextPoint", point.Props.Get<double[]>("Point"));
-            }
-            if (f.Type != FeatureType.Text)
-                return;
-            f.Props.Set("Angle", f.Props.Get("Angle", 0.0) + angle);
-            f.Props.Set("FontHeight", f.Props.Get("FontHeight", 3.5) * Math.Abs(sy));
-            f.Props.Set("WidthScale", f.Props.Get("WidthScale", 1.0) * Math.Abs(sx / sy));
         }
     }
 }
@@ -188,12 +168,10 @@ internal static unsafe partial class Module1
     internal static int aqgf(Lead2dFeature* lead) => Shapes.Get(lead, "TextUnderline", 0);
     internal static double aqgg(Lead2dFeature* lead) => Shapes.Get(lead, "TextUnderlineExtension", 0.0);
     internal static int aqgv(Lead2dFeature* lead) => Shapes.Get(lead, "TextColorNumber", 1);
-
 }
 
 internal static unsafe partial class Native
 {
-
     /// <summary>Sets the width of a text's box by its WidthScale; 0 when the text is empty or the width too small.</summary>
     internal static int SetTextLayoutWidth(Text2dFeature* text, double width)
     {
@@ -258,23 +236,6 @@ internal static unsafe partial class Native
         return Shapes.Set(tolerance, "Cells", cells);
     }
 
-    /// <summary>Transforms a text, balloon, lead or tolerance (see TextShapes.Transform).</summary>
-    internal static int TransformTextFeature(Feature2dBase* feature, double x1, double y1, double scaleX, double scaleY, double angle, double x2, double y2)
-    {
-        var f = Shapes.Feature(feature);
-        f.Doc?.Changing();
-        TextShapes.Transform(f, x1, y1, scaleX, scaleY, angle, x2, y2);
-        return 1;
-    }
-
-    /// <summary>The box of a text, balloon, lead or tolerance (see TextShapes.BoundPoints); 0 when it has none.</summary>
-    internal static int GetTextFeatureBoundingBox(Feature2dBase* feature, out double x0, out double y0, out double x1, out double y1)
-    {
-        var box = Shapes.Box(TextShapes.BoundPoints(Shapes.Feature(feature)));
-        x0 = box?[0] ?? 0; y0 = box?[1] ?? 0; x1 = box?[2] ?? 0; y1 = box?[3] ?? 0;
-        return box == null ? 0 : 1;
-    }
-
     internal static string GetTextString(Text2dFeature* text) => Shapes.Get(text, "Text", "");
     internal static string GetTextFontName(Text2dFeature* text) => Shapes.Get(text, "FontName", SettingValues.DefaultFontName);
     internal static int SetTextPoint(Text2dFeature* text, double x, double y) => Shapes.Set(text, "Point", new[] { x, y });
@@ -320,7 +281,6 @@ internal static unsafe partial class Native
     internal static int SetLeadText(Lead2dFeature* lead, string value) => Shapes.Set(lead, "Text", value);
     internal static int SetLeadFontName(Lead2dFeature* lead, string value) => Shapes.Set(lead, "FontName", value);
     internal static int SetLeadPoints(Lead2dFeature* lead, double[] points) => Shapes.Set(lead, "Points", points);
-
 }
 
 namespace VallaTra

@@ -27,7 +27,7 @@ namespace NativeCad
 
     /// <summary>
     /// A document window and its tab control: the tabs in order, the active one, and what the bars show selected while
-    /// it is active (a layer id, a drawing and layout id, a master draw component id; null: none chosen).
+    /// it is active (a layer id, a drawing and layout id; null: none chosen).
     /// </summary>
     internal class FrameModel : WndModel
     {
@@ -36,7 +36,6 @@ namespace NativeCad
         public ViewModel Active;
         public int? SelectedLayer;
         public int[] SelectedDrawing;
-        public int? SelectedComponent;
     }
 
     internal class ViewModel : WndModel
@@ -46,7 +45,6 @@ namespace NativeCad
 
     internal class LayerViewModel : ViewModel
     {
-        public uint BackColor;
     }
 
     /// <summary>A drawing view: its drawing (and layout), the world point at its centre, its zoom scale (pixels per unit) and client size in pixels.</summary>
@@ -61,14 +59,12 @@ namespace NativeCad
     internal class ToolBarModel : WndModel
     {
         public int Id;
-        public bool UserDefined;
         public readonly List<ButtonModel> Buttons = new List<ButtonModel>();
     }
 
-    /// <summary>A tool bar button: its command id and style (TBBS_SEPARATOR for a separator).</summary>
+    /// <summary>A tool bar button: its style (TBBS_SEPARATOR for a separator).</summary>
     internal class ButtonModel
     {
-        public int CommandId;
         public uint Style;
     }
 
@@ -104,7 +100,7 @@ namespace NativeCad
         {
             var bar = new ToolBarModel { Id = id };
             foreach (int c in commands)
-                bar.Buttons.Add(c < 0 ? new ComboButtonModel { CommandId = -c } : new ButtonModel { CommandId = c, Style = c == 0 ? TBBS_SEPARATOR : 0 });
+                bar.Buttons.Add(c < 0 ? new ComboButtonModel() : new ButtonModel { Style = c == 0 ? TBBS_SEPARATOR : 0 });
             return bar;
         }
 
@@ -200,7 +196,7 @@ namespace NativeCad
         public static void ZoomSelection(DrawingViewModel view)
         {
             var doc = view.Frame.Doc;
-            Fit(view, Shapes.Box(doc.Selection.Select(doc.Feature).Where(f => f != null && f.DrawingId == view.DrawingId).SelectMany(Shapes.BoundPoints)));
+            Fit(view, Shapes.Box(Commands.Selected(doc).Select(s => doc.Feature(s.Key)).Where(f => f != null && f.DrawingId == view.DrawingId).SelectMany(Shapes.BoundPoints)));
         }
 
         /// <summary>Centres a box in the view and, unless it has no width and no height, scales it to fit.</summary>
@@ -234,7 +230,7 @@ internal static unsafe partial class Module1
     /// <summary>DYNAMIC_DOWNCAST: the object when it is of the runtime class, else null.</summary>
     internal static CObject* ashv(CRuntimeClass* runtimeClass, CObject* obj)
     {
-        return Handles.Get<Type>(runtimeClass).IsInstanceOfType(Handles.Get<object>(obj)) ? obj : null;
+        return Handles.Get<Type>(runtimeClass)?.IsInstanceOfType(Handles.Get<object>(obj)) == true ? obj : null;
     }
 
     /// <summary>RUNTIME_CLASS(CDJ2BaseView).</summary>
@@ -365,7 +361,7 @@ internal static unsafe partial class Module1
     /// <summary>The layer view of a tab view, or null.</summary>
     internal static CLayerTableView* adco(CDJ2TabView* tabView) => Handles.Of<CLayerTableView>(TabFrame(tabView).Tabs.OfType<LayerViewModel>().FirstOrDefault());
 
-    internal static void agjq(CLayerTableView* view, uint backColor) => Wnd<LayerViewModel>(view).BackColor = backColor;
+    internal static void agjq(CLayerTableView* view, uint backColor) { }
 
     internal static int aluw(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Type == DrawingType.Paper ? 1 : 0;
     internal static int alxt(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Type == DrawingType.Part ? 1 : 0;
@@ -497,20 +493,15 @@ internal static unsafe partial class Module1
     /// <summary>The user clicks a drawing (layout -1) or a layout in the drawing bar.</summary>
     internal static void SelectDrawingBarNode(CDrawingBar* bar, int drawingId, int layoutId) => Ui.ActiveFrame().SelectedDrawing = new[] { drawingId, layoutId };
 
-    /// <summary>The master draw component selected in the draw component bar's list, or null.</summary>
-    internal static DrawComponent2dFeatureDefine* GetDrawComponentBarSelectedItem(CDrawComponentBar* bar)
-    {
-        var frame = Ui.ActiveFrame();
-        var id = frame?.SelectedComponent;
-        return id.HasValue && frame.Doc.State.Masters.Any(m => m.Number == id.Value) ? Handles.Of<DrawComponent2dFeatureDefine>(frame.Doc.Drawing(id.Value)) : null;
-    }
+    /// <summary>The master draw component selected in the draw component bar's list: none is.</summary>
+    internal static DrawComponent2dFeatureDefine* GetDrawComponentBarSelectedItem(CDrawComponentBar* bar) => null;
 
     internal static CBCGPToolBar* GetToolBarByID(CWnd* mainWnd, int id) => Handles.Of<CBCGPToolBar>(Ui.ToolBars.FirstOrDefault(b => b.Id == id && !b.Destroyed));
 
     internal static int GetToolBarIndex(CWnd* mainWnd, CBCGPToolBar* toolBar) => Ui.ToolBars.IndexOf(Wnd<ToolBarModel>(toolBar));
 
-    /// <summary>CBCGPToolBar::IsUserDefined.</summary>
-    internal static int aobt(CBCGPToolBar* toolBar) => Wnd<ToolBarModel>(toolBar).UserDefined ? 1 : 0;
+    /// <summary>CBCGPToolBar::IsUserDefined: the program's tool bars are not.</summary>
+    internal static int aobt(CBCGPToolBar* toolBar) => 0;
 
     internal static int GetToolBarButtonCount(CBCGPToolBar* toolBar) => Wnd<ToolBarModel>(toolBar).Buttons.Count;
 

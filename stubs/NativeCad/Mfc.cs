@@ -1,4 +1,5 @@
-// Stand-in for the MFC, BCG, Win32, GDI+, ATL, C runtime and native-program functions and globals that Module1's thunks use: neutral, except memory and CString text, which are real.
+// Stand-in for the MFC, BCG, Win32, GDI+, ATL, C runtime and native-program functions and globals that Module1's thunks use: neutral, except memory and CString text, which are real,
+// and the window lookups, which ask EngineUI's windows.
 using System;
 using System.Runtime.InteropServices;
 using DJ2Command;
@@ -15,8 +16,8 @@ internal static unsafe partial class Module1
     internal static void* @new(ulong size) => (void*)Marshal.AllocHGlobal((IntPtr)(long)size);
     internal static void DeleteMemory(void* p) => Marshal.FreeHGlobal((IntPtr)p);
     internal static void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p) => dtor(p);
-    internal static void* malloc(ulong size) => (void*)Marshal.AllocHGlobal((IntPtr)(long)size);
-    internal static void free(void* p) => Marshal.FreeHGlobal((IntPtr)p);
+    internal static void* malloc(ulong size) => @new(size);
+    internal static void free(void* p) => DeleteMemory(p);
     internal static void* memmove(void* dst, void* src, ulong size) { Buffer.MemoryCopy(src, dst, size, size); return dst; }
     internal static int* _errno() => errnoSlot;
     internal static void _invalid_parameter_noinfo() { }
@@ -144,12 +145,12 @@ internal static unsafe partial class Module1
     internal static CTreeDialog* ConstructTreeDialog(CTreeDialog* d, CWnd* parent, uint idTemplate) => d;
     internal static CUserRegisterPropertyPage* ConstructUserRegisterPropertyPage(CUserRegisterPropertyPage* d) => d;
 
-    internal static CWnd* abei(CWnd* wnd) => null;
-    internal static int aldl(CWnd* wnd, uint saveAndValidate) => 0;
-    internal static CWnd* aldm(CWnd* wnd, int id) => null;
+    internal static CWnd* abei(CWnd* wnd) => (CWnd*)GetParentFrameWnd(wnd);
+    internal static int aldl(CWnd* wnd, uint saveAndValidate) => WndUpdateData(wnd, (int)saveAndValidate);
+    internal static CWnd* aldm(CWnd* wnd, int id) => WndGetDlgItem(wnd, id);
     internal static int alhg(CWnd* wnd, int enable) => 0;
     internal static int alwy(CWnd* wnd) => 0;
-    internal static int alwz(CObject* obj, CRuntimeClass* runtimeClass) => 0;
+    internal static int alwz(CObject* obj, CRuntimeClass* runtimeClass) => ashv(runtimeClass, obj) != null ? 1 : 0;
     internal static int amct(CWnd* wnd, uint remove, uint add, uint flags) => 0;
     internal static int amei(CWnd* wnd, tagMSG* msg) => 0;
     internal static void ameu(CWnd* wnd) { }
@@ -158,7 +159,7 @@ internal static unsafe partial class Module1
     internal static int WndUpdateData(CWnd* wnd, int saveAndValidate) => 0;
     internal static CWnd* WndGetDlgItem(CWnd* wnd, int id) => null;
     internal static int WndGetDlgCtrlID(CWnd* wnd) => 0;
-    internal static CWnd* WndFromHandle(HWND__* hWnd) => null;
+    internal static CWnd* WndFromHandle(HWND__* hWnd) => (CWnd*)aldy(hWnd);
     internal static void WndSetFocus(CWnd* wnd) { }
     internal static void WndOnHScroll(CWnd* wnd, uint sbCode, uint pos, CScrollBar* scrollBar) { }
     internal static void WndOnMeasureItem(CWnd* wnd, int idCtl, tagMEASUREITEMSTRUCT* measureItem) { }

@@ -1,6 +1,6 @@
 // Stand-in for the MFC, BCG, Win32, GDI+ and native-program functions, globals and structs that the other partial Module1 files
 // (MainFrm.cs, ahut.cs, ElveZa/Module1.cs, WelnoRex2019_DJMfcDll_1/Module1.cs, OldCode/*.cs) use: neutral, except memory, the
-// registry (it stores values) and the CString and number text functions (they hold real text).
+// registry (it stores values), the CString and number text functions (they hold real text) and DYNAMIC_DOWNCAST (EngineUI's).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -447,9 +447,9 @@ internal static unsafe partial class Module1
     internal static void aldq(CDialog* dialog) { }
     internal static int almj(CBCGPToolbarComboBoxButton* toolbarComboBoxButton, int iNotifyCode) => 0;
     internal static int alrl(CWnd* pScrollBar) => 0;
-    internal static void alrm(CWnd* wnd, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct) { }
+    internal static void alrm(CWnd* wnd, int nIDCtl, tagMEASUREITEMSTRUCT* lpMeasureItemStruct) => WndOnMeasureItem(wnd, nIDCtl, lpMeasureItemStruct);
     internal static CFrameWnd* alwr(CWnd* pToolbar) => null;
-    internal static void amdn(CWnd* wnd, CWnd* pOldWnd) { }
+    internal static void amdn(CWnd* wnd, CWnd* pOldWnd) => WndOnSetFocus(wnd, pOldWnd);
     internal static int amdv(CGdiObject* gdiObject, void* data) => 0;
     internal static void ameh(CWnd* wnd) { }
     internal static void amfy(CBCGPDockingControlBar* dockingControlBar, uint nFlags, CPoint point) { }
@@ -459,12 +459,12 @@ internal static unsafe partial class Module1
     internal static CRuntimeClass* amhk() => null;
     internal static void amnn(CObList* obList) { }
     internal static void amno(CMapWordToPtr* mapWordToPtr) { }
-    internal static void amnx(CBCGPToolBar* toolBar, CFrameWnd* frameWnd, int bDisableIfNoHndler) { }
+    internal static void amnx(CBCGPToolBar* toolBar, CFrameWnd* frameWnd, int bDisableIfNoHndler) => ToolBarOnUpdateCmdUI(toolBar, frameWnd, bDisableIfNoHndler);
     internal static int amny(CBCGPToolBar* toolBar, tagCREATESTRUCTW* lpCreateStruct) => 0;
     internal static CRuntimeClass* amob() => null;
     internal static void amoc(CBCGPToolbarMenuButton* toolbarMenuButton, CBCGPToolbarButton* src) { }
     internal static void amog(CBCGPToolbarMenuButton* toolbarMenuButton, CArchive* ar) { }
-    internal static void ampr(CWnd* wnd, uint nSBCode, uint nPos, CScrollBar* pScrollBar) { }
+    internal static void ampr(CWnd* wnd, uint nSBCode, uint nPos, CScrollBar* pScrollBar) => WndOnHScroll(wnd, nSBCode, nPos, pScrollBar);
     internal static long andb(CPropertySheet* propertySheet) => 0;
     internal static CRuntimeClass* angb() => null;
     internal static CRuntimeClass* anli() => null;
@@ -525,7 +525,7 @@ internal static unsafe partial class Module1
     internal static DJ2Command.MultiParameterItem* ConstructMultiParameterItem(DJ2Command.MultiParameterItem* d) => d;
     internal static void CopyObjectToActiveLayer(CLayerTableView* layerTableView) { }
     internal static void DeleteObjectFromLayer(CLayerTableView* layerTableView) { }
-    internal static void* DynamicDowncast(CRuntimeClass* runtimeClass, CObject* pBar) => null;
+    internal static void* DynamicDowncast(CRuntimeClass* runtimeClass, CObject* pBar) => ashv(runtimeClass, pBar);
     internal static void EnableToolbarCustomizeButton(long lResult, int value, uint value2, uint value3, int value4) { }
     internal static void FrameGetMessageString(CFrameWnd* frameWnd, uint nID, ATL.StringRef* rMessage) { }
     internal static void FrameOnIdleUpdate(CFrameWnd* frameWnd) { }

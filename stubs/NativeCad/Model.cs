@@ -242,7 +242,8 @@ namespace NativeCad
         public static DocModel Active;
 
         public DocState State = new DocState();
-        public readonly List<long> Selection = new List<long>();
+        /// <summary>The selection: one group per selection step.</summary>
+        public readonly List<SelectionGroupModel> Selection = new List<SelectionGroupModel>();
         public readonly Stack<DocState> UndoStack = new Stack<DocState>();
         public readonly Stack<DocState> RedoStack = new Stack<DocState>();
         public int UndoUnitDepth;

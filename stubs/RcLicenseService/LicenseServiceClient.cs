@@ -11,10 +11,6 @@ namespace obletia.welnorex8.licenseclientmanager
     [DataContract(Namespace = "http://ObleTia.WelnoRex8.LicenseClientManager")]
     public class UserInfo
     {
-        [DataMember] public string UserName;
-        [DataMember] public string CompanyName;
-        [DataMember] public bool NetworkLicense;
-        [DataMember] public string UserID;
     }
 
     [DataContract(Namespace = "http://ObleTia.WelnoRex8.LicenseClientManager")]
@@ -27,20 +23,16 @@ namespace obletia.welnorex8.licenseclientmanager
     public enum LicenseStatus
     {
         [EnumMember] Refused,
-        [EnumMember] Licensed,
     }
 
     [DataContract(Namespace = "http://ObleTia.WelnoRex8.LicenseClientManager")]
     public class LicenseServerInfo
     {
-        [DataMember] public string ServerName;
-        [DataMember] public int Port;
     }
 
     [DataContract(Namespace = "http://ObleTia.WelnoRex8.LicenseClientManager")]
     public class LicenseClientFault
     {
-        [DataMember] public string Message;
     }
 }
 
@@ -50,7 +42,7 @@ namespace RcLicenseService
     {
         const string Refusal = "No licence server: the licence is refused.";
 
-        static FaultException<LicenseClientFault> Refuse() => new FaultException<LicenseClientFault>(new LicenseClientFault { Message = Refusal }, Refusal);
+        static FaultException<LicenseClientFault> Refuse() => new FaultException<LicenseClientFault>(new LicenseClientFault(), Refusal);
 
         public UserInfo GetUserInfo() => throw Refuse();
 

@@ -78,7 +78,7 @@ namespace VallaTra {
             }
             public override unsafe BasicShape GetOffsetShape(double offset) {
                 this.EnsureObject();
-                Feature2dBase* feature = GetOffsetPolyline((Polyline2dFeature*)this.GetNativeFeature(), offset);
+                Feature2dBase* feature = GetOffsetCurve(this.GetNativeFeature(), offset);
                 if (feature == null) {
                     throw new ArgumentOutOfRangeException();
                 }

@@ -25,7 +25,7 @@ namespace VallaTra
         {
             EnsureObject();
             double x0, y0, x1, y1;
-            if (GetCurveBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+            if (GetFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
             {
                 return new Point2d[0];
             }
@@ -39,7 +39,7 @@ namespace VallaTra
         {
             EnsureObject();
             double x0, y0, x1, y1;
-            if (GetCurveBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
+            if (GetFeatureBoundingBox(GetNativeFeature(), out x0, out y0, out x1, out y1) == 0)
             {
                 return new Point2d[0];
             }

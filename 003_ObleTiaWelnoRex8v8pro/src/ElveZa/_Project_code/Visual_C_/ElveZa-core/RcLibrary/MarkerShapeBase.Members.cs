@@ -14,7 +14,7 @@ namespace VallaTra
 		public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
 		{
 			EnsureObject();
-			if (TransformPointMarker((PointMarker2dFeature*)GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
+			if (TransformFeature(GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0)
 			{
 				throw new InvalidOperationException();
 			}
