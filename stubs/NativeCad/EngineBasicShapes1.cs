@@ -355,7 +355,7 @@ internal static unsafe partial class Native
     /// <summary>Replaces a polyline of a document by lines of its segments; their record ids, or null.</summary>
     internal static long[] SplitPolyline(Draw2dDocument* doc, long recordId, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = d.Feature(recordId);
         if (f == null || f.Type != FeatureType.Polyline)
             return null;

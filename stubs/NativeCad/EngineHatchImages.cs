@@ -213,7 +213,7 @@ internal static unsafe partial class Native
     /// <summary>The native program's insert-object command: an OLE object in a drawing (on the current layer); its record id.</summary>
     internal static long CreateOleObject(Draw2dDocument* doc, DrawingFeatureBase* drawing, double x, double y, double width, double height)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = new FeatureModel { Doc = d, Type = FeatureType.OleObject, LayerId = d.State.Props.Get("CurrentLayer", 0) };
         Pictures.Place(f, x, y, 0, width, height, 0);
         f.Props.Set("BackgroundColorNumber", 16);
@@ -223,7 +223,7 @@ internal static unsafe partial class Native
     /// <summary>The native program's register-component command: an empty master draw component with a name; its id.</summary>
     internal static int CreateMasterDrawComponent(Draw2dDocument* doc, string name)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         d.Changing();
         int id = d.NewId();
         var drawing = new DrawingModel { Doc = d, Id = id, Type = DrawingType.MasterDrawComponent, ParentId = id };
@@ -239,7 +239,7 @@ internal static unsafe partial class Native
     /// <summary>The native program's hatch pattern import: a custom hatch with a name; its id.</summary>
     internal static int CreateCustomHatch(Draw2dDocument* doc, string name)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         d.Changing();
         var hatch = new ItemModel { Doc = d, Number = d.NewId() };
         hatch.Props.Set("Name", name);

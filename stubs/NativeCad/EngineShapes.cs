@@ -13,8 +13,6 @@ namespace NativeCad
 {
     internal static unsafe class Shapes
     {
-        public static DocModel Doc(void* p) => Handles.Get<DocModel>(p);
-
         public static FeatureModel Feature(void* p) => Handles.Get<FeatureModel>(p);
 
         public static Feature2dBase* Of(FeatureModel f) => Handles.Of<Feature2dBase>(f);
@@ -294,22 +292,22 @@ internal static unsafe partial class Module1
     internal static double algb(NativePoint2d* point) => Handles.Get<double[]>(point)[0];
 
     /// <summary>The shape of a document with a record id, or null.</summary>
-    internal static Feature2dBase* algg(Draw2dDocument* doc, long recordId) => Shapes.Of(Shapes.Doc(doc).Feature(recordId));
+    internal static Feature2dBase* algg(Draw2dDocument* doc, long recordId) => Shapes.Of(Docs.Doc(doc).Feature(recordId));
 
     /// <summary>The drawing that holds a shape of a document.</summary>
     internal static DrawingFeatureBase* alhq(Draw2dDocument* doc, long recordId)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = d.Feature(recordId);
         return f == null ? null : Handles.Of<DrawingFeatureBase>(d.Drawing(f.DrawingId));
     }
 
-    internal static FeatureType alhr(Draw2dDocument* doc, long recordId) => Shapes.Doc(doc).Feature(recordId)?.Type ?? default;
+    internal static FeatureType alhr(Draw2dDocument* doc, long recordId) => Docs.Doc(doc).Feature(recordId)?.Type ?? default;
 
     /// <summary>Deletes a shape of a document (a draw group with its members).</summary>
     internal static int alov(Draw2dDocument* doc, long recordId, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = d.Feature(recordId);
         if (f == null)
             return 0;
@@ -376,7 +374,7 @@ internal static unsafe partial class Module1
     /// <summary>Ungroups a draw group.</summary>
     internal static int anxj(Draw2dDocument* doc, int groupId, int update, int redraw)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var group = Shapes.Group(d, groupId);
         if (group == null)
             return 0;
@@ -388,7 +386,7 @@ internal static unsafe partial class Module1
     /// <summary>Takes a shape out of a draw group (the shape stays in the drawing).</summary>
     internal static int anxj(Draw2dDocument* doc, int groupId, long recordId, int update, int redraw, int flags)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var group = Shapes.Group(d, groupId);
         var member = d.Feature(recordId);
         if (group == null || member == null || !Shapes.Members(group).Contains(recordId))
@@ -409,7 +407,7 @@ internal static unsafe partial class Module1
     /// <summary>Copies a shape of a document into its drawing; the new record id, or -1.</summary>
     internal static long apax(Draw2dDocument* doc, long recordId, long flags, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = d.Feature(recordId);
         return f == null ? -1 : Shapes.Add(d, f.Clone(), f.DrawingId).RecordId;
     }
@@ -423,7 +421,7 @@ internal static unsafe partial class Module1
         return (Region2dFeature*)Shapes.Of(region);
     }
 
-    internal static DrawGroup2dFeature* apgh(Feature2dBase* feature, Draw2dDocument* doc) => (DrawGroup2dFeature*)Shapes.Of(Shapes.Group(Shapes.Doc(doc), amgi(feature)));
+    internal static DrawGroup2dFeature* apgh(Feature2dBase* feature, Draw2dDocument* doc) => (DrawGroup2dFeature*)Shapes.Of(Shapes.Group(Docs.Doc(doc), amgi(feature)));
     internal static int aqbs(DrawGroup2dFeature* group, long recordId) => Array.IndexOf(Shapes.Members(Shapes.Feature(group)), recordId);
 
     /// <summary>The solid fill, predefined pattern and custom hatch parts of a hatch (held by the hatch itself).</summary>
@@ -514,7 +512,7 @@ internal static unsafe partial class Native
     /// <summary>Adds a copy of a feature to a drawing of a document (a draw group with copies of its members); the new record id, or -1.</summary>
     internal static long AddFeature(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* feature, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
         if (dr == null || feature == null)
             return -1;
@@ -529,7 +527,7 @@ internal static unsafe partial class Native
     /// <summary>Makes a draw group of shapes of a drawing (on the empty layer 0 or the current layer); its record id, or -1.</summary>
     internal static long CreateDrawGroup(Draw2dDocument* doc, DrawingFeatureBase* drawing, long[] recordIds, int emptyLayer, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
         var members = recordIds.Select(d.Feature).ToList();
         if (members.Count == 0 || members.Any(m => m == null || m.DrawingId != dr.Id || m.Props.Get("Group", 0) != 0) || recordIds.Distinct().Count() != recordIds.Length)
@@ -549,7 +547,7 @@ internal static unsafe partial class Native
     /// <summary>Places a master draw component in a drawing; the record id, or -1.</summary>
     internal static long CreateDrawComponent(Draw2dDocument* doc, DrawingFeatureBase* drawing, int masterId, double x, double y, double scaleX, double scaleY, double angle, int emptyLayer, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
         if (dr == null || d.State.Masters.All(m => m.Number != masterId) || masterId == dr.Id || !Hatches.Editable(dr))
             return -1;
@@ -565,7 +563,7 @@ internal static unsafe partial class Native
     /// <summary>Makes a hatch of the document's hatch settings whose regions hold copies of shapes; the record id, or -1.</summary>
     internal static long CreateHatch(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase*[] outerShapes, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var dr = Handles.Get<DrawingModel>(drawing);
         if (dr == null || outerShapes.Length == 0 || !Hatches.Editable(dr))
             return -1;
@@ -615,7 +613,7 @@ internal static unsafe partial class Native
     /// <summary>Breaks a shape of a document into its parts in its drawing and deletes it; the parts' record ids, or null.</summary>
     internal static long[] ExplodeFeature(Draw2dDocument* doc, long recordId, int update)
     {
-        var d = Shapes.Doc(doc);
+        var d = Docs.Doc(doc);
         var f = d.Feature(recordId);
         if (f == null)
             return null;
