@@ -479,54 +479,6 @@ namespace ObleTia.WelnoRex
     /// </summary>
     public enum VisualStyle
     {
-        /// <summary>
-        /// Default
-        /// </summary>
-        VisualStyle_Default,
-        /// <summary>
-        /// Office2003
-        /// </summary>
-        VisualStyle_Office2003,
-        /// <summary>
-        /// VS2005
-        /// </summary>
-        VisualStyle_VS2005,
-        /// <summary>
-        /// VS2008
-        /// </summary>
-        VisualStyle_VS2008,
-        /// <summary>
-        /// Windows7
-        /// </summary>
-        VisualStyle_Windows7,
-        /// <summary>
-        /// 2007_Blue
-        /// </summary>
-        VisualStyle_2007_Blue,
-        /// <summary>
-        /// 2007_Black
-        /// </summary>
-        VisualStyle_2007_Black,
-        /// <summary>
-        /// 2007_Aqua
-        /// </summary>
-        VisualStyle_2007_Aqua,
-        /// <summary>
-        /// 2007_Silver
-        /// </summary>
-        VisualStyle_2007_Silver,
-        /// <summary>
-        /// 2010_Blue
-        /// </summary>
-        VisualStyle_2010_Blue,
-        /// <summary>
-        /// 2010_Black
-        /// </summary>
-        VisualStyle_2010_Black,
-        /// <summary>
-        /// 2010_Silver
-        /// </summary>
-        VisualStyle_2010_Silver
     }
 
     /// <summary>
