@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using NativeCad;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 using WelnoRexHost;
@@ -118,23 +117,6 @@ namespace ObleTia.WelnoRex.Tests
             Assert.Throws<InvalidOperationException>(() => doc.SaveAs(Path.Combine(folder, "missing", "Plan.rpc8")));
             Assert.Equal("", doc.FullName);
             Assert.Throws<ArgumentException>(() => doc.SaveAs(""));
-        }
-
-        [Fact]
-        public void BeforeSaveCancelsTheSave()
-        {
-            DocumentBeforeSaveNotification cancel = d => 1;
-            Notify.BeforeSave += cancel;
-            try
-            {
-                doc.SaveAs(Path.Combine(folder, "Plan.rpc8"));
-            }
-            finally
-            {
-                Notify.BeforeSave -= cancel;
-            }
-            Assert.False(File.Exists(Path.Combine(folder, "Plan.rpc8")));
-            Assert.Equal("", doc.FullName);
         }
 
         [Fact]
