@@ -117,7 +117,8 @@ namespace NativeCad
 
         /// <summary>
         /// q = R(angle) S(scaleX, scaleY) (p - p1) + p2, the angle in degrees, for the points of a feature (a lead's text point
-        /// too); a draw component, point marker or text turns by the angle, a text's characters scale.
+        /// too); a draw component, point marker or text turns by the angle, a text's characters scale; a dimension turns its angles
+        /// and scales its radius and projection line length.
         /// </summary>
         public static void Transform(FeatureModel f, double x1, double y1, double sx, double sy, double angle, double x2, double y2)
         {
@@ -148,6 +149,22 @@ namespace NativeCad
             {
                 f.Props.Set("FontHeight", f.Props.Get("FontHeight", 3.5) * Math.Abs(sy));
                 f.Props.Set("WidthScale", f.Props.Get("WidthScale", 1.0) * Math.Abs(sx / sy));
+            }
+            if (f.Type >= FeatureType.LinearDimension && f.Type <= FeatureType.DiameterDimension)
+            {
+                double Turn(double a)
+                {
+                    var q = Map(new[] { x1 + Math.Cos(a * Math.PI / 180), y1 + Math.Sin(a * Math.PI / 180) });
+                    return Curves.Deg(Math.Atan2(q[1] - y2, q[0] - x2));
+                }
+                double start = f.Props.Get("StartAngle", 0.0), sweep = f.Props.Get("EndAngle", 0.0) - start;
+                foreach (var key in new[] { "DimensionAngle", "ProjectionAngle", "DimensionTextAngle", "Radius", "ProjectionLineLength" }.Where(f.Props.Has))
+                    f.Props.Set(key, key.EndsWith("Angle") ? Turn(f.Props.Get(key, 0.0)) : f.Props.Get(key, 0.0) * Math.Abs(sx));
+                if (f.Props.Has("StartAngle"))
+                {
+                    f.Props.Set("StartAngle", Turn(sx * sy < 0 ? start + sweep : start));
+                    f.Props.Set("EndAngle", f.Props.Get("StartAngle", 0.0) + sweep);
+                }
             }
             if (f.Type == FeatureType.DrawGroupShape && f.Doc != null)
                 foreach (var m in Members(f).Select(f.Doc.Feature).Where(m => m != null))

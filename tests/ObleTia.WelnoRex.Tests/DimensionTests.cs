@@ -84,6 +84,25 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void TransformsTurnAndScaleTheStoredValues()
+        {
+            var linear = Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true);
+            linear.Rotate(new Point2d(0, 0), 90);
+            Assert.Equal(90, linear.DimensionAngle, 9);
+            Assert.Equal(-40, linear.EndPoint.X, 9);
+            Assert.Equal("30", linear.DimensionText);
+            var arc = Shapes.AddArcDimension(new Point2d(0, 0), 10, 0, 90, 5);
+            arc.Rotate(new Point2d(0, 0), 90);
+            Assert.Equal(90, arc.StartAngle, 9);
+            Assert.Equal(180, arc.EndAngle, 9);
+            arc.Scale(new Point2d(0, 0), 2, -2);
+            Assert.Equal(180, arc.StartAngle, 9);
+            Assert.Equal(20, arc.Radius, 9);
+            Assert.Equal(10, arc.ProjectionLineLength, 9);
+            Assert.Equal("31.42", arc.DimensionText);
+        }
+
+        [Fact]
         public void ValuesOutsideTheirRangeAreRefused()
         {
             var d = Shapes.AddAngularDimension(new Point2d(0, 0), new Point2d(10, 0), new Point2d(0, 10), 5);
