@@ -3,6 +3,7 @@
 // that the CAD's menus would. Nothing else of the native program is here.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using VallaTra;
@@ -99,7 +100,7 @@ namespace WelnoRexHost
             var addInPaths = new List<string>();
             var scriptPaths = new List<string>();
             for (int i = 0; i + 1 < args.Length; i += 2)
-                (args[i] == "--addins" ? addInPaths : scriptPaths).Add(args[i + 1]);
+                (args[i] == "--addins" ? addInPaths : scriptPaths).Add(Path.GetFullPath(args[i + 1]));
 
             var host = new Host();
             host.Start(addInPaths.ToArray(), scriptPaths.ToArray());

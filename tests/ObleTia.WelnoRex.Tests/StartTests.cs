@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using ObleTia.WelnoRex;
@@ -41,6 +42,25 @@ namespace ObleTia.WelnoRex.Tests
             Assert.Equal("done", host.Execute("run 0"));
             Assert.Equal("Layer1/Paper1", host.Execute("eval Variables[\"before\"]"));
             Assert.Equal("Layer2", host.Document.LayerTable.CurrentLayer.Name);
+        }
+
+        [Fact]
+        public void HostStartedWithARelativeScriptFolderRunsItsScript()
+        {
+            File.WriteAllText(Path.Combine(scripts, "drawing.csx"), "Variables[\"drawing\"] = Application.ActiveDocument.CurrentDrawing.Name;");
+            var start = new ProcessStartInfo("mono", $"\"{typeof(Host).Assembly.Location}\" --scripts Scripts")
+            {
+                WorkingDirectory = root, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
+            };
+            start.EnvironmentVariables.Remove("DISPLAY");   // a script error's message box then ends the host at once
+            using (var process = Process.Start(start))
+            {
+                process.StandardInput.Write("run 0\neval Variables[\"drawing\"]\nquit\n");
+                process.StandardInput.Close();
+                Assert.StartsWith("done\nPaper1\n", process.StandardOutput.ReadToEnd());
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
         }
 
         [Fact]

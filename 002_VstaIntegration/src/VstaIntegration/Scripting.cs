@@ -35,6 +35,8 @@ namespace VstaIntegration
         private AdhocWorkspace workspace = new AdhocWorkspace();
         private List<FileSystemWatcher> scriptFileWatcherList = new List<FileSystemWatcher>();
         private bool initScripting = false;
+        // Mono 6.8 (Debian) races when two threads open the same assembly image, so scripts compile one at a time
+        private static readonly object compileLock = new object();
 
         public Scripting()
         {
@@ -55,10 +57,11 @@ namespace VstaIntegration
                 }
                 if (scriptList.Count > 0 || eventScriptDictionary.Values.Any(value => value != null))
                 {
-                    var scriptTimer = new System.Threading.Timer(async (obj) =>
+                    var scriptTimer = new System.Threading.Timer((obj) =>
                     {
                         ((System.Threading.Timer)obj).Dispose();
-                        await PreLoadScript(application);
+                        lock (compileLock)
+                            PreLoadScript(application).Wait();
                     });
                     scriptTimer.Change(10, 0);
                 }
@@ -285,6 +288,7 @@ namespace VstaIntegration
 
         private bool RunScript(ScriptInfo scriptInfo, ObleTia.WelnoRex.Scripting.ScriptParameterInfo paramInfo)
         {
+            lock (compileLock)
             lock (scriptInfo)
             {
                 string scriptPath = scriptInfo.Location;
@@ -366,6 +370,7 @@ namespace VstaIntegration
         public bool RunWindowScript(string scriptCode, ScriptResult result)
         {
             var scriptParamInfo = new ObleTia.WelnoRex.Scripting.ScriptParameterInfo(application, variables);
+            lock (compileLock)
             try
             {
                 var sourceResolver = ScriptSourceResolver.Default.WithSearchPaths(scriptPaths);
