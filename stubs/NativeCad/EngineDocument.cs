@@ -889,7 +889,12 @@ internal static unsafe partial class Native
         return Handles.Of<CDJ2Doc>(d);
     }
 
-    internal static void ActivateDocument(CDJ2Doc* doc) => Events.DocumentActivated(DocModel.Active = Docs.Doc(doc));
+    /// <summary>Its window becomes the active one (MDIActivate), and the document the active document.</summary>
+    internal static void ActivateDocument(CDJ2Doc* doc)
+    {
+        Events.DocumentActivated(DocModel.Active = Docs.Doc(doc));
+        Events.WindowActivated(Ui.ActiveFrame());
+    }
 
     internal static void CloseDocument(CDJ2Doc* doc)
     {

@@ -4,6 +4,7 @@
 // script hookup. Nobody hears before the hookup connects, nor of a document without its DocumentClass.
 using System;
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.UI;
 using VallaTra;
 
 namespace NativeCad
@@ -39,6 +40,13 @@ namespace NativeCad
         public static void NewDocument(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseNewDocument, new DocumentEventArgs(m)));
 
         public static void DocumentActivated(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseDocumentActivated, new DocumentEventArgs(m)));
+
+        static WindowClass Window(ApplicationClass a, FrameModel frame) => (WindowClass)((WindowCollectionClass)a.Windows).GetWindow(Handles.Of<HWND__>(frame));
+
+        public static void WindowActivated(FrameModel frame) => Tell(frame.Doc, (a, m) => a.RaiseEvent<WindowEventArgs>(hookup, null, null, a.RaiseWindowActivated, new WindowEventArgs(Window(a, frame))));
+
+        public static void TabViewActivated(ViewModel view) => Tell(view.Frame.Doc, (a, m) => a.RaiseEvent<TabViewEventArgs>(hookup, null, null, a.RaiseTabViewActivated,
+            new TabViewEventArgs(((TabViewCollectionClass)Window(a, view.Frame).TabViews).GetTabView(Handles.Of<HWND__>(view)))));
 
         public static void DocumentClosed(DocModel d) => Tell(d, (a, m) => a.RaiseEvent<DocumentEventArgs>(hookup, null, null, a.RaiseDocumentClosed, new DocumentEventArgs(m)));
 

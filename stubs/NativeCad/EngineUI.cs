@@ -122,7 +122,7 @@ namespace NativeCad
             {
                 var frame = new FrameModel { Doc = doc };
                 frames.Add(frame);
-                Activate(frame, AddView(frame, doc.State.Props.Get("CurrentDrawing", -1)));
+                frame.Active = AddView(frame, doc.State.Props.Get("CurrentDrawing", -1));
                 frame.Tabs.Add(new LayerViewModel { Frame = frame });
             }
             return frames;
@@ -146,10 +146,11 @@ namespace NativeCad
             return view;
         }
 
-        /// <summary>Makes a tab the active one; a drawing view's drawing becomes the document's current drawing.</summary>
+        /// <summary>Makes a tab the active one (the program tells it); a drawing view's drawing becomes the document's current drawing.</summary>
         public static void Activate(FrameModel frame, ViewModel view)
         {
             frame.Active = view;
+            Events.TabViewActivated(view);
             if (view is DrawingViewModel d && frame.Doc.State.Props.Get("CurrentDrawing", -1) != d.DrawingId)
             {
                 var drawing = frame.Doc.Drawing(d.DrawingId);

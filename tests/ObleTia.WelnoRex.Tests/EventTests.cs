@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
+using ObleTia.WelnoRex.UI;
 using WelnoRexHost;
 using Xunit;
 
@@ -115,6 +116,26 @@ namespace ObleTia.WelnoRex.Tests
             doc.SelectionManager.SelectShape(line, SelectionCombineMode.Replace);
             doc.SelectionManager.ClearSelection();
             Assert.Equal(new[] { "manager True", "application True", "manager True", "application True" }, heard);
+        }
+
+        [Fact]
+        public void ActivatingATabViewOrAWindowReachesAddInsAndEventScripts()
+        {
+            WriteScript("TabViewActivated/a.csx", "Variables[\"tab\"] = ((TabViewEventArgs)EventArgs).TabView.TabIndex;");
+            WriteScript("WindowActivated/a.csx", "Variables[\"window\"] = ((WindowEventArgs)EventArgs).Window.Document.CurrentDrawing.Name;");
+            host.Start(new string[0], new[] { scripts });
+            var window = host.Application.ActiveWindow;
+            var drawingView = window.ActiveTabView;
+            var addIn = AddIn();
+            addIn.TabViewActivated += (sender, e) => heard.Add((e.TabView is LayerView ? "layer " : "drawing ") + (e.TabView == host.Application.ActiveTabView));
+            addIn.WindowActivated += (sender, e) => heard.Add("window " + (e.Window == window));
+
+            window.ShowLayerView();
+            drawingView.Activate();
+            window.Activate();
+            Assert.Equal(new[] { "layer True", "drawing True", "window True" }, heard);
+            Assert.Equal("0", host.Execute("eval Variables[\"tab\"]"));
+            Assert.Equal("Paper1", host.Execute("eval Variables[\"window\"]"));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.UI;
 using System;
 
 namespace VallaTra
@@ -54,6 +55,8 @@ namespace VallaTra
 		internal void RaiseShapeDelete(ShapeEventArgs e) => OnShapeDelete(e);
 		internal void RaiseSelectionChanged(SelectionChangedEventArgs e) => OnSelectionChanged(e);
 		internal void RaiseApplicationQuit(EventArgs e) => OnApplicationQuit(e);
+		internal void RaiseTabViewActivated(TabViewEventArgs e) => OnTabViewActivated(e);
+		internal void RaiseWindowActivated(WindowEventArgs e) => OnWindowActivated(e);
 		internal void RaiseShapePrinting(ShapePrintingEventArgs e) => OnShapePrinting(e);
 		internal void RaiseDocumentBeginPrint(DocumentPrintEventArgs e) => OnDocumentBeginPrint(e);
 		internal void RaiseDocumentEndPrint(DocumentPrintEventArgs e) => OnDocumentEndPrint(e);
