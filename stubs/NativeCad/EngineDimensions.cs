@@ -19,7 +19,7 @@ namespace NativeCad
     {
         static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
         {
-            ["AutoDimensionText"] = 1, ["AutoArrowPosition"] = 1, ["ShowStartDimensionLine"] = 1, ["ShowEndDimensionLine"] = 1,
+            ["AutoDimensionText"] = 1, ["AutoArrowPosition"] = 1, ["ShowStartDimensionLine"] = 1, ["ShowEndDimensionLine"] = 1, ["AddRPhi"] = 1,
             ["ShowStartProjectionLine"] = 1, ["ShowEndProjectionLine"] = 1, ["StartArrowSize"] = 3.0, ["EndArrowSize"] = 3.0,
             ["StartOutsideLength"] = 5.0, ["EndOutsideLength"] = 5.0, ["StartProjectionLineExtension"] = 1.0, ["EndProjectionLineExtension"] = 1.0,
             ["LengthScale"] = 1.0, ["FontHeight"] = 3.5, ["WidthScale"] = 1.0, ["Precision"] = 2, ["TolerancePrecision"] = 2,
@@ -129,7 +129,8 @@ namespace NativeCad
         /// <summary>
         /// The measured value as text: scaled by LengthScale, rounded to LengthRound, with Precision decimals in the unit of
         /// LengthUnitFormatType (0 as drawn, 1 mm, 2 cm, 3 m) or, for an angle, AngleUnitFormatType (0 degrees, 1 radians);
-        /// trailing zeros only with ShowZero, the zero before the decimal point only with ShowAboveZero.
+        /// trailing zeros only with ShowZero, the zero before the decimal point only with ShowAboveZero, R or φ before a radius
+        /// or a diameter only with AddRPhi.
         /// </summary>
         public static string Text(FeatureModel f)
         {
@@ -157,9 +158,10 @@ namespace NativeCad
                 text = text.TrimEnd('0').TrimEnd('.');
             if (f.Props.Get("ShowAboveZero", 0) == 0 && (text.StartsWith("0.") || text.StartsWith("-0.")))
                 text = text.Replace("0.", ".");
-            if (f.Type == FeatureType.RadiusDimension)
+            bool prefix = (int)Value(f, "AddRPhi", typeof(int)) == 1;
+            if (prefix && f.Type == FeatureType.RadiusDimension)
                 text = "R" + text;
-            if (f.Type == FeatureType.DiameterDimension)
+            if (prefix && f.Type == FeatureType.DiameterDimension)
                 text = "φ" + text;
             return text + unit;
         }

@@ -84,6 +84,20 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void AddRPhiSetsThePrefixAndIsCopiedFromTheSettings()
+        {
+            var radius = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(3, 4));
+            Assert.True(radius.AddRPhi);
+            radius.AddRPhi = false;
+            Assert.Equal("5", radius.DimensionText);
+            var diameter = Shapes.AddDiameterDimension(new Point2d(-3, -4), new Point2d(3, 4));
+            doc.DimensionSettings.AddRPhi = false;
+            doc.DimensionSettings.CopyToShape(diameter);
+            Assert.False(diameter.AddRPhi);
+            Assert.Equal("10", diameter.DimensionText);
+        }
+
+        [Fact]
         public void TransformsTurnAndScaleTheStoredValues()
         {
             var linear = Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true);
