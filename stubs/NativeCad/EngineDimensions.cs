@@ -63,18 +63,14 @@ namespace NativeCad
             return value ?? (type.IsValueType ? Activator.CreateInstance(type) : null);
         }
 
-        /// <summary>Stores a value by property name; 0 when the engine refuses it (a number of no table entry, a precision outside 0..8, a size not above 0).</summary>
+        /// <summary>Stores a value by property name; 0 when the engine refuses it (a number other than 0 of no table entry, a precision outside 0..8, a size not above 0).</summary>
         public static int Set(void* dimension, string key, object value)
         {
             var f = Shapes.Feature(dimension);
             if (value is bool b)
                 value = b ? 1 : 0;
             if (key.EndsWith("Number"))
-            {
-                var table = key.Contains("Color") ? f.Doc?.State.Colors : key.Contains("Linetype") ? f.Doc?.State.Linetypes : f.Doc?.State.Linewidths;
-                if ((int)value < 0 || table != null && table.All(i => i.Number != (int)value))
-                    return 0;
-            }
+                return Shapes.SetNumber(dimension, key, s => key.Contains("Color") ? s.Colors : key.Contains("Linetype") ? s.Linetypes : s.Linewidths, (int)value);
             if (key.EndsWith("Precision") && ((int)value < 0 || (int)value > 8))
                 return 0;
             if ((key == "FontHeight" || key == "WidthScale" || key == "LengthScale") && (double)value <= 0)

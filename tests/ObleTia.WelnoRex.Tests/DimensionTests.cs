@@ -98,6 +98,19 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void DimensionsAndTolerancesTakeTheLayersColorLinetypeAndLinewidth()
+        {
+            var d = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(3, 4));
+            d.Color = doc.Colors.LayerColor;
+            d.LinetypeNumber = 0;
+            d.LinewidthNumber = 0;
+            Assert.Equal(0, d.ColorNumber + d.LinetypeNumber + d.LinewidthNumber);
+            var tolerance = Shapes.AddTolerance("A", new Point2d(0, 0));
+            tolerance.ColorNumber = 0;
+            Assert.Equal(0, tolerance.ColorNumber);
+        }
+
+        [Fact]
         public void TransformsTurnAndScaleTheStoredValues()
         {
             var linear = Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true);
