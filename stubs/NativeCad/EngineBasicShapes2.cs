@@ -356,9 +356,16 @@ namespace NativeCad
 
     internal static unsafe class Curves
     {
-        static double Rad(double degrees) => degrees * Math.PI / 180;
+        public static double Rad(double degrees) => degrees * Math.PI / 180;
 
         public static double Deg(double radians) => (radians * 180 / Math.PI % 360 + 360) % 360;
+
+        /// <summary>The sweep of an arc from its start to its end angle (radians) in its direction; the whole circle when they meet.</summary>
+        public static double Sweep(double start, double end, bool ccw)
+        {
+            double sweep = ((ccw ? end - start : start - end) % (2 * Math.PI) + 2 * Math.PI) % (2 * Math.PI);
+            return sweep == 0 ? 2 * Math.PI : sweep;
+        }
 
         static double[][] Pairs(double[] p) => Enumerable.Range(0, p.Length / 2).Select(i => new[] { p[2 * i], p[2 * i + 1] }).ToArray();
 
@@ -400,10 +407,9 @@ namespace NativeCad
             {
                 bool ccw = f.Props.Get("CounterClockwise", true);
                 double s = Rad(f.Props.Get("StartAngle", 0.0)), end = Rad(f.Props.Get("EndAngle", 0.0));
-                double sweep = ((ccw ? end - s : s - end) % (2 * Math.PI) + 2 * Math.PI) % (2 * Math.PI);
                 e.Dir = ccw ? 1 : -1;
                 e.T0 = e.Dir * s;
-                e.T1 = e.T0 + (sweep == 0 ? 2 * Math.PI : sweep);
+                e.T1 = e.T0 + Sweep(s, end, ccw);
                 e.Periodic = false;
             }
             return e;

@@ -117,7 +117,7 @@ namespace NativeCad
                         return ((a * 180 / Math.PI) % 360 + 360) % 360;
                     }
                 case FeatureType.ArcDimension:
-                    return f.Props.Get("Radius", 0.0) * Math.Abs(f.Props.Get("EndAngle", 0.0) - f.Props.Get("StartAngle", 0.0)) * Math.PI / 180;
+                    return f.Props.Get("Radius", 0.0) * Curves.Sweep(Curves.Rad(f.Props.Get("StartAngle", 0.0)), Curves.Rad(f.Props.Get("EndAngle", 0.0)), true);
             }
             return Math.Sqrt((e[0] - s[0]) * (e[0] - s[0]) + (e[1] - s[1]) * (e[1] - s[1]));
         }

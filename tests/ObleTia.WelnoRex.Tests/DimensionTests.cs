@@ -111,6 +111,12 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void AnArcDimensionAcrossZeroMeasuresItsCounterclockwiseSweep()
+        {
+            Assert.Equal("3.49", Shapes.AddArcDimension(new Point2d(0, 0), 10, 350, 10, 5).DimensionText);
+        }
+
+        [Fact]
         public void TransformsTurnAndScaleTheStoredValues()
         {
             var linear = Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true);
