@@ -4,7 +4,7 @@
 // tangent to both curves whose centre lies on the side of each curve where the other curve's pick point lies (the nearest
 // to the pick points when several do); a chamfer joins the points at two lengths from the corner of two lines along the
 // parts that hold the pick points. Trimming moves the end of each curve on the corner's side to the point where the new
-// shape meets it (a line or an arc that does not reach it is extended).
+// shape meets it (a line or an arc that does not reach it is extended); a fillet also takes circles, which stay whole.
 using System;
 using System.Collections.Generic;
 using NativeCad;
@@ -16,7 +16,7 @@ namespace NativeCad
 {
     internal static class Corners
     {
-        /// <summary>The whole line (point X, Y and unit direction Ux, Uy) or circle (centre X, Y and radius R) of a line or an arc.</summary>
+        /// <summary>The whole line (point X, Y and unit direction Ux, Uy) or circle (centre X, Y and radius R) of a line, an arc or a circle.</summary>
         sealed class Carrier
         {
             public double X, Y, Ux, Uy, R;
@@ -24,7 +24,7 @@ namespace NativeCad
 
             public static Carrier Of(FeatureModel f)
             {
-                if (f.Type == FeatureType.Arc)
+                if (f.Type == FeatureType.Arc || f.Type == FeatureType.Circle)
                 {
                     var c = f.Props.Get("Point", new double[2]);
                     return new Carrier { X = c[0], Y = c[1], R = f.Props.Get("Radius", 0.0), Circle = true };
@@ -137,11 +137,13 @@ namespace NativeCad
             return copy;
         }
 
-        /// <summary>Gives shapes the geometry of their trimmed copies, as one undo step of their document.</summary>
+        /// <summary>Gives shapes the geometry of their trimmed copies (none for a null copy), as one undo step of their document.</summary>
         static void Apply(FeatureModel f1, FeatureModel t1, FeatureModel f2, FeatureModel t2)
         {
             void Set(FeatureModel f, FeatureModel t)
             {
+                if (t == null)
+                    return;
                 f.Doc?.Changing();
                 f.Props = t.Props;
                 Events.ShapeChanged(f);
@@ -157,12 +159,15 @@ namespace NativeCad
         }
 
         /// <summary>
-        /// The fillet of two lines or arcs (-1 when one is another kind, 0 when there is none): a temporary arc (null for the
-        /// radius 0, which only trims the curves to their corner); the shapes are trimmed when trim is set.
+        /// The fillet of two lines, arcs or circles (-1 when one is another kind, 0 when there is none): a temporary arc (null for
+        /// the radius 0, which only trims the curves to their corner); the lines and arcs are trimmed when trim is set (trimmed1
+        /// and trimmed2 tell which), a circle stays whole.
         /// </summary>
-        public static int Fillet(FeatureModel f1, double[] p1, FeatureModel f2, double[] p2, double r, bool trim, out FeatureModel arc)
+        public static int Fillet(FeatureModel f1, double[] p1, FeatureModel f2, double[] p2, double r, bool trim, out FeatureModel arc, out bool trimmed1, out bool trimmed2)
         {
             arc = null;
+            trimmed1 = trim && f1.Type != FeatureType.Circle;
+            trimmed2 = trim && f2.Type != FeatureType.Circle;
             Carrier c1 = Carrier.Of(f1), c2 = Carrier.Of(f2);
             if (c1 == null || c2 == null)
                 return -1;
@@ -215,8 +220,8 @@ namespace NativeCad
                 k1 = Toward(c1, p1);
                 k2 = Toward(c2, p2);
             }
-            if (trim)
-                Apply(f1, Trimmed(f1, q1, k1), f2, Trimmed(f2, q2, k2));
+            if (trimmed1 || trimmed2)
+                Apply(f1, trimmed1 ? Trimmed(f1, q1, k1) : null, f2, trimmed2 ? Trimmed(f2, q2, k2) : null);
             return 1;
         }
 
@@ -254,11 +259,16 @@ namespace NativeCad
 
 internal static unsafe partial class Native
 {
-    /// <summary>The fillet of two lines or arcs of a radius: 1 and a temporary arc (null for the radius 0), 0 when there is none, -1 for other kinds.</summary>
-    internal static int FilletFeatures(Feature2dBase* feature1, double x1, double y1, Feature2dBase* feature2, double x2, double y2, double radius, int trim, out Feature2dBase* arc)
+    /// <summary>
+    /// The fillet of two lines, arcs or circles of a radius: 1, a temporary arc (null for the radius 0) and whether each shape
+    /// was trimmed (a circle never is), 0 when there is none, -1 for other kinds.
+    /// </summary>
+    internal static int FilletFeatures(Feature2dBase* feature1, double x1, double y1, Feature2dBase* feature2, double x2, double y2, double radius, int trim, out Feature2dBase* arc, out int trimmed1, out int trimmed2)
     {
-        int done = Corners.Fillet(Shapes.Feature(feature1), new[] { x1, y1 }, Shapes.Feature(feature2), new[] { x2, y2 }, radius, trim != 0, out var f);
+        int done = Corners.Fillet(Shapes.Feature(feature1), new[] { x1, y1 }, Shapes.Feature(feature2), new[] { x2, y2 }, radius, trim != 0, out var f, out bool t1, out bool t2);
         arc = f == null ? null : Shapes.Of(f);
+        trimmed1 = t1 ? 1 : 0;
+        trimmed2 = t2 ? 1 : 0;
         return done;
     }
 

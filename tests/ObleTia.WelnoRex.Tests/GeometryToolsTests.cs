@@ -7,7 +7,7 @@ namespace ObleTia.WelnoRex.Tests
 {
     /// <summary>
     /// The geometry tools of the application (Application.Geometry, ShapeFillet, ShapeChamfer) on shapes of the document that
-    /// the host creates at start: distance, fillets of lines and arcs, chamfers of lines, trimming and its errors.
+    /// the host creates at start: distance, fillets of lines, arcs and circles, chamfers of lines, trimming and its errors.
     /// </summary>
     public class GeometryToolsTests : IDisposable
     {
@@ -123,6 +123,25 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void FilletOfALineAndACircleTrimsOnlyTheLine()
+        {
+            var line = Line(-10, 0, 10, 0);
+            var circle = Shapes.AddCircle(new Point2d(0, 4.5), 3);
+            Fillet.Radius = 1;
+
+            var result = Fillet.Execute(line, new Point2d(5, 0), circle, new Point2d(3, 4.5));
+
+            var c = result.FilletShape.Center;
+            Assert.Equal(4, host.Application.Geometry.GetDistance(c, circle.Center), 9);
+            AssertPoint(c.X, 0, line.StartPoint);
+            Assert.Equal(ShapeTrimState.Trimmed, result.ShapeTrimState1);
+            Assert.Same(line, result.TrimmedShape1);
+            Assert.Equal(ShapeTrimState.NotTrimmed, result.ShapeTrimState2);
+            Assert.Null(result.TrimmedShape2);
+            Assert.Equal(3, circle.Radius);
+        }
+
+        [Fact]
         public void ChamferBySideLengthsAndByFaceLength()
         {
             var line1 = Line(1, 0, 10, 0);
@@ -180,8 +199,8 @@ namespace ObleTia.WelnoRex.Tests
             AssertPoint(0, 0, line1.StartPoint);
             Assert.False(Chamfer.Execute(line1, new Point2d(5, 0), line2, new Point2d(5, 3), 1).Succeeded);
 
-            var circle = Shapes.AddCircle(new Point2d(0, 0), 1);
-            Assert.Throws<ArgumentException>(() => Fillet.Execute(line1, new Point2d(5, 0), circle, new Point2d(1, 0)));
+            var ellipse = Shapes.AddEllipse(new Point2d(0, 0), 2, 1, 0);
+            Assert.Throws<ArgumentException>(() => Fillet.Execute(line1, new Point2d(5, 0), ellipse, new Point2d(2, 0)));
             Assert.Throws<ArgumentException>(() => Chamfer.Execute(line1, new Point2d(5, 0), Shapes.AddArc(new Point2d(0, 0), 1, 0, 90), new Point2d(1, 0), 1));
             Assert.Throws<ArgumentException>(() => Chamfer.Execute(line1, new Point2d(5, 0), line2, new Point2d(5, 3), -1, 1));
             Assert.Throws<ArgumentNullException>(() => Fillet.Execute(null, new Point2d(5, 0), line2, new Point2d(5, 3)));
