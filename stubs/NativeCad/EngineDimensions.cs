@@ -19,7 +19,7 @@ namespace NativeCad
     {
         static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
         {
-            ["AutoDimensionText"] = 1, ["AutoArrowPosition"] = 1, ["ShowStartDimensionLine"] = 1, ["ShowEndDimensionLine"] = 1,
+            ["AutoDimensionText"] = 1, ["AutoArrowPosition"] = 1, ["ShowStartDimensionLine"] = 1, ["ShowEndDimensionLine"] = 1, ["AddRPhi"] = 1,
             ["ShowStartProjectionLine"] = 1, ["ShowEndProjectionLine"] = 1, ["StartArrowSize"] = 3.0, ["EndArrowSize"] = 3.0,
             ["StartOutsideLength"] = 5.0, ["EndOutsideLength"] = 5.0, ["StartProjectionLineExtension"] = 1.0, ["EndProjectionLineExtension"] = 1.0,
             ["LengthScale"] = 1.0, ["FontHeight"] = 3.5, ["WidthScale"] = 1.0, ["Precision"] = 2, ["TolerancePrecision"] = 2,
@@ -63,18 +63,14 @@ namespace NativeCad
             return value ?? (type.IsValueType ? Activator.CreateInstance(type) : null);
         }
 
-        /// <summary>Stores a value by property name; 0 when the engine refuses it (a number of no table entry, a precision outside 0..8, a size not above 0).</summary>
+        /// <summary>Stores a value by property name; 0 when the engine refuses it (a number other than 0 of no table entry, a precision outside 0..8, a size not above 0).</summary>
         public static int Set(void* dimension, string key, object value)
         {
             var f = Shapes.Feature(dimension);
             if (value is bool b)
                 value = b ? 1 : 0;
             if (key.EndsWith("Number"))
-            {
-                var table = key.Contains("Color") ? f.Doc?.State.Colors : key.Contains("Linetype") ? f.Doc?.State.Linetypes : f.Doc?.State.Linewidths;
-                if ((int)value < 0 || table != null && table.All(i => i.Number != (int)value))
-                    return 0;
-            }
+                return Shapes.SetNumber(dimension, key, s => key.Contains("Color") ? s.Colors : key.Contains("Linetype") ? s.Linetypes : s.Linewidths, (int)value);
             if (key.EndsWith("Precision") && ((int)value < 0 || (int)value > 8))
                 return 0;
             if ((key == "FontHeight" || key == "WidthScale" || key == "LengthScale") && (double)value <= 0)
@@ -121,7 +117,7 @@ namespace NativeCad
                         return ((a * 180 / Math.PI) % 360 + 360) % 360;
                     }
                 case FeatureType.ArcDimension:
-                    return f.Props.Get("Radius", 0.0) * Math.Abs(f.Props.Get("EndAngle", 0.0) - f.Props.Get("StartAngle", 0.0)) * Math.PI / 180;
+                    return f.Props.Get("Radius", 0.0) * Curves.Sweep(Curves.Rad(f.Props.Get("StartAngle", 0.0)), Curves.Rad(f.Props.Get("EndAngle", 0.0)), true);
             }
             return Math.Sqrt((e[0] - s[0]) * (e[0] - s[0]) + (e[1] - s[1]) * (e[1] - s[1]));
         }
@@ -129,7 +125,8 @@ namespace NativeCad
         /// <summary>
         /// The measured value as text: scaled by LengthScale, rounded to LengthRound, with Precision decimals in the unit of
         /// LengthUnitFormatType (0 as drawn, 1 mm, 2 cm, 3 m) or, for an angle, AngleUnitFormatType (0 degrees, 1 radians);
-        /// trailing zeros only with ShowZero, the zero before the decimal point only with ShowAboveZero.
+        /// trailing zeros only with ShowZero, the zero before the decimal point only with ShowAboveZero, R or φ before a radius
+        /// or a diameter only with AddRPhi.
         /// </summary>
         public static string Text(FeatureModel f)
         {
@@ -157,9 +154,10 @@ namespace NativeCad
                 text = text.TrimEnd('0').TrimEnd('.');
             if (f.Props.Get("ShowAboveZero", 0) == 0 && (text.StartsWith("0.") || text.StartsWith("-0.")))
                 text = text.Replace("0.", ".");
-            if (f.Type == FeatureType.RadiusDimension)
+            bool prefix = (int)Value(f, "AddRPhi", typeof(int)) == 1;
+            if (prefix && f.Type == FeatureType.RadiusDimension)
                 text = "R" + text;
-            if (f.Type == FeatureType.DiameterDimension)
+            if (prefix && f.Type == FeatureType.DiameterDimension)
                 text = "φ" + text;
             return text + unit;
         }

@@ -84,6 +84,39 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void AddRPhiSetsThePrefixAndIsCopiedFromTheSettings()
+        {
+            var radius = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(3, 4));
+            Assert.True(radius.AddRPhi);
+            radius.AddRPhi = false;
+            Assert.Equal("5", radius.DimensionText);
+            var diameter = Shapes.AddDiameterDimension(new Point2d(-3, -4), new Point2d(3, 4));
+            doc.DimensionSettings.AddRPhi = false;
+            doc.DimensionSettings.CopyToShape(diameter);
+            Assert.False(diameter.AddRPhi);
+            Assert.Equal("10", diameter.DimensionText);
+        }
+
+        [Fact]
+        public void DimensionsAndTolerancesTakeTheLayersColorLinetypeAndLinewidth()
+        {
+            var d = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(3, 4));
+            d.Color = doc.Colors.LayerColor;
+            d.LinetypeNumber = 0;
+            d.LinewidthNumber = 0;
+            Assert.Equal(0, d.ColorNumber + d.LinetypeNumber + d.LinewidthNumber);
+            var tolerance = Shapes.AddTolerance("A", new Point2d(0, 0));
+            tolerance.ColorNumber = 0;
+            Assert.Equal(0, tolerance.ColorNumber);
+        }
+
+        [Fact]
+        public void AnArcDimensionAcrossZeroMeasuresItsCounterclockwiseSweep()
+        {
+            Assert.Equal("3.49", Shapes.AddArcDimension(new Point2d(0, 0), 10, 350, 10, 5).DimensionText);
+        }
+
+        [Fact]
         public void TransformsTurnAndScaleTheStoredValues()
         {
             var linear = Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true);
