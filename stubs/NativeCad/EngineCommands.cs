@@ -29,6 +29,14 @@ namespace NativeCad
             return selected;
         }
 
+        /// <summary>Takes the shapes that a document no longer holds (deleted, or their adding undone) out of its selection.</summary>
+        public static void Unselect(DocModel doc)
+        {
+            var gone = Selected(doc).Select(s => s.Key).Where(r => doc.Feature(r) == null).ToArray();
+            if (gone.Length > 0)
+                Module1.UnselectFeatures(Module1.GetSelectionManager(Handles.Of<Draw2dDocument>(doc)), gone);
+        }
+
         public static long Get(List<KeyValuePair<long, int>> shapes, int index, int* layoutId)
         {
             *layoutId = shapes[index].Value;

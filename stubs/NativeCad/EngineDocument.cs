@@ -62,6 +62,9 @@ namespace NativeCad
         /// <summary>The drawings of the drawing collection: papers and parts.</summary>
         public static List<DrawingModel> Drawings(DocModel doc) => doc.State.Drawings.Where(d => d.Type != DrawingType.MasterDrawComponent).ToList();
 
+        /// <summary>The state of a drawing: a paper is active, a part normal, until one is set.</summary>
+        public static DrawingFeatureState State(DrawingModel d) => d.Props.Get("State", d.Type == DrawingType.Paper ? DrawingFeatureState.Active : DrawingFeatureState.Normal);
+
         /// <summary>The drawing whose layouts hold a layout.</summary>
         public static DrawingModel Parent(LayoutModel layout) => layout.Doc.State.Drawings.FirstOrDefault(d => d.Layouts.Contains(layout));
 
@@ -182,15 +185,12 @@ internal static unsafe partial class Module1
 
     internal static int alxx(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Props.Get("Printable", true) ? 1 : 0;
 
-    internal static int anzd(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Props.Get("Visible", true) ? 1 : 0;
+    /// <summary>Whether a drawing is shown: a paper unless it is inactive (a part's states are normal, temporary and deleted).</summary>
+    internal static int anzd(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Type != DrawingType.Paper || alzk(drawing) != DrawingFeatureState.Inactive ? 1 : 0;
 
     internal static int aqbv(DrawingFeatureBase* drawing) => Hatches.Editable(Docs.Drawing(drawing)) ? 1 : 0;
 
-    internal static DrawingFeatureState alzk(DrawingFeatureBase* drawing)
-    {
-        var d = Docs.Drawing(drawing);
-        return d.Props.Get("State", d.Type == DrawingType.Paper ? DrawingFeatureState.Active : DrawingFeatureState.Normal);
-    }
+    internal static DrawingFeatureState alzk(DrawingFeatureBase* drawing) => Docs.State(Docs.Drawing(drawing));
 
     internal static string GetDrawingName(DrawingFeatureBase* drawing) => Docs.Drawing(drawing).Props.Get("Name", "");
 
@@ -613,7 +613,7 @@ internal static unsafe partial class Module1
     internal static int SelectFeatures(ObleTia.WelnoRex.SelectionManager* manager, long[] recordIds, int[] layoutIds, int mode)
     {
         var d = Docs.Doc(manager);
-        if (mode < 0 || mode > 4 || recordIds.Any(id => d.Feature(id) == null))
+        if (mode < 0 || mode > 4 || mode != 4 && recordIds.Any(id => d.Feature(id) == null))
             return 0;
         var groups = d.Selection;
         if (mode == 0)

@@ -125,9 +125,11 @@ namespace NativeCad
             hatch.Props.Set("Point", box == null ? new double[2] : new[] { box[0], box[1] });
         }
 
-        /// <summary>Whether shapes can be added to a drawing: a master draw component's drawing only while it is edited.</summary>
+        /// <summary>Whether shapes can be added to a drawing: a paper only while it is active, a master draw component's drawing only while it is edited.</summary>
         public static bool Editable(DrawingModel drawing)
         {
+            if (drawing.Type == DrawingType.Paper)
+                return Docs.State(drawing) == DrawingFeatureState.Active;
             return drawing.Type != DrawingType.MasterDrawComponent || drawing.Doc.State.Masters.Any(m => m.Number == drawing.Id && m.Props.Get("Editing", false));
         }
     }
@@ -193,6 +195,9 @@ internal static unsafe partial class Native
     internal static double RCimgGetAngle(Image2dFeature* image) => Pictures.Angle(Shapes.Feature(image));
     internal static float RCpcsGetImageBrightness(Image2dFeature* image) => Shapes.Get(image, "Brightness", 0f);
     internal static float RCpcsGetImageContrast(Image2dFeature* image) => Shapes.Get(image, "Contrast", 0f);
+    /// <summary>The native program's image adjustment: the brightness and contrast of an image.</summary>
+    internal static int RCpcsSetImageBrightness(Image2dFeature* image, float brightness) => Shapes.Set(image, "Brightness", brightness);
+    internal static int RCpcsSetImageContrast(Image2dFeature* image, float contrast) => Shapes.Set(image, "Contrast", contrast);
     internal static double RCgeGetX(NativePoint2d* point) => Module1.algb(point);
     internal static double RCgeGetY(NativePoint2d* point) => Module1.alfz(point);
 

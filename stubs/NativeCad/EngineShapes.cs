@@ -69,6 +69,21 @@ namespace NativeCad
             f.Children.ForEach(c => Attach(c, doc));
         }
 
+        /// <summary>The kind of the document's settings that a new shape of a kind takes (None: no settings).</summary>
+        public static FeatureSettingType SettingType(FeatureType type)
+        {
+            switch (type)
+            {
+                case FeatureType.PointMarker: return FeatureSettingType.PointMarker;
+                case FeatureType.Text: return FeatureSettingType.TextNote;
+                case FeatureType.Balloon: return FeatureSettingType.Balloon;
+                case FeatureType.Lead: return FeatureSettingType.Lead;
+            }
+            if (type == FeatureType.Polyline || type == FeatureType.BSplineCurve || type >= FeatureType.Line && type <= FeatureType.HalfInfiniteLine)
+                return FeatureSettingType.BasicShape;
+            return type >= FeatureType.LinearDimension && type <= FeatureType.DiameterDimension ? FeatureSettingType.Dimension : FeatureSettingType.None;
+        }
+
         /// <summary>Runs changes of a document as one undo step.</summary>
         public static T Unit<T>(DocModel doc, Func<T> change)
         {
@@ -107,6 +122,7 @@ namespace NativeCad
         {
             Events.ShapeDelete(f);
             f.Deleted = true;
+            Commands.Unselect(doc);
             var group = Group(doc, f.Props.Get("Group", 0));
             if (group != null)
                 group.Props.Set("Members", Members(group).Where(r => r != f.RecordId).ToArray());
@@ -490,10 +506,10 @@ internal static unsafe partial class Native
     internal static int RCtpLayerID(Feature2dBase* feature) => Module1.altm(feature);
     internal static int RCtpNumber(Feature2dBase* feature) => Module1.alpv(feature);
 
-    /// <summary>A new temporary feature of a kind (in no document): a draw component at scale 1, a hatch with an outer region.</summary>
+    /// <summary>A new temporary feature of a kind (in no document, on no layer: -1): a draw component at scale 1, a hatch with an outer region.</summary>
     internal static Feature2dBase* NewFeature(FeatureType type)
     {
-        var f = new FeatureModel { Type = type, LayerId = 1 };
+        var f = new FeatureModel { Type = type, LayerId = -1 };
         if (type == FeatureType.DrawComponent)
         {
             f.Props.Set("ScaleX", 1.0);
@@ -526,7 +542,10 @@ internal static unsafe partial class Native
         return 1;
     }
 
-    /// <summary>Adds a copy of a feature to a drawing of a document (a draw group with copies of its members); the new record id, or -1.</summary>
+    /// <summary>
+    /// Adds a copy of a feature to a drawing of a document (a draw group with copies of its members): on the current layer when
+    /// it is on none of the document's, with the document's settings of its kind for the values it does not hold; the new record id, or -1.
+    /// </summary>
     internal static long AddFeature(Draw2dDocument* doc, DrawingFeatureBase* drawing, Feature2dBase* feature, int update)
     {
         var d = Docs.Doc(doc);
@@ -536,8 +555,15 @@ internal static unsafe partial class Native
         var f = Shapes.Feature(feature).Clone();
         if (!Hatches.Editable(dr) || f.Type == FeatureType.DrawComponent && (d.State.Masters.All(m => m.Number != f.Props.Get("Master", 0)) || f.Props.Get("Master", 0) == dr.Id))
             return -1;
-        if (f.LayerId != 0 && d.Layer(f.LayerId) == null)
+        if (f.LayerId == -1 || f.LayerId != 0 && d.Layer(f.LayerId) == null)
             f.LayerId = d.State.Props.Get("CurrentLayer", -1);
+        if (d.State.Settings.TryGetValue(Shapes.SettingType(f.Type), out var setting))
+        {
+            var values = new FeatureModel { Type = f.Type };
+            if (Dimensions.CopySetting(values, setting) == 0)
+                values.Props.CopyFrom(setting.Props);
+            f.Props.Fill(values.Props);
+        }
         return Shapes.Add(d, f, dr.Id).RecordId;
     }
 

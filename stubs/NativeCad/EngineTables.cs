@@ -11,7 +11,7 @@ namespace NativeCad
     {
         /// <summary>
         /// The tables of a new document: the root layer (-1) with two layers, the first current; colours 1 to 256 (1 to 16
-        /// fixed); linetypes 1 to 15 (fixed); linewidths 1 to 15 (1 to 9 fixed).
+        /// fixed); linetypes 1 to 20 (1 to 15 fixed, 16 to 20 solid user linetypes); linewidths 1 to 15 (1 to 9 fixed).
         /// </summary>
         public static void Create(DocModel doc)
         {
@@ -48,11 +48,11 @@ namespace NativeCad
                 new[] { 6.0, 1.5, 0.5, 1.5, 0.5, 1.5 }, new[] { 12.0, 2.0, 2.0, 2.0 }, new[] { 12.0, 2.0, 2.0, 2.0, 2.0, 2.0 } };
             string[] sizes = { "", " (small)", " (large)" };
             double[] scales = { 1.0, 0.5, 2.0 };
-            for (int n = 1; n <= 15; n++)
+            for (int n = 1; n <= 20; n++)
             {
-                int kind = n == 1 ? 0 : n <= 13 ? (n - 2) / 3 + 1 : n - 9, size = n >= 2 && n <= 13 ? (n - 2) % 3 : 0;
-                var linetype = new ItemModel { Doc = doc, Number = n, System = true };
-                linetype.Props.Set("Name", names[kind] + sizes[size]);
+                int kind = n == 1 || n > 15 ? 0 : n <= 13 ? (n - 2) / 3 + 1 : n - 9, size = n >= 2 && n <= 13 ? (n - 2) % 3 : 0;
+                var linetype = new ItemModel { Doc = doc, Number = n, System = n <= 15 };
+                linetype.Props.Set("Name", n > 15 ? "User" + (n - 15) : names[kind] + sizes[size]);
                 linetype.Props.Set("Pitches", pitches[kind].Select(p => p * scales[size]).ToArray());
                 s.Linetypes.Add(linetype);
             }

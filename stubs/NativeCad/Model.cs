@@ -71,7 +71,13 @@ namespace NativeCad
         public void CopyFrom(Bag other)
         {
             values.Clear();
-            foreach (var kv in other.values)
+            Fill(other);
+        }
+
+        /// <summary>Takes the values of another bag that this one does not hold.</summary>
+        public void Fill(Bag other)
+        {
+            foreach (var kv in other.values.Where(kv => !Has(kv.Key)))
                 Set(kv.Key, kv.Value);
         }
 
@@ -205,7 +211,6 @@ namespace NativeCad
         public Dictionary<FeatureSettingType, List<SettingModel>> Styles = new Dictionary<FeatureSettingType, List<SettingModel>>();
         public Bag Summary = new Bag();
         public List<KeyValuePair<string, string>> CustomProperties = new List<KeyValuePair<string, string>>();
-        public long NextRecordId = 1;
         public int NextNumber = 1;
         public int NextId = 1;
 
@@ -240,6 +245,8 @@ namespace NativeCad
     {
         public static readonly List<DocModel> Documents = new List<DocModel>();
         public static DocModel Active;
+        /// <summary>Record ids are unique in the program, not only in a document.</summary>
+        static long nextRecordId = 1;
 
         public DocState State = new DocState();
         /// <summary>The selection: one group per selection step.</summary>
@@ -318,6 +325,7 @@ namespace NativeCad
                 return false;
             RedoStack.Push(State);
             State = UndoStack.Pop();
+            Commands.Unselect(this);
             return true;
         }
 
@@ -327,6 +335,7 @@ namespace NativeCad
                 return false;
             UndoStack.Push(State);
             State = RedoStack.Pop();
+            Commands.Unselect(this);
             return true;
         }
 
@@ -344,7 +353,7 @@ namespace NativeCad
         public FeatureModel AddFeature(FeatureModel f, int drawingId)
         {
             Changing();
-            f.RecordId = State.NextRecordId++;
+            f.RecordId = nextRecordId++;
             f.Number = State.NextNumber++;
             f.DrawingId = drawingId;
             State.Features[f.RecordId] = f;

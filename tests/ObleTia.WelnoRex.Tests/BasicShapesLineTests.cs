@@ -213,6 +213,45 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void NewShapesTakeTheCurrentLayerAndSettingsUnlessSetBeforeAdd()
+        {
+            var layers = doc.LayerTable.RootLayer.ChildLayers;
+            doc.LayerTable.CurrentLayer = layers[1];
+            doc.BasicShapeSettings.Color = doc.Colors.GetColorByNumber(5);
+            doc.TextSettings.FontHeight = 7.5;
+            var line = Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 1));
+            Assert.Equal(layers[1].ID, line.LayerID);
+            Assert.Equal(5, line.ColorNumber);
+            Assert.Equal(7.5, Shapes.AddText("A", new Point2d(0, 0), 0).FontHeight);
+
+            var temporary = Factory.CreateLine(new Point2d(0, 0), new Point2d(1, 1));
+            temporary.Layer = layers[0];
+            temporary.ColorNumber = 3;
+            var added = (LineShape)Shapes.Add(temporary);
+            Assert.Equal(layers[0].ID, added.LayerID);
+            Assert.Equal(3, added.ColorNumber);
+        }
+
+        [Fact]
+        public void ShapeOfAnotherDocumentIsRefused()
+        {
+            var line = Shapes.AddLine(new Point2d(0, 0), new Point2d(1, 0));
+            var other = new Host();
+            other.Start(new string[0], new string[0]);
+            try
+            {
+                var foreign = other.Document.CurrentDrawing.Shapes.AddLine(new Point2d(0, 0), new Point2d(2, 0));
+                Assert.Throws<ArgumentException>(() => Shapes.Remove(foreign));
+                Assert.Throws<ArgumentException>(() => Shapes.AddDrawGroup(new Shape[] { foreign }, false));
+                Assert.True(doc.IsValidShape(line));
+            }
+            finally
+            {
+                other.Quit();
+            }
+        }
+
+        [Fact]
         public void PolylineAreaRectangleAndEditing()
         {
             var rectangle = Shapes.AddPolyline(new[] { new Point2d(0, 0), new Point2d(4, 0), new Point2d(4, 3), new Point2d(0, 3), new Point2d(0, 0) });

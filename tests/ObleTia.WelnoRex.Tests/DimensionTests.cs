@@ -69,11 +69,11 @@ namespace ObleTia.WelnoRex.Tests
         [Fact]
         public void SettingsAreCopiedOntoADimension()
         {
+            var d = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(0, 2.6));
             var settings = doc.DimensionSettings;
             settings.LengthPrecision = 0;
             settings.StartArrowSize = 7;
             settings.ShowZero = true;
-            var d = Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(0, 2.6));
             Assert.Equal(3.0, d.StartArrowSize);
             settings.CopyToShape(d);
             Assert.Equal(0, d.Precision);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using ObleTia.WelnoRex;
 using WelnoRexHost;
@@ -76,6 +77,40 @@ namespace ObleTia.WelnoRex.Tests
             var before = system.RGB;
             Assert.Throws<NotSupportedException>(() => system.RGB = 0x123456);
             Assert.Equal(before, system.RGB);
+        }
+
+        [Fact]
+        public void UserLinetypeIsRenamedMovedAndRemoved()
+        {
+            var heard = new List<string>();
+            doc.LinetypeItemChanged += (sender, e) => heard.Add("changed " + e.Linetype.Number);
+            doc.LinetypesChanged += (sender, e) => heard.Add("moved");
+            doc.LinetypeItemDeleting += (sender, e) => heard.Add("deleting " + e.Linetype.Number);
+            var user = doc.Linetypes.Cast<LinetypeItem>().First(l => !l.IsSystemLinetype && !l.IsLayerLinetype);
+            user.Name = "Rail";
+            user.Pitches = new[] { 4.0, 1.0 };
+            user.Index = doc.Linetypes.Count - 1;
+            Assert.Equal("Rail", doc.Linetypes[doc.Linetypes.Count - 1].Name);
+            Assert.Equal(new[] { 4.0, 1.0 }, user.Pitches);
+
+            doc.Linetypes.RemoveAt(user.Index);
+            Assert.DoesNotContain(doc.Linetypes.Cast<LinetypeItem>(), l => l.Name == "Rail");
+            Assert.Equal(new[] { "changed 16", "changed 16", "moved", "deleting 16" }, heard);
+            Assert.Throws<NotSupportedException>(() => doc.Linetypes[1].Name = "Mine");
+        }
+
+        [Fact]
+        public void PaperStateDecidesVisibleAndEditable()
+        {
+            var paper = doc.CurrentDrawing;
+            paper.State = ShapeState.View;
+            Assert.True(paper.Visible);
+            Assert.False(paper.Editable);
+            paper.State = ShapeState.Inactive;
+            Assert.False(paper.Visible);
+            Assert.False(paper.Editable);
+            paper.State = ShapeState.Selected;
+            Assert.True(paper.Visible && paper.Editable);
         }
 
         [Fact]

@@ -157,6 +157,17 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void ImageKeepsTheBrightnessAndContrastOfTheProgram()
+        {
+            var image = Shapes.AddImage(png, new Point2d(0, 0), default(Alignment), 40, 20, 0);
+            var native = (ObleTia.WelnoRex8.v8pro.Image2dFeature*)((IShapeClassAdaptor)image).GetNativeFeature();
+            Native.RCpcsSetImageBrightness(native, 0.25f);
+            Native.RCpcsSetImageContrast(native, -0.5f);
+            Assert.Equal(0.25f, image.Brightness);
+            Assert.Equal(-0.5f, image.Contrast);
+        }
+
+        [Fact]
         public void OleObjectOfTheProgramIsReadAndChanged()
         {
             var drawing = ((IDrawingClassAdaptor)doc.CurrentDrawing).GetNativeDrawingFeature();

@@ -65,6 +65,24 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void DeletedShapeLeavesTheSelection()
+        {
+            var s = AddShapes(3);
+            var ids = Ids(s);
+            var selection = doc.SelectionManager;
+            selection.SelectShapes(s, SelectionCombineMode.Replace);
+            s[1].Delete();
+            Assert.Equal(new[] { ids[0], ids[2] }, Ids(selection.SelectedShapes));
+            doc.UndoManager.Undo();
+            selection.SelectShape(doc.GetShapeByID(new IntPtr(ids[1])), SelectionCombineMode.Union);
+            doc.UndoManager.Redo();
+            Assert.Equal(new[] { ids[0], ids[2] }, Ids(selection.SelectedShapes));
+            doc.UndoManager.Undo();
+            doc.UndoManager.Undo();
+            Assert.Equal(new[] { ids[0] }, Ids(selection.SelectedShapes));
+        }
+
+        [Fact]
         public void CombineModesAndRefusals()
         {
             var s = AddShapes(4);
