@@ -52,10 +52,7 @@ namespace VallaTra
 
         protected virtual void Dispose(bool disposing)
         {
-            if (!disposing)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
 
         public void Dispose()
@@ -292,7 +289,13 @@ namespace VallaTra
         /// <summary>
         /// 复合形状是指含有多个图形的图形，如成组图形。
         /// </summary>
-        public override bool IsComposite { get; }
+        public override bool IsComposite
+        {
+            get
+            {
+                return this is DrawGroupShapeClass;
+            }
+        }
 
         /// <summary>
         /// 移动图形
