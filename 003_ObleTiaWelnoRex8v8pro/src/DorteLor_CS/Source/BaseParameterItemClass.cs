@@ -108,6 +108,7 @@ namespace VallaTra
             if (disposing)
             {
                 DisposeManagedResources();
+                ReleaseNativeResources();
             }
             else
             {
