@@ -475,10 +475,7 @@ namespace VallaTra
             {
                 DisposeManagedResources();
             }
-            else
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
 
         public void Dispose()
