@@ -261,7 +261,7 @@ namespace VallaTra
 		{
 			get
 			{
-				EnsureObject(); return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+				EnsureObject(); return Module1.apxr((Dimension2dFeatureBase*)GetNativeFeature());
 			}
 			set
 			{
