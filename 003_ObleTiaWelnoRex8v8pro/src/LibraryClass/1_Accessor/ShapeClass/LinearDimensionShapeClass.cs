@@ -335,7 +335,7 @@ namespace VallaTra
                 unsafe
                 {
                     Dimension2dFeatureBase* nativeFeature = (Dimension2dFeatureBase*)GetNativeFeature();
-                    return Module1.apxx(nativeFeature);
+                    return Module1.apxr(nativeFeature);
                 }
             }
             set
