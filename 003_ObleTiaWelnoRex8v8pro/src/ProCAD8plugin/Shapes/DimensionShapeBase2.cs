@@ -257,7 +257,7 @@ namespace VallaTra
 			get
 			{
 				this.EnsureObject();
-				return Module1.apxx((Dimension2dFeatureBase*)this.GetNativeFeature());
+				return Module1.apxr((Dimension2dFeatureBase*)this.GetNativeFeature());
 			}
 			set
 			{
