@@ -118,7 +118,7 @@ namespace VallaTra
 			{
 				return -1;
 			}
-			FeatureAttribute* nativeAttribute = this.GetNativeAttribute();
+			FeatureAttribute* nativeAttribute = (this.GetAttributeClassType() == ShapeAttributeClass.AttributeClassType.DrawComponent) ? this.GetNativeComponentDefineAttribute() : this.GetNativeAttribute();
 			if (nativeAttribute == null)
 			{
 				return -1;
