@@ -517,6 +517,7 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 		if (disposing)
 		{
 			ReleaseManagedResources();
+			asgv();
 			return;
 		}
 		asgv();
