@@ -43,8 +43,7 @@ namespace VallaTra
 		{
 			if (disposing)
 				this.ReleaseManagedResources();
-			else
-				this.asaw();
+			this.asaw();
 		}
 
 		public sealed override void Dispose()
