@@ -299,7 +299,7 @@ namespace VallaTra
                 Dimension2dFeatureBase* pFeature;
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
-                return ShapeClassRoutine.apxx(pFeature);
+                return ShapeClassRoutine.apxr(pFeature);
             }
 			set
 			{
