@@ -317,7 +317,7 @@ public override unsafe double Spacing
     get
     {
         EnsureObject();
-        return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature());
+        return Module1.apxr((Dimension2dFeatureBase*)GetNativeFeature());
     }
     set
     {
