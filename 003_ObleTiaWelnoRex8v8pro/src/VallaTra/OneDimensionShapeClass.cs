@@ -191,7 +191,7 @@ namespace VallaTra
 
         public unsafe override double Spacing
         {
-            get { EnsureObject(); return Module1.apxx((Dimension2dFeatureBase*)GetNativeFeature()); }
+            get { EnsureObject(); return Module1.apxr((Dimension2dFeatureBase*)GetNativeFeature()); }
             
             set
             {
