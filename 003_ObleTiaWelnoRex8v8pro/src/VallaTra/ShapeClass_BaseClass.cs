@@ -604,6 +604,7 @@ namespace VallaTra
             if (disposing)
             {
                 this.ReleaseManagedResources();
+                this.ReleaseNativeResources();
             }
             else
             {
