@@ -98,7 +98,7 @@ namespace VallaTra
 			LayerFeature* nativeLayerFeature = layerItem.GetNativeLayerFeature();
 			int num = Module1.aocz(nativeLayerFeature);
 			int num2 = Module1.aqfp(nativeLayerFeature);
-			for (int i = 0; i < num2; i++)
+			for (int i = num2 - 1; i >= 0; i--)
 			{
 				int layerID = Module1.aopv(nativeLayerTable, num, i);
 				Module1.aoon(nativeDrawDocument, layerID, 1);
