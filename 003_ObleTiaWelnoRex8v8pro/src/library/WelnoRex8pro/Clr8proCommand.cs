@@ -101,9 +101,8 @@ namespace VallaTra {
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseManagedResources();
-            } else {
-                ReleaseNativeResources();
             }
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose() {
@@ -213,9 +212,8 @@ namespace VallaTra {
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseManagedResources();
-            } else {
-                ReleaseNativeResources();
             }
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose() {
@@ -325,9 +323,8 @@ namespace VallaTra {
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseManagedResources();
-            } else {
-                ReleaseNativeResources();
             }
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose() {
@@ -437,9 +434,8 @@ namespace VallaTra {
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseManagedResources();
-            } else {
-                ReleaseNativeResources();
             }
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose() {
@@ -561,9 +557,8 @@ namespace VallaTra {
         protected virtual void Dispose(bool disposing) {
             if (disposing) {
                 ReleaseManagedResources();
-            } else {
-                ReleaseNativeResources();
             }
+            ReleaseNativeResources();
         }
 
         public sealed override void Dispose() {
