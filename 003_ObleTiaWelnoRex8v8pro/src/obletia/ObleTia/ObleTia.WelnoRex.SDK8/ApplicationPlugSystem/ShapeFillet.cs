@@ -69,6 +69,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.ReleaseManagedResources();
+				this.ReleaseNativeResources();
 			}
 			else
 			{
