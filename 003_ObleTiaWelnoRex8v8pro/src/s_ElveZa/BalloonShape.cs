@@ -652,10 +652,7 @@ namespace VallaTra
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
-            if (!disposing)
-            {
-                ReleaseNativeResources();
-            }
+            ReleaseNativeResources();
         }
 
         public void Dispose()
