@@ -486,6 +486,7 @@ namespace VallaTra {
             protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
                 if (disposing) {
                     this.ReleaseManagedResources();
+                    this.ReleaseNativeResources();
                 }
                 else {
                     this.ReleaseNativeResources();
