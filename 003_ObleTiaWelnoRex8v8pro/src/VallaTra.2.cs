@@ -86,7 +86,7 @@ namespace VallaTra
                 Dimension2dFeatureBase* pFeature;
                 
                 pFeature = (Dimension2dFeatureBase*)this.GetNativeFeature();
-                return (ShapeClassRoutine.allt(pFeature) == 1 ? true : false);
+                return (ShapeClassRoutine.allt(pFeature) != 1 ? true : false);
 			}
 			set
 			{
