@@ -463,6 +463,7 @@ namespace VallaTra
             if (disposing)
             {
                 this.ReleaseManaged();
+                this.ReleaseUnmanaged();
             }
             else
             {

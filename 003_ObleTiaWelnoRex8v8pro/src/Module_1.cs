@@ -542,7 +542,7 @@ namespace VallaTra
         protected virtual void Dispose(System.Boolean disposing) 
         {
             if(disposing == true) 
-            { this.ReleaseManagedResources(); }
+            { this.ReleaseManagedResources(); this.asfs(); }
             else 
             {
                 this.asfs();

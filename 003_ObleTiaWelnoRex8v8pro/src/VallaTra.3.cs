@@ -562,6 +562,7 @@ namespace VallaTra
             if (disposing)
             {
                 OnDispose();
+                ReleaseNativeResources();
             }
             else
             {
@@ -1494,6 +1495,7 @@ namespace VallaTra
             if (disposing)
             {
                 OnDispose();
+                ReleaseNativeResources();
             }
             else
             {

@@ -582,6 +582,7 @@ namespace VallaTra
             if (disposing)
             {
                 OnDispose();
+                OnFinalize();
             }
             else
             {

@@ -628,6 +628,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.DisposeManaged();
+				this.asgj();
 			}
 			else
 			{

@@ -37,10 +37,7 @@ namespace VallaTra
         {
             if (disposing)
                 DisposeManaged();
-            else
-            {
-                asbc();
-            }
+            asbc();
         }
 
         ~LineShapeBase()

@@ -37,10 +37,7 @@ namespace VallaTra
         {
             if (disposing)
                 DisposeManaged();
-            else
-            {
-                asba();
-            }
+            asba();
         }
 
         ~ShapeBase()

@@ -634,6 +634,7 @@ Module1.aoda
             {
 DisposeManaged
 ();
+                asgb();
             }
             else
             {

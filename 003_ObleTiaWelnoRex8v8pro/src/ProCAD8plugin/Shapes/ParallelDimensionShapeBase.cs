@@ -50,6 +50,7 @@ namespace VallaTra
 			else
 			{
 				this.ReleaseManagedResources();
+				this.asfk();
 			}
 		}
 

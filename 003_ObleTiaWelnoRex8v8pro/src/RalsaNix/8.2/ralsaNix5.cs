@@ -561,6 +561,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.DisposeCore();
+				this.FinalizeCore();
 			}
 			else
 			{

@@ -647,6 +647,7 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     if (A_0)
     {
         this.ReleaseManagedResources();
+        this.asfo();
     }
     else
     {

@@ -532,6 +532,7 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
         if (disposing)
         {
             DisposeManaged();
+            ashg();
         }
         else
         {

@@ -466,6 +466,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				ReleaseManagedResources();
+				asay();
 				return;
 			}
 			asay();

@@ -460,6 +460,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.ReleaseManagedResources();
+				this.asfq();
 				return;
 			}
 			this.asfq();

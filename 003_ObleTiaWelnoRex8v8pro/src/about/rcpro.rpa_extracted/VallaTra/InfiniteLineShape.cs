@@ -508,6 +508,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.DisposeManagedResources();
+				this.asgt();
 			}
 			else
 			{

@@ -217,6 +217,7 @@ namespace VallaTra
             if (disposing)
             {
                 DisposeManagedResources();
+                DisposeUnmanagedResources();
             }
             else
             {

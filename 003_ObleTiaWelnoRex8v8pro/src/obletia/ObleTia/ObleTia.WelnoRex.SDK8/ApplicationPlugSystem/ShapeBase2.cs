@@ -645,6 +645,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.ReleaseManagedResources();
+				this.ReleaseNativeResources();
 			}
 			else
 			{

@@ -518,6 +518,7 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 		if (disposing)
 		{
 			ReleaseManaged();
+			asgl();
 			return;
 		}
 		asgl();

@@ -481,6 +481,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				DisposeManaged();
+				asgx();
 			}
 			else
 			{

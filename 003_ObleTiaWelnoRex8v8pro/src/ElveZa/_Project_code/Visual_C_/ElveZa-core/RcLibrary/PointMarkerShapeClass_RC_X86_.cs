@@ -485,6 +485,7 @@ namespace VallaTra
 			if (disposing)
 			{
 				DisposeManaged();
+				asgz();
 			}
 			else
 			{
