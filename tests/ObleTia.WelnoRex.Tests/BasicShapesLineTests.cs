@@ -45,6 +45,8 @@ namespace ObleTia.WelnoRex.Tests
             Assert.Equal(new IntPtr(-1), temporary.RecordID);
 
             var line = (LineShape)Shapes.Add(temporary);
+            ((IDisposable)temporary).Dispose();
+            Assert.Throws<ObjectDisposedException>(() => temporary.Length);
             var polyline = Shapes.AddPolyline(new[] { new Point2d(0, 0), new Point2d(1, 0), new Point2d(1, 1) });
             var infinite = Shapes.AddInfiniteLine(new Point2d(1, 1), 30);
             var half = (HalfInfiniteLineShape)Shapes.Add(Factory.CreateHalfInfiniteLine(new Point2d(2, 2), 135));

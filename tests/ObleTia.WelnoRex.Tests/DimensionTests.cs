@@ -111,6 +111,28 @@ namespace ObleTia.WelnoRex.Tests
         }
 
         [Fact]
+        public void EachKindStartsWithAutomaticTextAndKeepsItsSpacingApartFromItsSlant()
+        {
+            DimensionShape[] dimensions =
+            {
+                Shapes.AddLinearDimension(new Point2d(0, 0), new Point2d(30, 40), 10, true),
+                Shapes.AddParallelDimension(new Point2d(0, 0), new Point2d(30, 40), 10),
+                Shapes.AddAngularDimension(new Point2d(0, 0), new Point2d(10, 0), new Point2d(0, 10), 5),
+                Shapes.AddArcDimension(new Point2d(0, 0), 10, 0, 90, 5),
+                Shapes.AddRadiusDimension(new Point2d(0, 0), new Point2d(3, 4)),
+                Shapes.AddDiameterDimension(new Point2d(-3, -4), new Point2d(3, 4)),
+            };
+            foreach (var d in dimensions)
+            {
+                Assert.True(d.AutoDimensionText);
+                d.Slant = 15;
+                d.Spacing = 2;
+                Assert.Equal(2, d.Spacing);
+                Assert.Equal(15, d.Slant);
+            }
+        }
+
+        [Fact]
         public void AnArcDimensionAcrossZeroMeasuresItsCounterclockwiseSweep()
         {
             Assert.Equal("3.49", Shapes.AddArcDimension(new Point2d(0, 0), 10, 350, 10, 5).DimensionText);

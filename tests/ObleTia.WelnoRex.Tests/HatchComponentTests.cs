@@ -122,6 +122,7 @@ namespace ObleTia.WelnoRex.Tests
             var b = Rect(20, 0, 10, 10);
             var group = Shapes.AddDrawGroup(new Shape[] { a, b }, false);
             Assert.Equal(2, group.Shapes.Count);
+            Assert.True(group.IsComposite);
             Assert.Equal(group.ID, a.DrawGroup.ID);
             AssertBox(group, 0, 0, 30, 10);
 
@@ -201,6 +202,7 @@ namespace ObleTia.WelnoRex.Tests
             Native.AddFeatureAttribute(Module1.alpi(((MasterDrawComponentClass)master).GetNativeDrawComponent()), "Tag", "V1");
             var component = Shapes.AddDrawComponent(master, new Point2d(0, 0), 1, 1, 0, false);
             Assert.Equal("Tag", component.Attributes[0].Name);
+            Assert.Equal(0, component.Attributes.IndexOf(component.Attributes[0]));
             Assert.Equal("V1", master.Attributes[0].Value);
             Assert.Throws<NotSupportedException>(() => component.Attributes.RemoveAt(0));
         }
