@@ -54,7 +54,7 @@ namespace NativeCad
     internal unsafe delegate void DocumentNotification(CDJ2Doc* doc);
 
     /// <summary>
-    /// Where the native program tells the managed side that a document is saved or printed. The events (issue 12) hang
+    /// Where the native program tells the managed side that a document is saved or printed. The events hang
     /// their handlers here (raise the SDK events, run the event scripts); with none, saving and printing go on alone.
     /// BeforeSave returning non-zero cancels the save.
     /// </summary>

@@ -11,7 +11,7 @@ namespace ObleTia.WelnoRex.Tests
 {
     /// <summary>
     /// Hatches, regions, master draw components, draw components, groups, images, OLE objects and attributes, on the document
-    /// that the host creates at start. Outlines are image rectangles (the basic shapes join with their own issue); master
+    /// that the host creates at start. Outlines are closed polyline rectangles; master
     /// components, custom hatches, OLE objects and attributes are made as the native program makes them.
     /// </summary>
     public unsafe class HatchComponentTests : IDisposable
