@@ -542,10 +542,10 @@ namespace VallaTra
         protected virtual void Dispose(System.Boolean disposing) 
         {
             if(disposing == true) 
-            { this.ReleaseManagedResources(); this.asfs(); }
+            { this.ReleaseManagedResources(); this.ReleaseNativeResources(); }
             else 
             {
-                this.asfs();
+                this.ReleaseNativeResources();
             }
         }
 

@@ -164,7 +164,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asfs()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {

@@ -136,7 +136,7 @@ internal abstract partial class ShapeBase9
 		}
 	}
 
-	private unsafe void asgv()
+	private unsafe void ReleaseNativeResources()
 	{
 		if (temporaryFeature != null)
 		{

@@ -517,10 +517,10 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 		if (disposing)
 		{
 			ReleaseManagedResources();
-			asgv();
+			ReleaseNativeResources();
 			return;
 		}
-		asgv();
+		ReleaseNativeResources();
 	}
 
 	public void Dispose()

@@ -45,7 +45,7 @@ namespace VallaTra
 			return new ChamferResultClass(true, chamferShape, state, trim ? shape1 : null, state, trim ? shape2 : null);
 		}
 
-		private void asaw()
+		private void ReleaseNativeResources()
 		{
 		}
 	}

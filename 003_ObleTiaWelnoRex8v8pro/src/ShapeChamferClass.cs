@@ -43,7 +43,7 @@ namespace VallaTra
 		{
 			if (disposing)
 				this.ReleaseManagedResources();
-			this.asaw();
+			this.ReleaseNativeResources();
 		}
 
 		public sealed override void Dispose()

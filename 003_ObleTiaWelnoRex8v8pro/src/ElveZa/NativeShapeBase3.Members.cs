@@ -195,7 +195,7 @@ namespace VallaTra
 			}
 		}
 
-		private unsafe void asgj()
+		private unsafe void ReleaseNativeResources()
 		{
 			if (null != this.temporaryFeature)
 			{

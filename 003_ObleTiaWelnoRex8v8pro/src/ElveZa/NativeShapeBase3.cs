@@ -628,11 +628,11 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.DisposeManaged();
-				this.asgj();
+				this.ReleaseNativeResources();
 			}
 			else
 			{
-				this.asgj();
+				this.ReleaseNativeResources();
 			}
 		}
 

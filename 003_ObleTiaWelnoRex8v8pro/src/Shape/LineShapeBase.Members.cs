@@ -200,7 +200,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asbc()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {

@@ -51,7 +51,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asba()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {

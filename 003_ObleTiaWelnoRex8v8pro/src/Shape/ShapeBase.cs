@@ -37,7 +37,7 @@ namespace VallaTra
         {
             if (disposing)
                 DisposeManaged();
-            asba();
+            ReleaseNativeResources();
         }
 
         ~ShapeBase()

@@ -634,11 +634,11 @@ Module1.aoda
             {
 DisposeManaged
 ();
-                asgb();
+                ReleaseNativeResources();
             }
             else
             {
-asgb
+ReleaseNativeResources
 ();
             }
         }

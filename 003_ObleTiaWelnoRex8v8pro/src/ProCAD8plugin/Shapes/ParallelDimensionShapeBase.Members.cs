@@ -164,7 +164,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asfk()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {

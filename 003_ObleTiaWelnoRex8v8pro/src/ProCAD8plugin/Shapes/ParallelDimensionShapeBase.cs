@@ -45,12 +45,12 @@ namespace VallaTra
 		{
 			if (!disposing)
 			{
-				this.asfk();
+				this.ReleaseNativeResources();
 			}
 			else
 			{
 				this.ReleaseManagedResources();
-				this.asfk();
+				this.ReleaseNativeResources();
 			}
 		}
 

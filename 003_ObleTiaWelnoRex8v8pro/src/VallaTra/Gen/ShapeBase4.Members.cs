@@ -169,7 +169,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asfo()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {

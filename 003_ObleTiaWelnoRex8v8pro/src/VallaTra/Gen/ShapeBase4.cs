@@ -647,11 +647,11 @@ protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
     if (A_0)
     {
         this.ReleaseManagedResources();
-        this.asfo();
+        this.ReleaseNativeResources();
     }
     else
     {
-        this.asfo();
+        this.ReleaseNativeResources();
     }
     return ;
 }

@@ -132,7 +132,7 @@ internal unsafe abstract partial class NativeShapeBase5
         }
     }
 
-    private unsafe void ashg()
+    private unsafe void ReleaseNativeResources()
     {
         if (temporaryFeature != null)
         {

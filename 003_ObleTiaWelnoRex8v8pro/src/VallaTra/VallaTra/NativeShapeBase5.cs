@@ -532,11 +532,11 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
         if (disposing)
         {
             DisposeManaged();
-            ashg();
+            ReleaseNativeResources();
         }
         else
         {
-            ashg();
+            ReleaseNativeResources();
         }
     }
 

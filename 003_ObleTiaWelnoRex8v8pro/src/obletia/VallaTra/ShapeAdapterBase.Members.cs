@@ -49,7 +49,7 @@ namespace VallaTra
 			}
 		}
 
-		private unsafe void asay()
+		private unsafe void ReleaseNativeResources()
 		{
 			if (null != temporaryFeature)
 			{

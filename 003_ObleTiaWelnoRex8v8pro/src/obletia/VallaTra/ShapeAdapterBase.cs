@@ -466,10 +466,10 @@ namespace VallaTra
 			if (disposing)
 			{
 				ReleaseManagedResources();
-				asay();
+				ReleaseNativeResources();
 				return;
 			}
-			asay();
+			ReleaseNativeResources();
 		}
 
 		public void Dispose()

@@ -460,10 +460,10 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.ReleaseManagedResources();
-				this.asfq();
+				this.ReleaseNativeResources();
 				return;
 			}
-			this.asfq();
+			this.ReleaseNativeResources();
 		}
 
 		public void Dispose()

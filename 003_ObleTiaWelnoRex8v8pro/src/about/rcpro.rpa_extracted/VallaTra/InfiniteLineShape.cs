@@ -508,11 +508,11 @@ namespace VallaTra
 			if (disposing)
 			{
 				this.DisposeManagedResources();
-				this.asgt();
+				this.ReleaseNativeResources();
 			}
 			else
 			{
-				this.asgt();
+				this.ReleaseNativeResources();
 			}
 		}
 

@@ -195,7 +195,7 @@ namespace VallaTra
 			}
 		}
 
-		private unsafe void asgt()
+		private unsafe void ReleaseNativeResources()
 		{
 			if (null != temporaryFeature)
 			{

@@ -141,7 +141,7 @@ internal abstract partial class NativeBackedShape
 		}
 	}
 
-	private unsafe void asgl()
+	private unsafe void ReleaseNativeResources()
 	{
 		if (null != temporaryFeature)
 		{

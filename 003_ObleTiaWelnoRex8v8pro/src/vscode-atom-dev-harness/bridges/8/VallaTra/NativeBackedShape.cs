@@ -518,10 +518,10 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 		if (disposing)
 		{
 			ReleaseManaged();
-			asgl();
+			ReleaseNativeResources();
 			return;
 		}
-		asgl();
+		ReleaseNativeResources();
 	}
 
 	public void Dispose()

@@ -108,7 +108,7 @@ namespace VallaTra
 			}
 		}
 
-		private unsafe void asgz()
+		private unsafe void ReleaseNativeResources()
 		{
 			if (null != temporaryFeature)
 			{

@@ -481,11 +481,11 @@ namespace VallaTra
 			if (disposing)
 			{
 				DisposeManaged();
-				asgx();
+				ReleaseNativeResources();
 			}
 			else
 			{
-				asgx();
+				ReleaseNativeResources();
 			}
 		}
 

@@ -485,11 +485,11 @@ namespace VallaTra
 			if (disposing)
 			{
 				DisposeManaged();
-				asgz();
+				ReleaseNativeResources();
 			}
 			else
 			{
-				asgz();
+				ReleaseNativeResources();
 			}
 		}
 

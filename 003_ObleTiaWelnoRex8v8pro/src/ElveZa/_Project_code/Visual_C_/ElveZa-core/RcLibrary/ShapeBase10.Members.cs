@@ -115,7 +115,7 @@ namespace VallaTra
             }
         }
 
-        private unsafe void asgx()
+        private unsafe void ReleaseNativeResources()
         {
             if (null != temporaryFeature)
             {
