@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
-internal class LeadShapeClass : ShapeBase9
+internal class LeadShapeClass : LeadShapeBase
 {
 	public override unsafe bool TextPositionFree
 	{

@@ -1,6 +1,6 @@
 namespace VallaTra
 {
-   internal abstract partial class NativeShapeBase2 : ObleTia.WelnoRex.ArcDimensionShape, IShapeClassAdaptor, System.IDisposable
+   internal abstract partial class ArcDimensionShapeBase : ObleTia.WelnoRex.ArcDimensionShape, IShapeClassAdaptor, System.IDisposable
    {
       protected DocumentClass doc;
       protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -14,7 +14,7 @@ namespace VallaTra
       protected unsafe Feature2dBase* temporaryFeature;
       protected ShapeAttributeCollectionClass attributes;
 
-      public unsafe NativeShapeBase2() : base()
+      public unsafe ArcDimensionShapeBase() : base()
       { this.temporaryFeature = null; }
 
       private void  ReleaseManagedResources()

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class NativeShapeBase2
+    internal abstract partial class ArcDimensionShapeBase
     {
-        ~NativeShapeBase2()
+        ~ArcDimensionShapeBase()
         {
             Dispose(false);
         }

@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal abstract partial class ShapeBase9
+internal abstract partial class LeadShapeBase
 {
 	public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
 	{

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 
-internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDisposable
+internal abstract partial class LeadShapeBase : LeadShape, IShapeClassAdaptor, IDisposable
 {
 	protected DocumentClass doc;
 	protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -21,12 +21,12 @@ internal abstract partial class ShapeBase9 : LeadShape, IShapeClassAdaptor, IDis
 	protected unsafe Feature2dBase* temporaryFeature;
 	protected ShapeAttributeCollectionClass attributes;
 
-	public unsafe ShapeBase9()
+	public unsafe LeadShapeBase()
 	{
 		temporaryFeature = null;
 	}
 
-	~ShapeBase9()
+	~LeadShapeBase()
 	{
 		Dispose(false);
 	}

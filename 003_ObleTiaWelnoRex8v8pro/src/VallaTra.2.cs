@@ -6,9 +6,9 @@ using System.AddIn;
 
 namespace VallaTra
 {
-   internal abstract class NativeDimensionShape : NativeShapeBase2
+   internal abstract class StyledArcDimensionShapeBase : ArcDimensionShapeBase
    {
-		public NativeDimensionShape() : base()
+		public StyledArcDimensionShapeBase() : base()
 		{ }
 		
       #region ArcDimensionShape 멤버

@@ -5,7 +5,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class ShapeBase7
+    internal abstract partial class DrawGroupShapeBase
     {
         /// <summary>
         /// 变换图形：以point1为基点缩放、旋转后移到point2

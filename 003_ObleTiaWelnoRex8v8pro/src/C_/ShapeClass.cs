@@ -9,7 +9,7 @@ namespace VallaTra
     /// <summary>
     /// 形状基类
     /// </summary>
-    internal abstract partial class ShapeBase7 : DrawGroupShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class DrawGroupShapeBase : DrawGroupShape, IShapeClassAdaptor, IDisposable
     {
         //文档内的shape需要格的数据
         protected DocumentClass doc;
@@ -39,13 +39,13 @@ namespace VallaTra
 
         #region override
 
-        public unsafe ShapeBase7()
+        public unsafe DrawGroupShapeBase()
             : base()
         {
             temporaryFeature = (Feature2dBase *)IntPtr.Zero.ToPointer();
         }
 
-        ~ShapeBase7()
+        ~DrawGroupShapeBase()
         {
             Dispose(false);
         }
@@ -689,7 +689,7 @@ namespace VallaTra
 
     }
 
-    internal class DrawGroupShapeClass : ShapeBase7
+    internal class DrawGroupShapeClass : DrawGroupShapeBase
     {
         protected DrawGroupShapeItemCollectionClass childShapes;
 

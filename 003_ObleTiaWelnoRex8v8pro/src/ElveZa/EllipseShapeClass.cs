@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal class EllipseShapeClass : StyledShapeBase
+	internal class EllipseShapeClass : StyledEllipseShapeBase
 	{
 		public override unsafe Point2d Center
 		{

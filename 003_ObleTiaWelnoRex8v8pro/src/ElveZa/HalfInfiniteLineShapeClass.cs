@@ -2,7 +2,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal class HalfInfiniteLineShapeClass : NativeStyledShapeBase
+	internal class HalfInfiniteLineShapeClass : StyledHalfInfiniteLineShapeBase
 	{
 		public override unsafe Point2d Point
 		{

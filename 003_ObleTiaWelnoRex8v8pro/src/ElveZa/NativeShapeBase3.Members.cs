@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class NativeShapeBase3
+	internal abstract partial class HalfInfiniteLineShapeBase
 	{
-		~NativeShapeBase3()
+		~HalfInfiniteLineShapeBase()
 		{
 			this.Dispose(false);
 		}

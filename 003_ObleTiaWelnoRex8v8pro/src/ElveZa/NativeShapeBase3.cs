@@ -6,7 +6,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class NativeShapeBase3 : HalfInfiniteLineShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class HalfInfiniteLineShapeBase : HalfInfiniteLineShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -28,7 +28,7 @@ namespace VallaTra
 
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe NativeShapeBase3() : base()
+		public unsafe HalfInfiniteLineShapeBase() : base()
 		{
 			this.temporaryFeature = null;
 		}

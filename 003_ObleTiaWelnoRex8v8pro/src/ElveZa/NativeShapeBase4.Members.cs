@@ -7,9 +7,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class NativeShapeBase4
+    internal abstract partial class RegionShapeBase
     {
-        ~NativeShapeBase4()
+        ~RegionShapeBase()
         {
             Dispose(false);
         }

@@ -10,7 +10,7 @@ using static VallaTra.NativeMethods;
 
 namespace VallaTra
 {
-    internal abstract partial class NativeShapeBase4 : ObleTia.WelnoRex.RegionShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class RegionShapeBase : ObleTia.WelnoRex.RegionShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc;
         protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -23,7 +23,7 @@ namespace VallaTra
         unsafe protected Feature2dBase* temporaryFeature;
         protected ShapeAttributeCollectionClass attributes;
 
-        unsafe public NativeShapeBase4()
+        unsafe public RegionShapeBase()
         {
             temporaryFeature = null;
         }

@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract class NativeStyledShapeBase : NativeShapeBase3
+	internal abstract class StyledHalfInfiniteLineShapeBase : HalfInfiniteLineShapeBase
 	{
 		public override unsafe ObleTia.WelnoRex.ColorItem Color
 		{

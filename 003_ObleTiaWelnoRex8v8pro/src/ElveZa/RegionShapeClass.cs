@@ -5,7 +5,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal class RegionShapeClass : NativeShapeBase4
+    internal class RegionShapeClass : RegionShapeBase
     {
         protected RegionShapeItemCollectionClass childShapes;
         public RegionShapeClass()

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal abstract class StyledShapeBase : EllipseShapeBase
+	internal abstract class StyledEllipseShapeBase : EllipseShapeBase
 	{
 		public override unsafe ObleTia.WelnoRex.ColorItem Color
 		{

@@ -2,9 +2,9 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	abstract class DimensionShapeBase3 : NativeShapeBase
+	abstract class StyledAngularDimensionShapeBase : AngularDimensionShapeBase
 	{
-		public DimensionShapeBase3()
+		public StyledAngularDimensionShapeBase()
 		{
 		}
 

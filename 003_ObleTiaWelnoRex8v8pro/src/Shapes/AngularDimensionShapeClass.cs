@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal class AngularDimensionShapeClass : DimensionShapeBase3
+	internal class AngularDimensionShapeClass : StyledAngularDimensionShapeBase
 	{
 		public AngularDimensionShapeClass()
 		{

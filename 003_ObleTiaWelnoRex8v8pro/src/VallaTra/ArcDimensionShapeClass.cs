@@ -9,7 +9,7 @@ namespace VallaTra
     /// <summary>
     /// 圆弧的标注图形类的实现
     /// </summary>
-    class ArcDimensionShapeClass : NativeDimensionShape
+    class ArcDimensionShapeClass : StyledArcDimensionShapeBase
     {
         public ArcDimensionShapeClass()
         {

@@ -5,7 +5,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract class DimensionShapeBase4 : ShapeBase5
+	internal abstract class StyledToleranceShapeBase : ToleranceShapeBase
 	{
 		public override unsafe ColorItem Color
 		{

@@ -3,9 +3,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract class DimensionShapeClass : ShapeClassBase
+    internal abstract class StyledRadiusDimensionShapeBase : RadiusDimensionShapeBase
     {
-        public DimensionShapeClass()
+        public StyledRadiusDimensionShapeBase()
         {
         }
 

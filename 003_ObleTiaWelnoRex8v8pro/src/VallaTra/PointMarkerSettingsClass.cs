@@ -4,7 +4,7 @@ using ObleTia.WelnoRex;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeSettingsBase3 : PointMarkerSettings, IShapeSettingsClassAdaptor
+	internal abstract partial class PointMarkerSettingsBase : PointMarkerSettings, IShapeSettingsClassAdaptor
 	{
 		protected DocumentClass doc;
 
@@ -28,13 +28,13 @@ namespace VallaTra
 			}
 		}
 
-		public ShapeSettingsBase3(DocumentClass doc, ShapeSettingsStyleClass style)
+		public PointMarkerSettingsBase(DocumentClass doc, ShapeSettingsStyleClass style)
 		{
 			this.doc = doc;
 			this.style = style;
 		}
 
-		public ShapeSettingsBase3(DocumentClass doc)
+		public PointMarkerSettingsBase(DocumentClass doc)
 		{
 			this.doc = doc;
 		}
@@ -108,7 +108,7 @@ namespace VallaTra
 			UpdateNativeSetting(setting, null);
 		}
 	}
-	internal class PointMarkerSettingsClass : ShapeSettingsBase3
+	internal class PointMarkerSettingsClass : PointMarkerSettingsBase
 	{
 		public override unsafe ColorItem Color
 		{

@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    class RadiusDimensionShapeClass : DimensionShapeClass
+    class RadiusDimensionShapeClass : StyledRadiusDimensionShapeBase
     {
         public RadiusDimensionShapeClass() : base()
         {

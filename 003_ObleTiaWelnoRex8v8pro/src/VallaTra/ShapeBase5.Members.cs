@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    abstract partial class ShapeBase5
+    abstract partial class ToleranceShapeBase
     {
         public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
         {

@@ -12,7 +12,7 @@ namespace VallaTra
     /// <para>图形类的基类</para>
     /// <para>图形类的基类不能从外部显式的构建对象</para>
     /// </summary>
-    abstract partial class ShapeBase5 : ObleTia.WelnoRex.ToleranceShape, IShapeClassAdaptor, IDisposable
+    abstract partial class ToleranceShapeBase : ObleTia.WelnoRex.ToleranceShape, IShapeClassAdaptor, IDisposable
     {
         #region attribute
 
@@ -34,7 +34,7 @@ namespace VallaTra
 
         #region public properties
 
-        public unsafe ShapeBase5()
+        public unsafe ToleranceShapeBase()
         {
             this.temporaryFeature = null;
         }
@@ -624,7 +624,7 @@ namespace VallaTra
 
         }
 
-        ~ShapeBase5()
+        ~ToleranceShapeBase()
         {
             Dispose(false);
         }

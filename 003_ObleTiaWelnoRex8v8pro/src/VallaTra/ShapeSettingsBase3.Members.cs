@@ -2,7 +2,7 @@ using System;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeSettingsBase3
+	internal abstract partial class PointMarkerSettingsBase
 	{
 		public unsafe Draw2dDocument* GetNativeDrawDocument()
 		{

@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal class ToleranceShapeClass : DimensionShapeBase4
+	internal class ToleranceShapeClass : StyledToleranceShapeBase
 	{
 		public override unsafe Point2d Point
 		{

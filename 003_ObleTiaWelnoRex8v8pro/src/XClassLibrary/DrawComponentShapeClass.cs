@@ -5,7 +5,7 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 namespace VallaTra
 {
-    abstract partial class ShapeBase6 : DrawComponentShape, IShapeClassAdaptor, IDisposable
+    abstract partial class DrawComponentShapeBase : DrawComponentShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc = null;
         protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -17,7 +17,7 @@ namespace VallaTra
         protected LayoutClass layout;
         unsafe protected Feature2dBase* temporaryFeature = null;
         protected ShapeAttributeCollectionClass attributes = null;
-        unsafe public ShapeBase6()
+        unsafe public DrawComponentShapeBase()
         {
             temporaryFeature = null;
         }
@@ -655,7 +655,7 @@ this);
         }
     }
 
-    class DrawComponentShapeClass : ShapeBase6
+    class DrawComponentShapeClass : DrawComponentShapeBase
     {
         public DrawComponentShapeClass()
         {

@@ -3,9 +3,9 @@ using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 namespace VallaTra
 {
-    abstract partial class ShapeBase6
+    abstract partial class DrawComponentShapeBase
     {
-        ~ShapeBase6()
+        ~DrawComponentShapeBase()
         {
             Dispose(false);
         }

@@ -9,7 +9,7 @@ namespace VallaTra
     /// <summary>
     /// 形状の抽象クラスの実装を提供します。
     /// </summary>
-    unsafe internal abstract partial class ShapeAdapterBase2 : ObleTia.WelnoRex.BalloonShape, IShapeClassAdaptor, IDisposable
+    unsafe internal abstract partial class BalloonShapeBase : ObleTia.WelnoRex.BalloonShape, IShapeClassAdaptor, IDisposable
     {
         #region フィールド
 
@@ -31,7 +31,7 @@ namespace VallaTra
         /// <summary>
         /// 形状の抽象クラスの新しいインスタンスを初期化します。
         /// </summary>
-        public ShapeAdapterBase2()
+        public BalloonShapeBase()
         {
             temporaryFeature = null;
         }

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class ShapeAdapterBase2
+    internal abstract partial class BalloonShapeBase
     {
-        ~ShapeAdapterBase2()
+        ~BalloonShapeBase()
         {
             Dispose(false);
         }

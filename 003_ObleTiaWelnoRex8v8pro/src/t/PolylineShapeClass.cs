@@ -8,7 +8,7 @@ namespace VallaTra {
         using ObleTia.WelnoRex.Internal;
         using ObleTia.WelnoRex.Geometry;
 
-        internal class PolylineShapeClass : VallaTra.StyledShapeBase3 {
+        internal class PolylineShapeClass : VallaTra.StyledPolylineShapeBase {
             public PolylineShapeClass() : base() {
                 return;
             }

@@ -83,7 +83,7 @@ namespace VallaTra {
                     return r;
                 }
                 w = this.regionShape;
-                ((VallaTra.IShapeClassAdaptor)u).SetRegionShape((VallaTra.DocumentClass)((VallaTra.NativeShapeBase4)w).Document, w, index);
+                ((VallaTra.IShapeClassAdaptor)u).SetRegionShape((VallaTra.DocumentClass)((VallaTra.RegionShapeBase)w).Document, w, index);
                 this.childShapeList[index] = u;
                 r = u;
                 return r;

@@ -3,7 +3,7 @@ namespace VallaTra {
         using ObleTia.WelnoRex;
         using ObleTia.WelnoRex.Geometry;
 
-        internal abstract partial class ShapeBase11 {
+        internal abstract partial class PolylineShapeBase {
             public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2) {
                 this.EnsureObject();
                 if (TransformFeature(this.GetNativeFeature(), point1.X, point1.Y, scaleX, scaleY, angle, point2.X, point2.Y) == 0) {

@@ -9,7 +9,7 @@ namespace VallaTra {
         using ObleTia.WelnoRex.Internal;
         using ObleTia.WelnoRex.Geometry;
 
-        internal abstract partial class ShapeBase11 : ObleTia.WelnoRex.PolylineShape, VallaTra.IShapeClassAdaptor, IDisposable {
+        internal abstract partial class PolylineShapeBase : ObleTia.WelnoRex.PolylineShape, VallaTra.IShapeClassAdaptor, IDisposable {
             protected VallaTra.DocumentClass doc;
             protected IShapeClassAdaptor.ShapeClassType shapeClassType;
             protected long recordId;
@@ -20,7 +20,7 @@ namespace VallaTra {
             protected VallaTra.LayoutClass layout;
             protected unsafe Feature2dBase* temporaryFeature;
             protected VallaTra.ShapeAttributeCollectionClass attributes;
-            public unsafe ShapeBase11() : base() {
+            public unsafe PolylineShapeBase() : base() {
                 this.temporaryFeature = null;
             }
             private void ReleaseManagedResources() {
@@ -496,7 +496,7 @@ namespace VallaTra {
                 this.Dispose(true);
                 System.GC.SuppressFinalize((object)this);
             }
-            ~ShapeBase11() {
+            ~PolylineShapeBase() {
                 this.Dispose(false);
             }
         }

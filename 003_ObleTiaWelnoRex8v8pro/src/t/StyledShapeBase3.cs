@@ -8,8 +8,8 @@ namespace VallaTra {
         using ObleTia.WelnoRex.Internal;
         using ObleTia.WelnoRex.Geometry;
 
-        internal abstract class StyledShapeBase3 : VallaTra.ShapeBase11 {
-            public StyledShapeBase3() : base() {
+        internal abstract class StyledPolylineShapeBase : VallaTra.PolylineShapeBase {
+            public StyledPolylineShapeBase() : base() {
                 return;
             }
             public override unsafe ObleTia.WelnoRex.ColorItem Color {

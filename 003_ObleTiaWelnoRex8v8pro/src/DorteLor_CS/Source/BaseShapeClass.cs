@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class BaseShapeClass : CircleShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class CircleShapeBase : CircleShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc;
 
@@ -19,7 +19,7 @@ namespace VallaTra
         protected unsafe Feature2dBase* temporaryFeature;
         protected ShapeAttributeCollectionClass attributes;
 
-        public unsafe BaseShapeClass()
+        public unsafe CircleShapeBase()
 	    {
             temporaryFeature = null;
         }
@@ -484,7 +484,7 @@ namespace VallaTra
             GC.SuppressFinalize(this);
         }
 
-        ~BaseShapeClass()
+        ~CircleShapeBase()
         {
             Dispose(false);
         }

@@ -3,7 +3,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal partial class CircleShapeClass : StyledShapeClass
+    internal partial class CircleShapeClass : StyledCircleShapeBase
     {
         public CircleShapeClass()
         {

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract class StyledShapeClass : BaseShapeClass
+    internal abstract class StyledCircleShapeBase : CircleShapeBase
     {
-        public StyledShapeClass()
+        public StyledCircleShapeBase()
         {
         }
 

@@ -4,9 +4,9 @@ namespace VallaTra
 	using ObleTia.WelnoRex.Geometry;
 	using System.Runtime.InteropServices;
 
-	internal abstract class DimensionShapeBase2 : ParallelDimensionShapeBase
+	internal abstract class StyledParallelDimensionShapeBase : ParallelDimensionShapeBase
 	{
-		public DimensionShapeBase2()
+		public StyledParallelDimensionShapeBase()
 		{
 			return;
 		}

@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase3
+	internal abstract partial class BSplineCurveShapeBase
 	{
 		/// <summary>
 		/// 变换图形：以point1为基点缩放、旋转后移到point2

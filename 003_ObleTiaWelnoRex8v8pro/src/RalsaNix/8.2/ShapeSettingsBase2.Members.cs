@@ -2,7 +2,7 @@ using System;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeSettingsBase2
+	internal abstract partial class BasicShapeSettingsBase
 	{
 		public unsafe Draw2dDocument* GetNativeDrawDocument()
 		{

@@ -10,7 +10,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal class BalloonShapeClass : ShapeAdapterBase2
+	internal class BalloonShapeClass : BalloonShapeBase
 	{
 		public override unsafe BalloonType BalloonType
 		{

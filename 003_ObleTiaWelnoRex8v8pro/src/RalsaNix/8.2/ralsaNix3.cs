@@ -8,7 +8,7 @@ using ObleTia.WelnoRex;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeSettingsBase2 : BasicShapeSettings, IShapeSettingsClassAdaptor
+	internal abstract partial class BasicShapeSettingsBase : BasicShapeSettings, IShapeSettingsClassAdaptor
 	{
 		protected DocumentClass doc;
 
@@ -32,13 +32,13 @@ namespace VallaTra
 			}
 		}
 
-		public ShapeSettingsBase2(DocumentClass doc, ShapeSettingsStyleClass style)
+		public BasicShapeSettingsBase(DocumentClass doc, ShapeSettingsStyleClass style)
 		{
 			this.doc = doc;
 			this.style = style;
 		}
 
-		public ShapeSettingsBase2(DocumentClass doc)
+		public BasicShapeSettingsBase(DocumentClass doc)
 		{
 			this.doc = doc;
 		}

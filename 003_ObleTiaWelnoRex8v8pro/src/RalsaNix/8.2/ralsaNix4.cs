@@ -7,7 +7,7 @@ using ObleTia.WelnoRex;
 
 namespace VallaTra
 {
-	internal class BasicShapeSettingsClass : ShapeSettingsBase2
+	internal class BasicShapeSettingsClass : BasicShapeSettingsBase
 	{
 		public override unsafe ColorItem Color
 		{

@@ -10,7 +10,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase3 : BSplineCurveShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class BSplineCurveShapeBase : BSplineCurveShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -575,7 +575,7 @@ namespace VallaTra
 			GC.SuppressFinalize(this);
 		}
 
-		public unsafe ShapeBase3()
+		public unsafe BSplineCurveShapeBase()
 		{
 			this.temporaryFeature = null;
 		}

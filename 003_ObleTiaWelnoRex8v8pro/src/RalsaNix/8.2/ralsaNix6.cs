@@ -9,7 +9,7 @@ using ObleTia.WelnoRex;
 
 namespace VallaTra
 {
-	internal abstract class CurveShapeBase : ShapeBase3
+	internal abstract class StyledBSplineCurveShapeBase : BSplineCurveShapeBase
 	{
 		public override unsafe ColorItem Color
 		{
@@ -152,7 +152,7 @@ namespace VallaTra
 			get;
 		}
 
-		public CurveShapeBase()
+		public StyledBSplineCurveShapeBase()
 		{
 		}
 	}

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace VallaTra
 {
-	internal class BSplineCurveShapeClass : CurveShapeBase
+	internal class BSplineCurveShapeClass : StyledBSplineCurveShapeBase
 	{
 		public BSplineCurveShapeClass()
 		{

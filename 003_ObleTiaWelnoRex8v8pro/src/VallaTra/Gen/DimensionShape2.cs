@@ -2,9 +2,9 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-internal abstract class DimensionShape2 : VallaTra.ShapeBase4
+internal abstract class StyledDiameterDimensionShapeBase : VallaTra.DiameterDimensionShapeBase
 {
-public DimensionShape2()
+public StyledDiameterDimensionShapeBase()
 {
     return ;
 }

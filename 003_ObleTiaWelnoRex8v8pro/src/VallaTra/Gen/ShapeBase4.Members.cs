@@ -4,14 +4,14 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class ShapeBase4
+    internal abstract partial class DiameterDimensionShapeBase
     {
         public override bool IsComposite
         {
             get { return false; }
         }
 
-        ~ShapeBase4()
+        ~DiameterDimensionShapeBase()
         {
             Dispose(false);
         }

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-internal abstract partial class ShapeBase4 : ObleTia.WelnoRex.DiameterDimensionShape, VallaTra.IShapeClassAdaptor, System.IDisposable
+internal abstract partial class DiameterDimensionShapeBase : ObleTia.WelnoRex.DiameterDimensionShape, VallaTra.IShapeClassAdaptor, System.IDisposable
 {
 protected VallaTra.DocumentClass doc;
 
@@ -24,7 +24,7 @@ protected unsafe Feature2dBase* temporaryFeature;
 
 protected VallaTra.ShapeAttributeCollectionClass attributes;
 
-public unsafe ShapeBase4()
+public unsafe DiameterDimensionShapeBase()
 {
     temporaryFeature = null;
     return ;

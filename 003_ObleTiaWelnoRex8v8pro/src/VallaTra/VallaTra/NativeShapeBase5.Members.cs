@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal unsafe abstract partial class NativeShapeBase5
+internal unsafe abstract partial class TextShapeBase
 {
     public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
     {

@@ -6,7 +6,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClassAdaptor, IDisposable
+internal unsafe abstract partial class TextShapeBase : TextShape, IShapeClassAdaptor, IDisposable
 {
     protected DocumentClass doc;
 
@@ -546,7 +546,7 @@ internal unsafe abstract partial class NativeShapeBase5 : TextShape, IShapeClass
         GC.SuppressFinalize(this);
     }
 
-    public NativeShapeBase5()
+    public TextShapeBase()
     {
         temporaryFeature = null;
     }

@@ -5,7 +5,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal unsafe class TextShapeClass : NativeShapeBase5
+internal unsafe class TextShapeClass : TextShapeBase
 {
     public TextShapeClass()
     {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal class DiameterDimensionShapeClass : DimensionShape2
+	internal class DiameterDimensionShapeClass : StyledDiameterDimensionShapeBase
 	{
 		public DiameterDimensionShapeClass()
 		{

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class NativeShapeBase
+    internal abstract partial class AngularDimensionShapeBase
     {
-        ~NativeShapeBase()
+        ~AngularDimensionShapeBase()
         {
             Dispose(false);
         }

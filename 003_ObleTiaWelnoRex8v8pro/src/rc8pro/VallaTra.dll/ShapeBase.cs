@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal abstract partial class NativeShapeBase : ObleTia.WelnoRex.AngularDimensionShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class AngularDimensionShapeBase : ObleTia.WelnoRex.AngularDimensionShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -213,7 +213,7 @@ namespace VallaTra
 			get;
 		}
 
-		public unsafe NativeShapeBase()
+		public unsafe AngularDimensionShapeBase()
 		{
 			this.temporaryFeature = null;
 		}

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 namespace VallaTra
 {
     //寸法図形オブジェクトクラス抽象クラス
-    internal abstract class DimensionShapeBase : LinearDimensionShapeAdaptor
+    internal abstract class StyledLinearDimensionShapeBase : LinearDimensionShapeAdaptor
     {
-        public DimensionShapeBase() : base()
+        public StyledLinearDimensionShapeBase() : base()
         { }
 
         //色
@@ -1098,7 +1098,7 @@ namespace VallaTra
     }
 
     //寸法直線図形オブジェクトクラス抽象クラス
-    internal abstract class LinearDimensionShapeBase : DimensionShapeBase
+    internal abstract class LinearDimensionShapeBase : StyledLinearDimensionShapeBase
     {
         public LinearDimensionShapeBase() : base()
         { }

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase8 : InfiniteLineShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class InfiniteLineShapeBase : InfiniteLineShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -28,7 +28,7 @@ namespace VallaTra
 
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe ShapeBase8()
+		public unsafe InfiniteLineShapeBase()
 		{
 			temporaryFeature = null;
 		}

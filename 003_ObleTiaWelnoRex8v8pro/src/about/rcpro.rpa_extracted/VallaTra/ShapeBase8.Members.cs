@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase8
+	internal abstract partial class InfiniteLineShapeBase
 	{
-		~ShapeBase8()
+		~InfiniteLineShapeBase()
 		{
 			Dispose(false);
 		}

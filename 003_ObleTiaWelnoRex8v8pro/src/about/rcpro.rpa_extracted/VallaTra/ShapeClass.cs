@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal abstract class StyledShapeBase2 : ShapeBase8
+	internal abstract class StyledInfiniteLineShapeBase : InfiniteLineShapeBase
 	{
 		public override bool IsPeriodic { [return: MarshalAs(UnmanagedType.U1)] get; }
 
@@ -147,7 +147,7 @@ namespace VallaTra
 
 		public override double Period { get; }
 	}
-	internal class InfiniteLineShapeClass : StyledShapeBase2
+	internal class InfiniteLineShapeClass : StyledInfiniteLineShapeBase
 	{
 		public override unsafe Point2d Point
 		{

@@ -3,9 +3,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract class LinearDimensionShapeBase2 : DimensionShapeBase2
+    internal abstract class ParallelLinearDimensionShapeBase : StyledParallelDimensionShapeBase
     {
-        public LinearDimensionShapeBase2 ()
+        public ParallelLinearDimensionShapeBase ()
         {
         }
         public override Point2d StartPoint { get { EnsureObject(); unsafe { NativePoint2d *ptr = Module1.aote((LinearDimension2dFeature*)GetNativeFeature()); return new Point2d(Module1.algb(ptr), Module1.alfz(ptr)); } } set { SetDimensionValue("StartPoint", value); } }

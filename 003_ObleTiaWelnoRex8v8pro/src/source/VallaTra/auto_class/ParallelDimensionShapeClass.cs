@@ -1,7 +1,7 @@
 using ObleTia.WelnoRex;
 namespace VallaTra
 {
-    internal class ParallelDimensionShapeClass : LinearDimensionShapeBase2
+    internal class ParallelDimensionShapeClass : ParallelLinearDimensionShapeBase
     {
         public ParallelDimensionShapeClass ()
         {

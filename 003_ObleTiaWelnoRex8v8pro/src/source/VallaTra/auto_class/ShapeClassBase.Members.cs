@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class ShapeClassBase
+    internal abstract partial class RadiusDimensionShapeBase
     {
         public override unsafe void Transform(Point2d point1, double scaleX, double scaleY, double angle, Point2d point2)
         {

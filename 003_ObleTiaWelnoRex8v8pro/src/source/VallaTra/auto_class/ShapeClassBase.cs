@@ -6,7 +6,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-    internal abstract partial class ShapeClassBase : RadiusDimensionShape, IShapeClassAdaptor, IDisposable
+    internal abstract partial class RadiusDimensionShapeBase : RadiusDimensionShape, IShapeClassAdaptor, IDisposable
     {
         protected DocumentClass doc;
         protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -18,12 +18,12 @@ namespace VallaTra
         protected LayoutClass layout;
         protected unsafe Feature2dBase *temporaryFeature;
         protected ShapeAttributeCollectionClass attributes;
-        public unsafe ShapeClassBase ()
+        public unsafe RadiusDimensionShapeBase ()
         {
             temporaryFeature = null;
         }
         [HandleProcessCorruptedStateExceptions]
-        ~ShapeClassBase ()
+        ~RadiusDimensionShapeBase ()
         {
             Dispose(false);
         }

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal class ArcShapeClass : StyledShape
+	internal class ArcShapeClass : StyledArcShapeBase
 	{
 		public ArcShapeClass()
 		{

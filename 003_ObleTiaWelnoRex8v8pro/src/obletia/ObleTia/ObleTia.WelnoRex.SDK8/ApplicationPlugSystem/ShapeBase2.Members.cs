@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase2
+	internal abstract partial class ArcShapeBase
 	{
 		/// <summary>
 		/// 变换图形：以point1为基点缩放、旋转后移到point2

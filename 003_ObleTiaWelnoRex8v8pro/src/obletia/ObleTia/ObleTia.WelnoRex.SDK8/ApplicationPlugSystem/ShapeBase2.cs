@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase2 : ArcShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class ArcShapeBase : ArcShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 
@@ -35,7 +35,7 @@ namespace VallaTra
 
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe ShapeBase2()
+		public unsafe ArcShapeBase()
 		{
 			this.temporaryFeature = null;
 		}
@@ -653,7 +653,7 @@ namespace VallaTra
 			}
 		}
 
-		~ShapeBase2()
+		~ArcShapeBase()
 		{
 			this.Dispose(false);
 		}

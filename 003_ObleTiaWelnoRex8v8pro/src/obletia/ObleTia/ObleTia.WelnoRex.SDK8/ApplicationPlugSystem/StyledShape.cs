@@ -8,9 +8,9 @@ using System.Runtime.InteropServices;
 
 namespace VallaTra
 {
-	internal abstract class StyledShape : ShapeBase2
+	internal abstract class StyledArcShapeBase : ArcShapeBase
 	{
-		public StyledShape()
+		public StyledArcShapeBase()
 		{
 		}
 

@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal class HatchShapeClass : NativeBackedShape
+internal class HatchShapeClass : HatchShapeBase
 {
 	protected RegionShapeClass outerRegionShape;
 

@@ -4,9 +4,9 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra;
 
-internal abstract partial class NativeBackedShape
+internal abstract partial class HatchShapeBase
 {
-	~NativeBackedShape()
+	~HatchShapeBase()
 	{
 		Dispose(false);
 	}

@@ -5,7 +5,7 @@ using ObleTia.WelnoRex;
 
 namespace VallaTra;
 
-internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdaptor, IDisposable
+internal abstract partial class HatchShapeBase : HatchShape, IShapeClassAdaptor, IDisposable
 {
 	protected DocumentClass doc;
 
@@ -27,7 +27,7 @@ internal abstract partial class NativeBackedShape : HatchShape, IShapeClassAdapt
 
 	protected ShapeAttributeCollectionClass attributes;
 
-	public unsafe NativeBackedShape()
+	public unsafe HatchShapeBase()
 	{
 		temporaryFeature = null;
 	}

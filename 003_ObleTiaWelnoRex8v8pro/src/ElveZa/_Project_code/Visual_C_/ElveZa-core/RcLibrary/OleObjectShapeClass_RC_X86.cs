@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal class OleObjectShapeClass : ShapeBase10
+	internal class OleObjectShapeClass : OleObjectShapeBase
 	{
 		public override unsafe Point2d Point
 		{

@@ -4,7 +4,7 @@ using ObleTia.WelnoRex.Geometry;
 
 namespace VallaTra
 {
-	internal abstract partial class ShapeBase10 : OleObjectShape, IShapeClassAdaptor, IDisposable
+	internal abstract partial class OleObjectShapeBase : OleObjectShape, IShapeClassAdaptor, IDisposable
 	{
 		protected DocumentClass doc;
 		protected IShapeClassAdaptor.ShapeClassType shapeClassType;
@@ -17,7 +17,7 @@ namespace VallaTra
 		protected unsafe Feature2dBase* temporaryFeature;
 		protected ShapeAttributeCollectionClass attributes;
 
-		public unsafe ShapeBase10()
+		public unsafe OleObjectShapeBase()
 		{
 			temporaryFeature = null;
 		}

@@ -3,9 +3,9 @@ using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
 namespace VallaTra
 {
-    internal abstract partial class ShapeBase10
+    internal abstract partial class OleObjectShapeBase
     {
-        ~ShapeBase10()
+        ~OleObjectShapeBase()
         {
             Dispose(false);
         }
