@@ -640,11 +640,11 @@ protected unsafe bool IsValidLayerID(int layerId)
     return ret;
 }
 
-/// <param name="A_0">破棄中にtrue。ファイナライザから呼ばれる場合はfalse。</param>
+/// <param name="disposing">破棄中にtrue。ファイナライザから呼ばれる場合はfalse。</param>
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 {
-    if (A_0)
+    if (disposing)
     {
         this.ReleaseManagedResources();
         this.ReleaseNativeResources();
