@@ -1,5 +1,5 @@
 // Stand-in for the MFC, BCG, Win32, GDI+ and native-program functions, globals and structs that the other partial Module1 files
-// (MainFrm.cs, ahut.cs, ElveZa/Module1.cs, WelnoRex2019_DJMfcDll_1/Module1.cs, OldCode/*.cs) use: neutral, except memory, the
+// (MainFrm.cs and the Module1.*.cs files) use: neutral, except memory, the
 // registry (it stores values), the CString and number text functions (they hold real text) and DYNAMIC_DOWNCAST (EngineUI's).
 using System;
 using System.Collections.Generic;

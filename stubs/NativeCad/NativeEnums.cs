@@ -2,13 +2,13 @@
 // The shape classes are copies of one template whose writers guessed different names for the same native member; names found
 // at the same place of the copies share one value (Clone(): "not cloneable" pair = A, B; IsValidLayerID(): "layer 0 allowed" pair = A, C).
 
-// aogm returns FeatureSettingType in ShapeSettingsStyleClass and FeatureSettingStylesType in WelnoRex2019_DJMfcDll_1: one native enum.
+// aogm returns FeatureSettingType in ShapeSettingsStyleClass and FeatureSettingStylesType in Module1.SettingPages.cs: one native enum.
 global using FeatureSettingStylesType = FeatureSettingType;
 
 internal enum FeatureType
 {
     // The template's Clone() refuses A and B, its IsValidLayerID() lets A and C lie on layer 0; LeadShapeBase names them by
-    // value (70, 90; 70, 71) and Shape/ShapeBase.cs by meaning: A = 70 the draw component, B = 90 the image, C = 71 the
+    // value (70, 90; 70, 71) and ShapeBase by meaning: A = 70 the draw component, B = 90 the image, C = 71 the
     // draw group. Each copy's names at those places get that copy's group value. Names that code outside the template
     // uses for a kind of its own keep that kind: Region (LayoutClass, HatchShapeClass create a RegionShapeClass from it)
     // and DrawComponent (ShapeAttributeCollectionClass: only draw components hold attributes).
@@ -138,7 +138,7 @@ internal enum NumericTextFormatType { }
 
 internal enum PointParameterInputMode { }
 
-// Native enums that share a name with SDK enums: nested in Module1 so that MainFrm.cs and OldCode/akmo.cs (partial Module1) get these,
+// Native enums that share a name with SDK enums: nested in Module1 so that MainFrm.cs and Module1.Views.cs (partial Module1) get these,
 // while the VallaTra classes (which import ObleTia.WelnoRex at file level) keep the SDK's; a global type would hide the SDK's there.
 internal static partial class Module1
 {
