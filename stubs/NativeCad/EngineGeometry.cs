@@ -1,6 +1,6 @@
 // Stand-in for the native CAD engine: the geometry tools, fillet (FeatureFilletting) and chamfer (FeatureChamfering) of lines
 // and arcs. A line is taken as the whole line through its points and an arc as its whole circle (its "Point", "Radius",
-// "StartAngle", "EndAngle" in degrees and "CounterClockwise", see EngineBasicShapes2.cs). A fillet is the arc of a radius
+// "StartAngle", "EndAngle" in degrees and "CounterClockwise", see EngineCurves.cs). A fillet is the arc of a radius
 // tangent to both curves whose centre lies on the side of each curve where the other curve's pick point lies (the nearest
 // to the pick points when several do); a chamfer joins the points at two lengths from the corner of two lines along the
 // parts that hold the pick points. Trimming moves the end of each curve on the corner's side to the point where the new

@@ -2,7 +2,7 @@
 // "Points" (start, end), a polyline its "Points" (closed when the last is the first), an infinite or half-infinite line
 // "Points" (its point and the point one unit along it), a point marker "Point", "Angle" (degrees), "Size" and "MarkerType";
 // so transforms and bounding boxes need nothing of their own. Lines and polylines answer the curve queries through
-// EngineBasicShapes2.cs (Curves); an infinite or half-infinite line, which has no finite range, here: its parameter is the
+// EngineCurves.cs (Curves); an infinite or half-infinite line, which has no finite range, here: its parameter is the
 // length along it from its point. The Shape/ files call the engine as WelnoRex.*, i.e. Module1.
 global using WelnoRex = Module1;
 using System;
