@@ -426,7 +426,7 @@ namespace VstaIntegration
 						ApplicationEntryPoint newInstance = (ApplicationEntryPoint)Activator.CreateInstance(type);
 						newInstance.RemoteObject = application;
 
-						IEntryPoint entryPoint = (IEntryPoint)newInstance;
+						IEntryPoint entryPoint = newInstance;
 						entryPoint.Initialize(null);
 						entryPoint.InitializeDataBindings();
 						entryPoint.FinishInitialization();

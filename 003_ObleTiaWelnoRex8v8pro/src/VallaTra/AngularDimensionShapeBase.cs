@@ -376,7 +376,7 @@ namespace VallaTra
 			}
 			else if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
 			{
-				return (Feature2dBase*)this.temporaryFeature;
+				return this.temporaryFeature;
 			}
 			return null;
 		}

@@ -134,11 +134,11 @@ namespace VallaTra
 					break;
 				}
 				case IShapeClassAdaptor.ShapeClassType.Region:
-					result = ((ObleTia.WelnoRex.Shape)this.regionShape).Drawing;
+					result = this.regionShape.Drawing;
 					break;
 				case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
 				case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
-					result = ((ObleTia.WelnoRex.Shape)this.hatchShape).Drawing;
+					result = this.hatchShape.Drawing;
 					break;
 				case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
 				case IShapeClassAdaptor.ShapeClassType.LayoutRegion:

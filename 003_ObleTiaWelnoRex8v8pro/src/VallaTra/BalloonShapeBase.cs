@@ -123,10 +123,10 @@ namespace VallaTra
                             return doc.GetDrawingByID(Module1.alxs(pDrawingFeature));
                         }
                     case IShapeClassAdaptor.ShapeClassType.Region:
-                        return ((ObleTia.WelnoRex.Shape)regionShape).Drawing;
+                        return regionShape.Drawing;
                     case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
-                        return ((ObleTia.WelnoRex.Shape)hatchShape).Drawing;
+                        return hatchShape.Drawing;
                     case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
                     case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
                     case IShapeClassAdaptor.ShapeClassType.Temporary:

@@ -77,7 +77,7 @@ namespace VallaTra
 			{
 				throw new ArgumentNullException();
 			}
-			if ((object)layer.Document == (object)doc)
+			if (layer.Document == doc)
 			{
 				int num = IndexOfID(layer.ID);
 				if (num != -1)

@@ -101,12 +101,12 @@ namespace VallaTra
                         }
                     case IShapeClassAdaptor.ShapeClassType.Region:
                         {
-                            return ((ObleTia.WelnoRex.Shape)regionShape).Drawing;
+                            return regionShape.Drawing;
                         }
                     case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
                         {
-                            return ((ObleTia.WelnoRex.Shape)hatchShape).Drawing;
+                            return hatchShape.Drawing;
                         }
                     default:
                         {
@@ -1034,12 +1034,12 @@ namespace VallaTra
                         }
                     case IShapeClassAdaptor.ShapeClassType.Region:
                         {
-                            return ((ObleTia.WelnoRex.Shape)regionShape).Drawing;
+                            return regionShape.Drawing;
                         }
                     case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
                     case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
                         {
-                            return ((ObleTia.WelnoRex.Shape)hatchShape).Drawing;
+                            return hatchShape.Drawing;
                         }
                     default:
                         {

@@ -106,11 +106,11 @@ namespace VallaTra
 				}
 				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.Region)
 				{
-					return ((Shape)regionShape).Drawing;
+					return regionShape.Drawing;
 				}
 				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchOuterRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.HatchInnerRegion)
 				{
-					return ((Shape)hatchShape).Drawing;
+					return hatchShape.Drawing;
 				}
 				if (shapeClassType == IShapeClassAdaptor.ShapeClassType.MasterDrawComponent || shapeClassType == IShapeClassAdaptor.ShapeClassType.LayoutRegion || shapeClassType == IShapeClassAdaptor.ShapeClassType.Temporary)
 				{

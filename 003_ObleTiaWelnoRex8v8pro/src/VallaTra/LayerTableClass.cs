@@ -30,7 +30,7 @@ namespace VallaTra
 				{
 					throw new ArgumentNullException();
 				}
-				if ((object)doc != (object)value.Document)
+				if (doc != value.Document)
 				{
 					throw new ArgumentException();
 				}

@@ -101,10 +101,10 @@ internal abstract partial class LeadShapeBase : LeadShape, IShapeClassAdaptor, I
 				return doc.GetDrawingByID(Module1.alxs(drawingFromObjectById));
 			}
 			case IShapeClassAdaptor.ShapeClassType.Region:
-				return ((Shape)regionShape).Drawing;
+				return regionShape.Drawing;
 			case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
 			case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
-				return ((Shape)hatchShape).Drawing;
+				return hatchShape.Drawing;
 			case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
 			case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
 			case IShapeClassAdaptor.ShapeClassType.Temporary:

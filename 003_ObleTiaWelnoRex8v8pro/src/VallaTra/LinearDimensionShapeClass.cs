@@ -23,7 +23,7 @@ namespace VallaTra
                     default:
                         unsafe
                         {
-                            Feature2dBase* nativeFeature = (Feature2dBase*)GetNativeFeature();
+                            Feature2dBase* nativeFeature = GetNativeFeature();
                             return doc.Colors.GetColorByNumber(Module1.alth(nativeFeature));
                         }
                 }
@@ -48,7 +48,7 @@ namespace VallaTra
                     default:
                         unsafe
                         {
-                            Feature2dBase* nativeFeature = (Feature2dBase*)GetNativeFeature();
+                            Feature2dBase* nativeFeature = GetNativeFeature();
                             return doc.Linetypes.GetLinetypeByNumber(Module1.altj(nativeFeature));
                         }
                 }
@@ -73,7 +73,7 @@ namespace VallaTra
                     default:
                         unsafe
                         {
-                            Feature2dBase* nativeFeature = (Feature2dBase*)GetNativeFeature();
+                            Feature2dBase* nativeFeature = GetNativeFeature();
                             return doc.Linewidths.GetLinewidthByNumber(Module1.altk(nativeFeature));
                         }
                 }

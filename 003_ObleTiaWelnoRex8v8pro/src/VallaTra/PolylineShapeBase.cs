@@ -79,12 +79,12 @@ namespace VallaTra {
                         case IShapeClassAdaptor.ShapeClassType.Document:
                             d = this.GetNativeDrawDocument();
                             n = NativeApi.GetDrawingFeature(d, this.recordId);
-                            return (ObleTia.WelnoRex.Drawing)this.doc.GetDrawingByID(NativeApi.GetDrawingId(n));
+                            return this.doc.GetDrawingByID(NativeApi.GetDrawingId(n));
                         case IShapeClassAdaptor.ShapeClassType.Region:
-                            return ((ObleTia.WelnoRex.Shape)this.regionShape).Drawing;
+                            return this.regionShape.Drawing;
                         case IShapeClassAdaptor.ShapeClassType.HatchOuterRegion:
                         case IShapeClassAdaptor.ShapeClassType.HatchInnerRegion:
-                            return ((ObleTia.WelnoRex.Shape)this.hatchShape).Drawing;
+                            return this.hatchShape.Drawing;
                         case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
                         case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
                         case IShapeClassAdaptor.ShapeClassType.Temporary:
@@ -107,7 +107,7 @@ namespace VallaTra {
                         case IShapeClassAdaptor.ShapeClassType.MasterDrawComponent:
                             d = this.GetNativeFeature();
                             l = NativeApi.GetLayerId(d);
-                            r = (ObleTia.WelnoRex.Layer)this.doc.LayerTable.GetLayerByID((int)l);
+                            r = this.doc.LayerTable.GetLayerByID((int)l);
                             return r;
                         case IShapeClassAdaptor.ShapeClassType.Region:
                         case IShapeClassAdaptor.ShapeClassType.LayoutRegion:
@@ -429,7 +429,7 @@ namespace VallaTra {
                     throw new System.ObjectDisposedException("");
                 }
                 l = NativeApi.GetFeatureType(r);
-                if ((System.Type) ObleTia.WelnoRex.Internal.ShapeClass.GetShapeClassType(l) != this.GetType()) {
+                if (ObleTia.WelnoRex.Internal.ShapeClass.GetShapeClassType(l) != this.GetType()) {
                     throw new System.ObjectDisposedException("");
                 }
                 return;
@@ -494,7 +494,7 @@ namespace VallaTra {
             }
             public void Dispose() {
                 this.Dispose(true);
-                System.GC.SuppressFinalize((object)this);
+                System.GC.SuppressFinalize(this);
             }
             ~PolylineShapeBase() {
                 this.Dispose(false);

@@ -423,7 +423,7 @@ namespace VallaTra
 
         public virtual unsafe Feature2dBase* CopyNativeFeature()
         {
-            return (Feature2dBase*)CopyNativeFeature(3);
+            return CopyNativeFeature(3);
         }
 
         public virtual unsafe Region2dFeature* GetNativeRegionFeature()

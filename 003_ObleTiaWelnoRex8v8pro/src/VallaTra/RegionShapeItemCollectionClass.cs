@@ -74,7 +74,7 @@ namespace VallaTra {
                             r = l;
                             return r;
                         }
-                        this.childShapeList[index] = (ObleTia.WelnoRex.Shape)null;
+                        this.childShapeList[index] = null;
                     }
                 }
                 u = ObleTia.WelnoRex.Internal.ShapeClass.CreateShape(NativeApi.GetFeatureType(n));
@@ -83,7 +83,7 @@ namespace VallaTra {
                     return r;
                 }
                 w = this.regionShape;
-                ((VallaTra.IShapeClassAdaptor)u).SetRegionShape((VallaTra.DocumentClass)((VallaTra.RegionShapeBase)w).Document, w, index);
+                ((VallaTra.IShapeClassAdaptor)u).SetRegionShape((VallaTra.DocumentClass)w.Document, w, index);
                 this.childShapeList[index] = u;
                 r = u;
                 return r;

@@ -23,7 +23,7 @@ namespace VallaTra
 				{
 					unsafe
 					{
-						Feature2dBase* pfat2 = (Feature2dBase*)GetNativeFeature();
+						Feature2dBase* pfat2 = GetNativeFeature();
 						int num = Module1.alth(pfat2);
 						return doc.Colors.GetColorByNumber(num);
 					}
@@ -48,7 +48,7 @@ namespace VallaTra
 				{
 					unsafe
 					{
-						Feature2dBase* pfat2 = (Feature2dBase*)GetNativeFeature();
+						Feature2dBase* pfat2 = GetNativeFeature();
 						int num = Module1.altj(pfat2);
 						return doc.Linetypes.GetLinetypeByNumber(num);
 					}
@@ -73,7 +73,7 @@ namespace VallaTra
 				{
 					unsafe
 					{
-						Feature2dBase* pfat2 = (Feature2dBase*)GetNativeFeature();
+						Feature2dBase* pfat2 = GetNativeFeature();
 						int num = Module1.altk(pfat2);				return doc.Linewidths.GetLinewidthByNumber(num);
 					}
 				}

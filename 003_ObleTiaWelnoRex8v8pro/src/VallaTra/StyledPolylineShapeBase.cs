@@ -24,7 +24,7 @@ namespace VallaTra {
                     }
                     d = this.GetNativeFeature();
                     l = NativeApi.GetColorNumber(d);
-                    r = (ObleTia.WelnoRex.ColorItem)this.doc.Colors.GetColorByNumber((int) l);
+                    r = this.doc.Colors.GetColorByNumber((int) l);
                     return r;
                 }
                 set {
@@ -50,7 +50,7 @@ namespace VallaTra {
                     }
                     d = this.GetNativeFeature();
                     l = NativeApi.GetLinetypeNumber(d);
-                    r = (ObleTia.WelnoRex.LinetypeItem)this.doc.Linetypes.GetLinetypeByNumber((int) l);
+                    r = this.doc.Linetypes.GetLinetypeByNumber((int) l);
                     return r;
                 }
                 set {
@@ -76,7 +76,7 @@ namespace VallaTra {
                     }
                     d = this.GetNativeFeature();
                     l = NativeApi.GetLinewidthNumber(d);
-                    r = (ObleTia.WelnoRex.LinewidthItem)this.doc.Linewidths.GetLinewidthByNumber((int) l);
+                    r = this.doc.Linewidths.GetLinewidthByNumber((int) l);
                     return r;
                 }
                 set {
