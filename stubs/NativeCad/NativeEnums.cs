@@ -7,7 +7,7 @@ global using FeatureSettingStylesType = FeatureSettingType;
 
 internal enum FeatureType
 {
-    // The template's Clone() refuses A and B, its IsValidLayerID() lets A and C lie on layer 0; LeadShapeBase names them by
+    // The template's Clone() refuses A and B, its IsValidLayerID() lets A and C lie on layer 0; the lead shape base gave them by
     // value (70, 90; 70, 71) and ShapeBase by meaning: A = 70 the draw component, B = 90 the image, C = 71 the
     // draw group. Each copy's names at those places get that copy's group value. Names that code outside the template
     // uses for a kind of its own keep that kind: Region (LayoutClass, HatchShapeClass create a RegionShapeClass from it)

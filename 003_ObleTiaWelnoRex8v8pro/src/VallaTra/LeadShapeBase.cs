@@ -272,8 +272,8 @@ internal abstract partial class LeadShapeBase : LeadShape, IShapeClassAdaptor, I
 		FeatureType type = Module1.alem(nativeFeature);
 		switch (type)
 		{
-		case (FeatureType)70:
-		case (FeatureType)90:
+		case FeatureType.DrawComponent:
+		case FeatureType.Image:
 			throw new NotSupportedException();
 		}
 		return ShapeClass.CreateShape(nativeFeature);
@@ -474,8 +474,8 @@ internal abstract partial class LeadShapeBase : LeadShape, IShapeClassAdaptor, I
 			LayerFeature* layerFeature = Module1.aopg(Module1.alwi(GetNativeDrawDocument()), layerId);
 			switch (type)
 			{
-			case (FeatureType)70:
-			case (FeatureType)71:
+			case FeatureType.DrawComponent:
+			case FeatureType.DrawGroupShape:
 				if (layerId == 0 || (layerFeature != null && Module1.aoda(layerFeature) == 0))
 				{
 					flag = true;
@@ -493,8 +493,8 @@ internal abstract partial class LeadShapeBase : LeadShape, IShapeClassAdaptor, I
 		{
 			switch (type)
 			{
-			case (FeatureType)70:
-			case (FeatureType)71:
+			case FeatureType.DrawComponent:
+			case FeatureType.DrawGroupShape:
 				if (layerId == 0 || layerId >= 1)
 				{
 					flag = true;
