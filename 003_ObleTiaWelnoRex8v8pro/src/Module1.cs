@@ -661,10 +661,7 @@ internal partial class Module1
 
     internal static unsafe void OnSxfDrawingAttributeCancel(CSxfDrawingAttributeDialog* d)
     {
-        if (WndUpdateData(((CWnd*)d), 1) != 0)
-        {
-            DialogOnOk(((CDialog*)d));
-        }
+        anog(((CDialog*)d));
     }
 
     internal static unsafe AFX_MSGMAP* GetTabViewSortMessageMap(CTabViewSortDialog* d)
